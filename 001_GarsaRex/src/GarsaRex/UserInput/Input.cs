@@ -1,0 +1,105 @@
+using System.Windows.Forms;
+
+namespace GarsaRex.UserInput
+{
+	/// <summary>
+	/// Summary description for Input.
+	/// </summary>
+	public static class Input
+	{
+		private static TextInputPanel m_TextPanel;
+		private static EnglishInputPanel m_EnglishPanel = new EnglishInputPanel();
+		private static FrenchInputPanel m_FrenchPanel = new FrenchInputPanel();		
+		private static NumericPanel m_NumericPanel = new NumericPanel();
+
+		public static void Init()
+		{}
+
+		public static void CleanUp()
+		{
+			m_FrenchPanel.Dispose();
+			m_EnglishPanel.Dispose();
+			m_NumericPanel.Dispose();
+		}
+
+		// ** text entry panels **
+		// text entry panels messages:
+		// 1: get text input keyboard, pretty much normal
+		public static bool GetTextInput(Control c, int max_chars, bool password)
+		{
+			m_TextPanel = (Program.GetMainForm().m_TickLoop.m_JalreRo.CurrentLanguage == GarsaRex.Globalization.LANG.FRENCH) ? (TextInputPanel) m_FrenchPanel : (TextInputPanel) m_EnglishPanel;
+
+			m_TextPanel.IsPassword = password;
+			m_TextPanel.MaxChars = max_chars;
+			m_TextPanel.TextControl = (TextBox) c;
+
+			return GetTextInput();
+		}
+		public static bool GetTextInput(Control c, int max_chars)
+		{
+			m_TextPanel = (Program.GetMainForm().m_TickLoop.m_JalreRo.CurrentLanguage == GarsaRex.Globalization.LANG.FRENCH) ? (TextInputPanel) m_FrenchPanel : (TextInputPanel) m_EnglishPanel;
+
+			m_TextPanel.IsPassword = false;
+			m_TextPanel.MaxChars = max_chars;
+			m_TextPanel.TextControl = (TextBox) c;
+
+			return GetTextInput();
+		}
+		public static bool GetTextInput(Control c, bool password)
+		{
+			m_TextPanel = (Program.GetMainForm().m_TickLoop.m_JalreRo.CurrentLanguage == GarsaRex.Globalization.LANG.FRENCH) ? (TextInputPanel) m_FrenchPanel : (TextInputPanel) m_EnglishPanel;
+
+			m_TextPanel.IsPassword = password;
+			m_TextPanel.MaxChars = -1;
+			m_TextPanel.TextControl = (TextBox) c;
+
+			return GetTextInput();
+		}
+		public static bool GetTextInput(Control c)
+		{
+			m_TextPanel = (Program.GetMainForm().m_TickLoop.m_JalreRo.CurrentLanguage == GarsaRex.Globalization.LANG.FRENCH) ? (TextInputPanel) m_FrenchPanel : (TextInputPanel) m_EnglishPanel;
+
+			m_TextPanel.IsPassword = false;
+			m_TextPanel.MaxChars = -1;
+			m_TextPanel.TextControl = (TextBox) c;
+
+			return GetTextInput();
+		}
+
+		private static bool GetTextInput()
+		{
+			return m_TextPanel.ShowDialog() == DialogResult.OK;
+		}
+
+		// ** numeric entry panel **
+		public static bool GetNumericInput(Control control, JalreRo.Config ram)
+		{
+			m_NumericPanel.TextControl = control;
+			m_NumericPanel.JalreRo = ram;
+
+			m_NumericPanel.AutoRange = true;
+			
+			return GetNumericInput();
+		}
+		public static bool GetNumericInput(float low, float high, int prec, Control control, JalreRo.Config ram)
+		{
+			m_NumericPanel.TextControl = control;
+			m_NumericPanel.JalreRo = ram;
+			m_NumericPanel.Precision = prec;
+			m_NumericPanel.Low = low;
+			m_NumericPanel.High = high;
+
+			m_NumericPanel.AutoRange = false;
+
+			return GetNumericInput();
+		}
+
+		private static bool GetNumericInput()
+		{
+			if(m_NumericPanel.JalreRo == null || m_NumericPanel.TextControl == null)
+				return false;
+			
+			return m_NumericPanel.ShowDialog() == DialogResult.OK;
+		}
+	}
+}
