@@ -1,32 +1,9 @@
 using System;
-using OpenNETCF.Threading;
 using System.Windows.Forms;
-using ZeusMessageBox;
-using Zeus;
-using ProtonMessageBox;
 using GarsaRex;
-using MiniTempTransforms;
 
-public class TickLoop
+public partial class TickLoop
 {
-    public const uint MIN_CM2_GET_PROCESSOR = 137216;
-    public const uint MIN_VIB_CM_GET_PROCESSOR = 198656;
-    public bool pumpover = false;
-    public bool pumpdown = false;
-    
-    private CMInterface m_TBus;
-    public JalreRo.Config m_JalreRo;
-    public BuzzerService m_Buzzer;
-    private int xatss_delay = JalreRo.Config.XATSS_DELAY_TIME;
-
-    public static byte m_chanThrottle = 4;
-    public CMInterface TBus
-    {
-        get
-        {
-            return (m_TBus);
-        }
-    }
 
     private void CheckAuxCoolLogic(byte cm)
     {

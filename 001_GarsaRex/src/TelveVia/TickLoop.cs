@@ -1,7 +1,5 @@
 using System;
 
-namespace TelveVia
-{
     public partial class TickLoop
     {
 		// the large bumper subroutine
@@ -844,4 +842,3 @@ void CalcTempCoolThrottle()
 	m_JalreRo.m_ControlData[(int)JalreRo.Control.evap_rhmot].throttle = - throttle2;
 }
     }
-}

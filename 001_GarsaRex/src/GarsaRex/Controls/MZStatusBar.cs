@@ -8,6 +8,34 @@ using System.Collections.ObjectModel;
 
 namespace	GarsaRex.Controls
 {
+	public enum SB_STYLE
+	{
+		Palette,
+		Bitmap,
+		Standard
+	}
+
+	public enum SB_ALERT
+	{
+		None,
+		Warning,
+		Alarm,
+		Tip
+	}
+
+	public enum SB_SIZING
+	{
+		Fixed,
+		Auto
+	}
+
+	public enum SB_ALIGNMENT
+	{
+		Left,
+		Center,
+		Right
+	}
+
 	/// <summary>
 	/// Summary description for MZStatusBar.
 	/// </summary>
