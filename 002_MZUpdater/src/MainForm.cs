@@ -131,6 +131,8 @@ namespace MZUpdater
 			lblProgress.Text = str;
 			lblProgress.Invalidate();
 			lblProgress.Update();
+			if(Environment.OSVersion.Platform == PlatformID.Unix && !IsDisposed)	//Mono sends its painting to X only when it reads its queue
+				Application.DoEvents();
 		}
 		
 		private void OnTimer_Update(object sender, System.EventArgs e)
@@ -225,11 +227,11 @@ namespace MZUpdater
 				string paddedFolderName;
 				if(i==0)
 				{
-					paddedFolderName = "Hard Disk\\8200+ Update";
+					paddedFolderName = OSPath("Hard Disk\\8200+ Update");
 				}
 				else
 				{
-					paddedFolderName = string.Format("Hard Disk{0:D}\\8200+ Update", i);
+					paddedFolderName = OSPath(string.Format("Hard Disk{0:D}\\8200+ Update", i));
 				}
 
 				DirectoryInfo di = new DirectoryInfo(paddedFolderName);
@@ -260,12 +262,12 @@ namespace MZUpdater
 			ProgBar.Maximum = numUpdateFiles;
 			ProgBar.Value   = 0;
 						
-			m_strTempFolderLocation = Path.GetDirectoryName(m_strGarsaRexPath) + "\\TempUpdate\\";
+			m_strTempFolderLocation = Path.GetDirectoryName(m_strGarsaRexPath) + OSPath("\\TempUpdate\\");
 			Directory.CreateDirectory(m_strTempFolderLocation);	
 			CopyDirectory(m_strUpdatePath, m_strTempFolderLocation, true, true);
 			
 			PreCopy();
-			CopyDirectory(m_strTempFolderLocation, Path.GetDirectoryName(m_strGarsaRexPath)+"\\", true, false);
+			CopyDirectory(m_strTempFolderLocation, Path.GetDirectoryName(m_strGarsaRexPath)+Path.DirectorySeparatorChar, true, false);
 			PostCopy();		
 				
 			Directory.Delete(m_strTempFolderLocation, true);	
@@ -297,10 +299,10 @@ namespace MZUpdater
 			ProgBar.Maximum = totalLength;
 			ProgBar.Value   = 0;			
 						
-			m_strTempFolderLocation = "Storage Card\\TempUpdate\\";
+			m_strTempFolderLocation = OSPath("Storage Card\\TempUpdate\\");
 			Directory.CreateDirectory(m_strTempFolderLocation);
 			CopyDirectory(m_strUpdatePath, m_strTempFolderLocation, true, true);
-			CopyDirectory(m_strTempFolderLocation, "Storage Card\\", true, false);
+			CopyDirectory(m_strTempFolderLocation, OSPath("Storage Card\\"), true, false);
 			Directory.Delete(m_strTempFolderLocation, true);	
 			
 			ProgBar.Value = ProgBar.Maximum;
@@ -313,12 +315,14 @@ namespace MZUpdater
 		
 		private void PreCopy()
 		{			
-			string strPath = m_strTempFolderLocation + "\\Support Files\\PreCopy.cmd";
+			string strPath = m_strTempFolderLocation + OSPath("\\Support Files\\PreCopy.cmd");
 			if(File.Exists(strPath))
 			{
 				UpdateStatus("Executing PreCopy.cmd...");
 				System.Diagnostics.Process p = new System.Diagnostics.Process();
 				p.StartInfo.FileName = strPath;
+				if(Environment.OSVersion.Platform == PlatformID.Unix)	//no cmd.exe here: this OS's shell runs the .cmd
+					p.StartInfo = new ProcessStartInfo("sh", "\"" + strPath + "\"");
 				p.Start();
 				p.WaitForExit();
 			}
@@ -329,12 +333,14 @@ namespace MZUpdater
 
 		private void PostCopy()
 		{			
-			string strPath = m_strTempFolderLocation + "\\Support Files\\PostCopy.cmd";
+			string strPath = m_strTempFolderLocation + OSPath("\\Support Files\\PostCopy.cmd");
 			if(File.Exists(strPath))
 			{
 				UpdateStatus("Executing PostCopy.cmd...");
 				System.Diagnostics.Process p = new System.Diagnostics.Process();
 				p.StartInfo.FileName = strPath;
+				if(Environment.OSVersion.Platform == PlatformID.Unix)	//no cmd.exe here: this OS's shell runs the .cmd
+					p.StartInfo = new ProcessStartInfo("sh", "\"" + strPath + "\"");
 				p.Start();
 				p.WaitForExit();
 			}
@@ -387,7 +393,7 @@ namespace MZUpdater
 		{			
 			bool bUpdatedFolder = false;
 
-			string storageCardStartupFolder = "Storage Card\\Startup";
+			string storageCardStartupFolder = OSPath("Storage Card\\Startup");
 			DirectoryInfo di = new DirectoryInfo(source);
 			if(di.Exists)
 			{					
@@ -403,7 +409,7 @@ namespace MZUpdater
 				else
 				{
 					//we have 2 possible startup positions
-					int indexOf8200PlusUpdate = source.IndexOf("Current Release\\8200+ Update\\");													
+					int indexOf8200PlusUpdate = source.IndexOf(OSPath("Current Release\\8200+ Update\\"));													
 					
 					if(source.IndexOf("Hard Disk") != -1)
 					{
@@ -427,15 +433,15 @@ namespace MZUpdater
 					{
 						DirectoryInfo di2 = (DirectoryInfo)fsInfos[i];
 						//ignore these folders
-						if((di2.FullName.IndexOf("8200+ Update\\Data") == -1) &&
-							(di2.FullName.IndexOf("8200+ Update\\Support Files") == -1))						
+						if((di2.FullName.IndexOf(OSPath("8200+ Update\\Data")) == -1) &&
+							(di2.FullName.IndexOf(OSPath("8200+ Update\\Support Files")) == -1))						
 						{										
 							if(!Directory.Exists(dest + di2.Name))
 							{
 								Directory.CreateDirectory(dest + di2.Name);
 							}
 							
-							CopyDirectory(di2.FullName, dest + di2.Name + "\\", false, tempCopy);													
+							CopyDirectory(di2.FullName, dest + di2.Name + Path.DirectorySeparatorChar, false, tempCopy);													
 						}				
 					}
 					else if(fsInfos[i] is FileInfo)
@@ -463,9 +469,9 @@ namespace MZUpdater
 							{
 								try
 								{
-									if(File.Exists(storageCardStartupFolder + "\\" + source + "\\" + fi2.Name))
+									if(File.Exists(storageCardStartupFolder + Path.DirectorySeparatorChar + source + Path.DirectorySeparatorChar + fi2.Name))
 									{
-										FileInfo fi1 = new FileInfo(storageCardStartupFolder + "\\" + source + "\\" + fi2.Name);												
+										FileInfo fi1 = new FileInfo(storageCardStartupFolder + Path.DirectorySeparatorChar + source + Path.DirectorySeparatorChar + fi2.Name);												
 										DateTime temp;
 										if(bUpdatedFolder)
 										{
@@ -526,6 +532,12 @@ namespace MZUpdater
 			
 		}
 
+		//paths are written with '\' as on the device; give them this OS's separator
+		private static string OSPath(string path)
+		{
+			return path.Replace('\\', Path.DirectorySeparatorChar);
+		}
+
 		private void errorUpdating()
 		{
 			if(!closing)
@@ -545,7 +557,7 @@ namespace MZUpdater
 
 				}
 
-				m_strGarsaRexPath = "\\Storage Card\\Startup\\8200+.exe";
+				m_strGarsaRexPath = OSPath("\\Storage Card\\Startup\\8200+.exe");
 				
 				Process.Start(m_strGarsaRexPath, "");
 				Close();
