@@ -6,12 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using GarsaRex.Progress;
 using GarsaRex;
-using GarsaRex.ChooseRecipe;
-using GarsaRex.ControlPanel;
-using OpenNETCF.Net.NetworkInformation;
-using OpenNETCF.Net;
-using GarsaRex.Recipes;
-using GarsaRex.ProcessLog;
 
 public class TBusCom : SerialPort
 {

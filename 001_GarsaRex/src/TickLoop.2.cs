@@ -2,9 +2,7 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Text;
-using OpenNETCF.Net;
 using System.Runtime.InteropServices;
-using OpenNETCF;
 using System.Collections.Generic;
 using GarsaRex;
 using GarsaRex.Globalization;
@@ -276,7 +274,7 @@ public partial class TickLoop
 				m_JalreRo.m_nRSAOffDelay--;
 				if (m_JalreRo.m_nRSAOffDelay == 0)
 				{
-					m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.RSA, on: false);
+					m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.RSA, false);
 					m_JalreRo.m_RSAFlag = false;
 				}
 			}
@@ -467,7 +465,7 @@ public partial class TickLoop
 			if (m_TBus.m_bMuteTA || m_TBus.m_bResetTA)
 			{
 				m_TBus.TASetMuteResetStatus(m_JalreRo.m_TACalNum, (byte)(m_TBus.m_bMuteTA ? 1u : 0u), (byte)(m_TBus.m_bResetTA ? 1u : 0u));
-				m_Buzzer.SoundThermAlarm(on: false);
+				m_Buzzer.SoundThermAlarm(false);
 				m_TBus.m_bMuteTA = false;
 				m_TBus.m_bResetTA = false;
 			}
@@ -718,7 +716,7 @@ public partial class TickLoop
 			}
 			if (m_nTick == 23 && m_JalreRo.m_nLightOffTimer != 0 && --m_JalreRo.m_nLightOffTimer == 0)
 			{
-				m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.LIGHT, on: false);
+				m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.LIGHT, false);
 				break;
 			}
 			break;
@@ -921,7 +919,7 @@ public partial class TickLoop
 			}
 			if (m_writePwrFailTime >= 60)
 			{
-				m_JalreRo.SaveRunTimeData(clearSave: false);
+				m_JalreRo.SaveRunTimeData(false);
 				m_writePwrFailTime = 0;
 			}
 			else
@@ -1020,8 +1018,8 @@ public partial class TickLoop
 			else
 			{
 				m_JalreRo.m_nSChamberRefrigStagger = 40;
-				m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.EPR_BP, on: false);
-				m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.RSA, on: false);
+				m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.EPR_BP, false);
+				m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.RSA, false);
 			}
 			if (m_JalreRo.ISS12Chamber())
 			{

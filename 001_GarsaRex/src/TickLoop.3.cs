@@ -346,7 +346,7 @@ public partial class TickLoop
             }
         }
 
-        if (m_JalreRo.m_SPDConfig.control == JalreRo.SPD_CONTROL.INTERNAL)
+        if (m_JalreRo.m_SPDConfig.control == JalreRo.COOLING_MODE.CUSTOM)
         {
             UpdateRefrigMode();
 

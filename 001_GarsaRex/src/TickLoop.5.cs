@@ -547,7 +547,7 @@ public partial class TickLoop
         {
             if (bWaterValveOverride && (cm == 0 || cm == 1))
             {
-                m_JalreRo.SetSysEventOn(cm == 0 ? JalreRo.INTERNALIO.ECWATER1 : JalreRo.INTERNALIO.ECWATER2, false);
+                m_JalreRo.SetSysEventOn((int)(cm == 0 ? JalreRo.INTERNALIO.ECWATER1 : JalreRo.INTERNALIO.ECWATER2), false);
                 m_TBus.SetSystemEvents(cm, m_JalreRo.m_SystemEvent);
             }
             else
@@ -557,7 +557,7 @@ public partial class TickLoop
         {
             if (bWaterValveOverride && (cm == 0 || cm == 1))
             {
-                m_JalreRo.SetSysEventOn(cm == 0 ? JalreRo.INTERNALIO.ECWATER1 : JalreRo.INTERNALIO.ECWATER2, !(onOff == 0));
+                m_JalreRo.SetSysEventOn((int)(cm == 0 ? JalreRo.INTERNALIO.ECWATER1 : JalreRo.INTERNALIO.ECWATER2), !(onOff == 0));
                 m_TBus.SetSystemEvents(cm, m_JalreRo.m_SystemEvent);
             }
             else

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using OpenNETCF.Net.NetworkInformation;
 
 public partial class TickLoop
 {
@@ -565,7 +564,7 @@ public partial class TickLoop
 				case JalreRo.SRV_MSG_SYSTEMS.CHAN2:
 				case JalreRo.SRV_MSG_SYSTEMS.CHAN3:
 				case JalreRo.SRV_MSG_SYSTEMS.CHAN4:
-					bCheckSrvTimeInterval = m_JalreRo.IsSysEnabled((JalreRo.SYSENABLE)((int)system - 4));
+					bCheckSrvTimeInterval = m_JalreRo.IsSysEnabled((JalreRo.SYSENABLE)((int)system - 3));
 					break;
 				}
 				break ;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using OpenNETCF.Net;
 
 public partial class TickLoop
 {

@@ -2,13 +2,11 @@ using System;
 using System.Threading;
 using System.Reflection;
 using System.Diagnostics;
-using OpenNETCF.Win32;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Net;
 
 
-using Support;
 
 public partial class	TickLoop
 {
@@ -231,6 +229,122 @@ public partial class	TickLoop
         for (byte chan = 0; chan < 8; chan++)
         {
             Control(chan);
+        }
+    }
+
+    // TickCount of each channel's last control pass; the integral runs on the real time between passes.
+    private int[] m_nLastControlTime = new int[8];
+
+    /// <summary>
+    /// PI loop of one control channel: throttle -100 (full cool) to 100 (full heat) from the error
+    /// SP - PV, with the active parameter group's heat or cool proportional band, integral time (s)
+    /// and throttle limits. CheckAuxCoolLogic sends the throttle to the module.
+    /// </summary>
+    private void Control(byte chan)
+    {
+        JalreRo.CtrlData data = m_JalreRo.m_ControlData[chan];
+        int now = Environment.TickCount;
+        float dt = (now - m_nLastControlTime[chan]) / 1000f;
+        m_nLastControlTime[chan] = now;
+
+        // manual throttle: the operator's value stays
+        if ((data.status & JalreRo.CTLSTATUS.MANTHROT) != 0)
+            return;
+
+        float throttle = 0f;
+        if ((data.status & JalreRo.CTLSTATUS.ACTIVE) == 0)
+        {
+            data.resetError = 0f;
+            data.lastError = 0f;
+        }
+        else
+        {
+            if (dt <= 0f || dt > 10f)   // first pass, or the loop was held up: no integration
+                dt = 0f;
+
+            byte group = m_JalreRo.GetActParamGroup();
+            float error = m_JalreRo.GetSP(chan) - m_JalreRo.GetPV(chan);
+            bool heat = (error + data.resetError) >= 0f;
+            float pband = heat ? m_JalreRo.GetHeatPBand(chan, group) : m_JalreRo.GetCoolPBand(chan, group);
+            short intTime = heat ? m_JalreRo.GetHeatIntTime(chan, group) : m_JalreRo.GetCoolIntTime(chan, group);
+            float hiLim = m_JalreRo.GetHeatThrotLim(chan, group);
+            float loLim = m_JalreRo.GetCoolThrotLim(chan, group);
+
+            JalreRo.CTRLMODE mode = m_JalreRo.m_AIConfig[chan].nControlMode;
+            if (mode == JalreRo.CTRLMODE.HEAT)
+                loLim = 0f;
+            else if (mode == JalreRo.CTRLMODE.COOL)
+                hiLim = 0f;
+
+            if (pband > 0f)
+            {
+                float reset = data.resetError;
+                if (intTime > 0)
+                    reset += error * dt / intTime;
+                throttle = MAXTHROTTLE * (error + reset) / pband;
+
+                // stop the integral winding up past the limits
+                if (throttle > hiLim)
+                {
+                    throttle = hiLim;
+                    reset = Math.Min(reset, Math.Max(data.resetError, hiLim * pband / MAXTHROTTLE - error));
+                }
+                else if (throttle < loLim)
+                {
+                    throttle = loLim;
+                    reset = Math.Max(reset, Math.Min(data.resetError, loLim * pband / MAXTHROTTLE - error));
+                }
+                data.resetError = reset;
+            }
+            data.lastError = error;
+        }
+
+        data.throttle = throttle;
+        if (chan == 0)
+            m_JalreRo.m_fChannelOneThrottle = throttle;
+    }
+
+    /// <summary>
+    /// Analog output demands, 0-8191 counts over the output's limitLow..limitHigh, from the variable
+    /// each output is set up for (1 process value, 2 set point, 3 throttle of its channel), smoothed
+    /// by its averaging factor; variable 0 leaves the output at what was set (AO calibration).
+    /// They are sent to the modules on ticks 3 and 19.
+    /// </summary>
+    private void AnalogOut()
+    {
+        for (byte i = 0; i < 8; i++)
+        {
+            JalreRo.AOutCfg cfg = m_JalreRo.m_AOutConfig[i];
+            float value;
+            switch (cfg.variable)
+            {
+                case 1:
+                    value = (cfg.channel < 12) ? m_JalreRo.GetPV(cfg.channel) : m_JalreRo.GetMON((byte)(cfg.channel - 12));
+                    break;
+                case 2:
+                    if (cfg.channel >= 12)
+                        continue;
+                    value = m_JalreRo.GetSP(cfg.channel);
+                    break;
+                case 3:
+                    if (cfg.channel >= 8)
+                        continue;
+                    value = m_JalreRo.GetDisplayThrottle(cfg.channel);
+                    break;
+                default:
+                    continue;
+            }
+
+            float span = cfg.limitHigh - cfg.limitLow;
+            if (span == 0f)
+                continue;
+            float counts = (value - cfg.limitLow) / span * 8191f;
+            counts = m_JalreRo.ExpoAvg(m_JalreRo.GetAOThrottle(i), counts, cfg.averaging);
+            if (counts < 0f)
+                counts = 0f;
+            else if (counts > 8191f)
+                counts = 8191f;
+            m_JalreRo.SetAOThrottle(i, (ushort)counts);
         }
     }
 

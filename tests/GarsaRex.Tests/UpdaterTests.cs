@@ -8,7 +8,7 @@ using Microsoft.Win32;
 using MZUpdater;
 using Xunit;
 
-namespace GarsaRex.Tests
+namespace MZUpdater.Tests
 {
     [CollectionDefinition("Updater", DisableParallelization = true)]
     public class UpdaterCollection { }

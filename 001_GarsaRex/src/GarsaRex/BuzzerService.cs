@@ -25,7 +25,6 @@ namespace GarsaRex
 
 		public BuzzerService()
 		{
-			if (GlobalMethods.IsWinCE())
 			{
 				//set up the gpio port pin as output and turn the buzzer off
 				buzzGpio = new GPIO();
@@ -36,7 +35,6 @@ namespace GarsaRex
 
 		public void StartThread()
 		{
-			if (GlobalMethods.IsWinCE())
 			{
 				m_KillThread.Reset();
 
@@ -47,7 +45,6 @@ namespace GarsaRex
 
 		public void KillThread()
 		{
-			if (GlobalMethods.IsWinCE())
 			{
 				if (m_BuzzerThread != null)
 				{
@@ -140,7 +137,6 @@ namespace GarsaRex
 
 		public void BuzzerOn()
 		{
-			if ( GlobalMethods.IsWinCE() )
 			{
 				try
 				{
@@ -153,7 +149,6 @@ namespace GarsaRex
 
 		public void BuzzerOff()
 		{
-			if ( GlobalMethods.IsWinCE() )
 			{
 				try
 				{

@@ -1,7 +1,6 @@
 using System;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using OpenNETCF.Net.Sockets;
 using System.Diagnostics;
 
 namespace GarsaRex
@@ -204,9 +203,9 @@ namespace GarsaRex
                             stat |= (1 << 6);
                         }
 
-                        // Unlocked?
-						if ((m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5 && m_JalreRo.m_CDS5AccessLevel == JalreRo.CDS5_ACCESS_LEVEL.os) ||
-							(m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5 && m_JalreRo.m_AccessLevel == (byte)JalreRo.ACCESS.OS))	
+                        // Locked?
+						if ((m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5 && m_JalreRo.m_CDS5AccessLevel == JalreRo.CDS5ACCESSLEVEL.LOCKED) ||
+							(m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5 && m_JalreRo.m_AccessLevel == JalreRo.ACCESSLEVEL.LOCKED))	
                         {
                             stat |= (1 << 7);
                         }
@@ -895,11 +894,11 @@ namespace GarsaRex
 
                         if (mode == 1)
                         {
-                            level = (byte)JalreRo.ACCESS.OS;
+                            level = (byte)JalreRo.ACCESSLEVEL.LOCKED;
                         }
                         else
                         {
-                            level = (byte)JalreRo.ACCESS.CAL;
+                            level = (byte)JalreRo.ACCESSLEVEL.CALIBRATION;
                         }
 
                         cmd_type = io_SetAccessLevel(level);

@@ -1,9 +1,6 @@
 using System;
 using System.IO;
 using System.Collections.ObjectModel;
-using OpenNETCF.IO;
-using OpenNETCF;
-using OpenNETCF.Net;
 
 
 using JalreRo;

@@ -1,9 +1,7 @@
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using OpenNETCF.Threading;
 using JalreRo;
-using Communicate;
 using GarsaRex;
 using GarsaRex.Globalization;
 
@@ -19,11 +17,11 @@ namespace GarsaRex
             radioCh1516.Enabled = (m_nChCategory == 1);
             for (int nLpCnt = 0; nLpCnt < 2; ++nLpCnt)
             {
-                if (m_JalreRo.m_ChamberModel != CHAMBER_MODEL.CDS5 && (AccessLevel)m_JalreRo.m_AccessLevel < AccessLevel.E_SERV)
+                if (m_JalreRo.m_ChamberModel != CHAMBER_MODEL.CDS5 && (SecurityCode.AccessLevel)m_JalreRo.m_AccessLevel < SecurityCode.AccessLevel.E_SERV)
                 {
                     AI_UpdateControls_Disabled(nLpCnt);
                 }
-                else if (m_JalreRo.m_ChamberModel == CHAMBER_MODEL.CDS5 && (CDS5AccessLevel)m_JalreRo.m_CDS5AccessLevel < CDS5AccessLevel.TECHNICIAN)
+                else if (m_JalreRo.m_ChamberModel == CHAMBER_MODEL.CDS5 && m_JalreRo.m_CDS5AccessLevel < CDS5ACCESSLEVEL.SERVICE)
                 {
                     AI_UpdateControls_Disabled(nLpCnt);
                 }
@@ -109,7 +107,7 @@ namespace GarsaRex
         void AI_UpdateControls_Unused(int ch)
         {
             // Prevent Unused controls from updating if user does not have permission
-            if (m_JalreRo.m_ChamberModel != CHAMBER_MODEL.CDS5 && (AccessLevel)m_JalreRo.m_AccessLevel >= AccessLevel.E_SERV)
+            if (m_JalreRo.m_ChamberModel != CHAMBER_MODEL.CDS5 && (SecurityCode.AccessLevel)m_JalreRo.m_AccessLevel >= SecurityCode.AccessLevel.E_SERV)
             {
                 ai_bLoading = true;
                 ai_btnType[ch].Text = Lang.GetString("UNUSED");
@@ -140,7 +138,7 @@ namespace GarsaRex
                 ai_bLoading = false;
                 return;
             }
-            if (m_JalreRo.m_ChamberModel == CHAMBER_MODEL.CDS5 && (CDS5AccessLevel)m_JalreRo.m_CDS5AccessLevel >= CDS5AccessLevel.TECHNICIAN)
+            if (m_JalreRo.m_ChamberModel == CHAMBER_MODEL.CDS5 && m_JalreRo.m_CDS5AccessLevel >= CDS5ACCESSLEVEL.SERVICE)
             {
                 ai_bLoading = true;
                 ai_btnType[ch].Text = Lang.GetString("UNUSED");
@@ -197,7 +195,7 @@ namespace GarsaRex
                 ai_bLoading = false;
             }
             //CDS-5.6.4 Updated all if statements that could allow CDS5.6 to attempt to change some settings 
-            if (m_JalreRo.m_ChamberModel != CHAMBER_MODEL.CDS5 && (AccessLevel)m_JalreRo.m_AccessLevel >= AccessLevel.E_SERV)
+            if (m_JalreRo.m_ChamberModel != CHAMBER_MODEL.CDS5 && (SecurityCode.AccessLevel)m_JalreRo.m_AccessLevel >= SecurityCode.AccessLevel.E_SERV)
             {
                 ai_btnAvgFactor[ch].Enabled = true;
                 ai_btnAvgFactor[ch].BackColor = Color.WhiteSmoke;
@@ -225,7 +223,7 @@ namespace GarsaRex
                 ai_textUnits[ch].Enabled = false;
                 return;
             }
-            if (m_JalreRo.m_ChamberModel == CHAMBER_MODEL.CDS5 && (CDS5AccessLevel)m_JalreRo.m_CDS5AccessLevel >= CDS5AccessLevel.TECHNICIAN)
+            if (m_JalreRo.m_ChamberModel == CHAMBER_MODEL.CDS5 && m_JalreRo.m_CDS5AccessLevel >= CDS5ACCESSLEVEL.SERVICE)
             {
                 ai_btnAvgFactor[ch].Enabled = true;
                 ai_btnAvgFactor[ch].BackColor = Color.WhiteSmoke;
@@ -290,7 +288,7 @@ namespace GarsaRex
             }
             ai_bLoading = false;
             //CDS-5.6.4 Updated all if statements that could allow CDS5 to attempt to change some settings 
-            if (m_JalreRo.m_ChamberModel != CHAMBER_MODEL.CDS5 && (AccessLevel)m_JalreRo.m_AccessLevel >= AccessLevel.E_SERV)
+            if (m_JalreRo.m_ChamberModel != CHAMBER_MODEL.CDS5 && (SecurityCode.AccessLevel)m_JalreRo.m_AccessLevel >= SecurityCode.AccessLevel.E_SERV)
             {
                 ai_btnAvgFactor[ch].Enabled = true;
                 ai_btnAvgFactor[ch].BackColor = Color.WhiteSmoke;
@@ -318,7 +316,7 @@ namespace GarsaRex
                 ai_textUnits[ch].Enabled = false;
                 return;
             }
-            if (m_JalreRo.m_ChamberModel == CHAMBER_MODEL.CDS5 && (CDS5AccessLevel)m_JalreRo.m_CDS5AccessLevel >= CDS5AccessLevel.TECHNICIAN)
+            if (m_JalreRo.m_ChamberModel == CHAMBER_MODEL.CDS5 && m_JalreRo.m_CDS5AccessLevel >= CDS5ACCESSLEVEL.SERVICE)
             {
                 ai_btnAvgFactor[ch].Enabled = true;
                 ai_btnAvgFactor[ch].BackColor = Color.WhiteSmoke;

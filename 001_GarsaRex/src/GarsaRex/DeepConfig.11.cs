@@ -2,7 +2,6 @@ namespace GarsaRex
 {
     using JalreRo;
     using GarsaRex.Globalization;
-    using OpenNETCF.Windows.Forms;
     using System.Drawing;
     using System.Windows.Forms;
 

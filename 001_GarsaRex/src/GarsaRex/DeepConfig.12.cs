@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GarsaRex.Globalization;
-using GarsaRex.Resources;
 using GarsaRex.UserInput;
 namespace GarsaRex
 {
@@ -598,7 +597,7 @@ namespace GarsaRex
 			}
 			infoPanel.Dispose();
 		}
-		private void setAITempType(byte i, int type)
+		public void setAITempType(byte i, int type)
 		{
 			this.tempAISignalTypeIndex[(int)i] = type;
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using GarsaRex.Globalization;
-using GarsaRex.Settings;
 using GarsaRex.UserInput;
 
 namespace GarsaRex
@@ -165,9 +164,9 @@ namespace GarsaRex
         {
             Color bg_color;
             if (m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5)
-                bg_color = m_JalreRo.m_CDS5AccessLevel >= JalreRo.ACCESS_LEVEL.SERVICE ? Color.WhiteSmoke : Color.Silver;
+                bg_color = m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.SERVICE ? Color.WhiteSmoke : Color.Silver;
             else
-                bg_color = m_JalreRo.m_AccessLevel >= JalreRo.ACCESS_LEVEL.OEM ? Color.WhiteSmoke : Color.Silver;
+                bg_color = m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.NINE ? Color.WhiteSmoke : Color.Silver;
 
             // Get Channel Values and Display Appropriate Text
             for (int i = 0; i < 10; i++)

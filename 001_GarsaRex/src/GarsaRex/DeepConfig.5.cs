@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Data;
 using GarsaRex.Globalization;
-using GarsaRex.DataAccess;
 
 namespace GarsaRex
 {

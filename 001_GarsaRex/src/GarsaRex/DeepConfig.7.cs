@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Text;
 using JalreRo;
 using GarsaRex.UserInput;
-using GarsaRex.Logging;
 using GarsaRex.Globalization;
 namespace GarsaRex
 {

@@ -7,8 +7,6 @@ namespace GarsaRex
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using OpenNETCF.Net;
-	using OpenNETCF.Windows.Forms;
 
 	public partial class DeepConfig : System.Windows.Forms.UserControl
 	{

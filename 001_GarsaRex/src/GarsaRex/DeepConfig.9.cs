@@ -1,12 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GarsaRex.CommLink;
 using GarsaRex.UserInput;
 using GarsaRex.Globalization;
-using GarsaRex.DeviceClass;
-using ControlExt.Keyboard;
-using ControlExt.Properties;
 
 namespace GarsaRex
 {

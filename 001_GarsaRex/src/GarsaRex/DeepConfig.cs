@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using OpenNETCF.Windows.Forms;
 using GarsaRex.Globalization;
 using GarsaRex.UserInput;
 using GarsaRex.ComputerIO;
@@ -482,7 +481,7 @@ namespace GarsaRex
 		
 		private void OPT_InputCalibration( Object sender, System.EventArgs e )
 		{
-			GarsaRex.AICalWizard.AICalWizard frmAICal = new GarsaRex.AICalWizard.AICalWizard( GarsaRex.AICalWizard.AI_CALWIZ_TYPE.Config, m_JalreRo, m_MainForm.m_TickLoop );
+			GarsaRex.AICalWizard.AICalWizard frmAICal = new GarsaRex.AICalWizard.AICalWizard( GarsaRex.AICalWizard.AI_CALWIZ_TYPE.AnalogConfig, m_JalreRo, m_MainForm.m_TickLoop );
 			frmAICal.ShowDialog();
 			frmAICal.Dispose();
 		}
@@ -775,7 +774,8 @@ namespace GarsaRex
 
 		public void LoadDOConfig()
 		{
-			Array.Copy( m_JalreRo.m_nDigOutConfig, m_nDigOutConfig, m_nDigOutConfig.Length );
+			// the words are copied as Int32 (Array.Copy from uint[][] to int[][] throws under Mono)
+			for ( int cm = 0; cm < m_nDigOutConfig.Length; cm++ ) Buffer.BlockCopy( m_JalreRo.m_nDigOutConfig[cm], 0, m_nDigOutConfig[cm], 0, m_nDigOutConfig[cm].Length * 4 );
 			Array.Copy( m_JalreRo.m_strDigOutputInfo, m_strDOInfo, m_strDOInfo.Length );
 		}
 
@@ -785,7 +785,7 @@ namespace GarsaRex
 
 			try
 			{
-				Array.Copy( m_nDigOutConfig, m_JalreRo.m_nDigOutConfig, m_nDigOutConfig.Length );
+				for ( int cm = 0; cm < m_nDigOutConfig.Length; cm++ ) Buffer.BlockCopy( m_nDigOutConfig[cm], 0, m_JalreRo.m_nDigOutConfig[cm], 0, m_nDigOutConfig[cm].Length * 4 );
 				Array.Copy( m_strDOInfo, m_JalreRo.m_strDigOutputInfo, m_strDOInfo.Length );
 			}
 			catch

@@ -215,71 +215,71 @@ namespace GarsaRex
                 switch ( tempAITypeIndex[each] )
                     {
                     default:
-                        tempAITypeIndex[each] = (int)JalreRo.MESensorType.UNUSED;
+                        tempAITypeIndex[each] = (int)JalreRo.CH_TYPE.UNUSED;
                         ai_btnType[each].Text = Lang.GetString( "UNUSED" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.UNUSED ):
+                    case ( (int)JalreRo.CH_TYPE.UNUSED ):
                         ai_btnType[each].Text = Lang.GetString( "UNUSED" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.TEMPERATURE ):
+                    case ( (int)JalreRo.CH_TYPE.TEMPERATURE ):
                         ai_btnType[each].Text = Lang.GetString( "TEMPERATURE" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.WBDBRH ):
+                    case ( (int)JalreRo.CH_TYPE.RH_WBDB ):
                         ai_btnType[each].Text = Lang.GetString( "RH_WB_DB" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.LINEAR_RH ):
+                    case ( (int)JalreRo.CH_TYPE.RH_LINEAR ):
                         ai_btnType[each].Text = Lang.GetString( "RH_LINEAR" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.TEMPCOMP_RH ):
+                    case ( (int)JalreRo.CH_TYPE.RH_TEMPCOMP ):
                         ai_btnType[each].Text = Lang.GetString( "RH_TEMP_COMP" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.LINEAR ):
+                    case ( (int)JalreRo.CH_TYPE.LINEAR ):
                         ai_btnType[each].Text = Lang.GetString( "LINEAR" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.ALTITUDE ):
+                    case ( (int)JalreRo.CH_TYPE.ALTITUDE_KFT ):
                         ai_btnType[each].Text = Lang.GetString( "ALTITUDE_KFT" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.VIBRATION ):
+                    case ( (int)JalreRo.CH_TYPE.VIBRATION ):
                         ai_btnType[each].Text = Lang.GetString( "VIBRATION" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.SCALEDLINEAR ):
+                    case ( (int)JalreRo.CH_TYPE.SCALED_LINEAR ):
                         ai_btnType[each].Text = Lang.GetString( "SCALED_LINEAR" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.ALTITUDE_LIN ):
+                    case ( (int)JalreRo.CH_TYPE.ALTITUDE_LINEAR ):
                         ai_btnType[each].Text = Lang.GetString( "ALTITUDE_LINEAR" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.TEMPAVG ):
+                    case ( (int)JalreRo.CH_TYPE.TEMP_AVG ):
                         ai_btnType[each].Text = Lang.GetString( "TEMP_AVERAGE" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.HUMRATIO ):
+                    case ( (int)JalreRo.CH_TYPE.RH_HUMRAT ):
                         ai_btnType[each].Text = Lang.GetString( "HUMIDITY_RATIO" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.DEWPOINT ):
+                    case ( (int)JalreRo.CH_TYPE.RH_DEWPOINT ):
                         ai_btnType[each].Text = Lang.GetString( "DEW_POINT" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.TRANSDUCER ):
+                    case ( (int)JalreRo.CH_TYPE.TRANSDUCER ):
                         ai_btnType[each].Text = Lang.GetString( "TRANSDUCER" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.DIFFERENTIAL ):
+                    case ( (int)JalreRo.CH_TYPE.DIFFERENTIAL ):
                         ai_btnType[each].Text = Lang.GetString( "DIFFERENTIAL" );
                         break;
 
-                    case ( (int)JalreRo.MESensorType.RFGPSI ):
+                    case ( (int)JalreRo.CH_TYPE.RFG_PSI ):
                         ai_btnType[each].Text = Lang.GetString( "RFG_PSI" );
                         break;
                     }
@@ -555,20 +555,20 @@ namespace GarsaRex
                         --m_AIConfig[m_nCh1 + each].nPrecision;
                         }
 
-                    if ( m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.MESensorType.TEMPERATURE ||
-                    m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.MESensorType.TEMPAVG )
+                    if ( m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.CH_TYPE.TEMPERATURE ||
+                    m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.CH_TYPE.TEMP_AVG )
                         {
                         m_AIConfig[m_nCh1 + each].nPTCStatus = (JalreRo.CTRLTYPE)(byte)tempAIPTCStatusIndex[each];
-                        if ( m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.MESensorType.TEMPAVG
+                        if ( m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.CH_TYPE.TEMP_AVG
                         && m_nChCategory == 0 )// If a PV, CM and Input must be 0
                             {
                             m_AIConfig[m_nCh1 + each].nSourceCM = 0;
                             m_AIConfig[m_nCh1 + each].nSourceInput = 0;
                             }
                         }
-                    else if ( m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.MESensorType.WBDBRH ||
-                        m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.MESensorType.LINEAR_RH ||
-                        m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.MESensorType.TEMPCOMP_RH )
+                    else if ( m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.CH_TYPE.RH_WBDB ||
+                        m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.CH_TYPE.RH_LINEAR ||
+                        m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.CH_TYPE.RH_TEMPCOMP )
                         {
                         m_AIConfig[m_nCh1 + each].nPTCStatus = (JalreRo.CTRLTYPE)JalreRo.CTRLTYPE.HUM;
                         }
@@ -581,7 +581,7 @@ namespace GarsaRex
                     if ( m_AIConfig[m_nCh1 + each].nSourceInput > 7 ) // if external input
                         {
                         // ext AI HR 1,2 if CM logical linear, send HR high and low count for 4,20 mA sensor
-                        if ( (int)m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.MESensorType.SCALEDLINEAR )
+                        if ( (int)m_AIConfig[m_nCh1 + each].nType == (byte)JalreRo.CH_TYPE.SCALED_LINEAR )
                             {
                             m_nSignalHigh[(int)m_AIConfig[m_nCh1 + each].nSourceCM][m_AIConfig[m_nCh1 + each].nSourceInput - 8] = (short)256;
                             m_nSignalLow[(int)m_AIConfig[m_nCh1 + each].nSourceCM][m_AIConfig[m_nCh1 + each].nSourceInput - 8] = (short)0;

@@ -8,7 +8,6 @@ using GarsaRex.UserInput;
 
 using GarsaRex.Globalization;
 
-using GarsaRex.Commands;
 
 namespace GarsaRex
     {

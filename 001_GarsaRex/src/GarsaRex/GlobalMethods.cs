@@ -5,7 +5,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using OpenNETCF.WindowsCE;
 using Microsoft.Win32;
 using GarsaRex.Buzzer;
 using GarsaRex.Globalization;
@@ -174,7 +173,7 @@ namespace GarsaRex
         public static int GetNumNetShares()
         {
             int mappedNetDrives = 0;
-            string location = @"\Network\";
+            string location = IsWinCE() ? @"\Network\" : WNet.NetworkRoot;
             DirectoryInfo di = new DirectoryInfo(location);
             try
             {
@@ -392,7 +391,7 @@ namespace GarsaRex
                       string p = 
                       Assembly.GetExecutingAssembly().GetName().CodeBase;
                       int n = p.LastIndexOf(':');
-                      if (n > 0) p = p.Substring(n - 1);
+                      if (n > 0) p = new Uri(p).LocalPath;
                       string path = Path.GetDirectoryName(p);
                       string backupPath = "";
                       switch (cfgDisplay)
@@ -495,8 +494,8 @@ namespace GarsaRex
 
                       if (isDeepConfig)
                       {
-                          deepConfigTemp.setAITempValue(0, 1);
-                          deepConfigTemp.setAITempValue(1, 1);
+                          deepConfigTemp.setAITempType(0, 1);
+                          deepConfigTemp.setAITempType(1, 1);
                           deepConfigTemp.LoadFromImage();
                           deepConfigTemp.LoadOPTConfig();
                           deepConfigTemp.LoadDIConfig();
@@ -534,8 +533,8 @@ namespace GarsaRex
 
                 if (isDeepConfig)
                 {
-                    deepConfigTemp.setAITempValue(0, 1);
-                    deepConfigTemp.setAITempValue(1, 1);
+                    deepConfigTemp.setAITempType(0, 1);
+                    deepConfigTemp.setAITempType(1, 1);
                     deepConfigTemp.LoadFromImage();
                     deepConfigTemp.LoadOPTConfig();
                     deepConfigTemp.LoadDIConfig();
@@ -632,6 +631,20 @@ namespace GarsaRex
             {
                 ce_NativeMethods.GetLocalTime(out lpSystemTime);
             }
+            else if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // No kernel32 here: the local time comes from the runtime.
+                DateTime now = DateTime.Now;
+                lpSystemTime = new SYSTEMTIME();
+                lpSystemTime.wYear = (ushort)now.Year;
+                lpSystemTime.wMonth = (ushort)now.Month;
+                lpSystemTime.wDayOfWeek = (ushort)now.DayOfWeek;
+                lpSystemTime.wDay = (ushort)now.Day;
+                lpSystemTime.wHour = (ushort)now.Hour;
+                lpSystemTime.wMinute = (ushort)now.Minute;
+                lpSystemTime.wSecond = (ushort)now.Second;
+                lpSystemTime.wMilliseconds = (ushort)now.Millisecond;
+            }
             else
             {
                 xp_NativeMethods.GetLocalTime(out lpSystemTime);
@@ -643,6 +656,11 @@ namespace GarsaRex
             if (IsWinCE())
             {
                 return ce_NativeMethods.SetLocalTime(ref lpSystemTime);
+            }
+            else if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // No kernel32 here, and the program does not set this machine's clock.
+                return false;
             }
             else
             {

@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using GarsaRex.Controls;
 using GarsaRex.Globalization;
 using GarsaRex.FileBrowser;
+using JalreRo;
 
 namespace GarsaRex
 {

@@ -8,7 +8,6 @@
  */
 using System;
 using System.Text;
-using GarsaRex.CustomControls;
 using GarsaRex.Globalization;
 using System.IO.Ports;
 

@@ -723,9 +723,9 @@ namespace GarsaRex
             nCount = 0;
             for (chan = 0; chan < 12; chan++)
             {
-                if(m_JalreRo.m_AIConfig[chan].nType == (byte)JalreRo.TYPE.HUM_DEW ||
-                   m_JalreRo.m_AIConfig[chan].nType == (byte)JalreRo.TYPE.HUM_WATER ||
-                      m_JalreRo.m_AIConfig[chan].nType == (byte)JalreRo.TYPE.HUM_RAT)
+                if(m_JalreRo.m_AIConfig[chan].nType == (byte)JalreRo.CH_TYPE.RH_DEWPOINT ||
+                   m_JalreRo.m_AIConfig[chan].nType == (byte)JalreRo.CH_TYPE.RH_WBDB ||
+                      m_JalreRo.m_AIConfig[chan].nType == (byte)JalreRo.CH_TYPE.RH_HUMRAT)
                     {
                         comboChannel.Items.Add(new ComboData(chan,
                             m_JalreRo.m_AIConfig[chan].name));

@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Xml.Serialization;
 using Microsoft.Win32;
 using JalreRo;
-using GarsaRex.FirmwareUpdate;
 
 using System.Windows.Forms;
 

@@ -5,9 +5,7 @@ using System.Threading;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using GarsaRex.UserInput;
-using GarsaRex.Files;
 using GarsaRex.FileBrowser;
-using GarsaRex.ValidEntry;
 using GarsaRex.ExportWizard;
 using GarsaRex.ComputerIO;
 using GarsaRex.Programming;
@@ -76,8 +74,8 @@ namespace GarsaRex
 		public GarsaRex.ComputerIO.CIOManager m_CIOManager;
 		public bool m_bStartRun;
 		private bool vncChangedToOn;
-		private GarsaRex.JalreRo.ACCESSLEVEL blankScreenAccess;
-		private GarsaRex.JalreRo.CDS5ACCESSLEVEL cds5BlankScreenAccess;
+		private JalreRo.ACCESSLEVEL blankScreenAccess;
+		private JalreRo.CDS5ACCESSLEVEL cds5BlankScreenAccess;
 		private bool updateScreenAfterLock = false;
 		private bool vncBtnStopped = true;
 		private string lasthelpfilename = "blank";
@@ -203,9 +201,9 @@ namespace GarsaRex
 			if( !m_TickLoop.m_JalreRo.m_bFastBoot )
 				CreateViewPages();
 
-			if (System.IO.Directory.Exists("\\Network\\Software_Update_Net_Share"))
+			if (System.IO.Directory.Exists(System.IO.Path.Combine(WNet.NetworkRoot, "Software_Update_Net_Share")))
 				WNet.CancelConnection2("Software_Update_Net_Share", 1, true);
-			if (System.IO.Directory.Exists("\\Network\\Prepare_To_Ship_Net_Share"))
+			if (System.IO.Directory.Exists(System.IO.Path.Combine(WNet.NetworkRoot, "Prepare_To_Ship_Net_Share")))
 				WNet.CancelConnection2("\\Network\\Prepare_To_Ship_Net_Share", 1, true);
 
 			m_TickLoop.m_JalreRo.MappedDrivesFromDisk( m_TickLoop.m_JalreRo.m_strMappedDriveFile );
@@ -239,6 +237,11 @@ namespace GarsaRex
 			if( m_TickLoop.m_JalreRo.IsTCPCompIOEnabled() )
 			{
 				m_CIOManager.StartServer( COMM_INTERFACE.TCP );
+				m_CIOManager.StartServer( COMM_INTERFACE.DISCOVER );
+			}
+			if( m_TickLoop.m_JalreRo.m_CompIO.b232Active )
+			{
+				m_CIOManager.StartServer( COMM_INTERFACE.RS232 );
 			}
 			if( m_TickLoop.m_JalreRo.IsCMCompIOEnabled() )
 			{
@@ -300,6 +303,8 @@ namespace GarsaRex
 			m_CIOManager.KillServer( COMM_INTERFACE.TCP );
 			m_CIOManager.KillServer( COMM_INTERFACE.CM_IO );
 			m_CIOManager.KillServer( COMM_INTERFACE.HTTP );
+			m_CIOManager.KillServer( COMM_INTERFACE.RS232 );
+			m_CIOManager.KillServer( COMM_INTERFACE.DISCOVER );
 			MainStatusBar.Dispose();
 			m_TickLoop.m_JalreRo.m_bAppRunning = false;
 			base.OnClosing(e);
@@ -1052,7 +1057,7 @@ namespace GarsaRex
 				lasthelpfilename = GetHelpFilename();
 				if (!m_HelpScreen.LoadText(lasthelpfilename))
 				{
-					m_HelpScreen.LoadText(m_TickLoop.m_JalreRo.HelpPath + "\\DoesNotExist.txt");
+					m_HelpScreen.LoadText(m_TickLoop.m_JalreRo.HelpPath + System.IO.Path.DirectorySeparatorChar + "DoesNotExist.txt");
 				}
 			}
 				
@@ -2921,7 +2926,7 @@ namespace GarsaRex
 			}
 			else
 			{
-				if (m_HelpScreen.LoadText(GetHelpFilename()) || m_HelpScreen.LoadText(m_TickLoop.m_JalreRo.HelpPath + "\\DoesNotExist.txt"))
+				if (m_HelpScreen.LoadText(GetHelpFilename()) || m_HelpScreen.LoadText(m_TickLoop.m_JalreRo.HelpPath + System.IO.Path.DirectorySeparatorChar + "DoesNotExist.txt"))
 				{
 					m_HelpScreen.Show();
 					lasthelpfilename = GetHelpFilename();
@@ -2932,7 +2937,7 @@ namespace GarsaRex
 		private string GetHelpFilename()
 		{
 			string text;
-			text = m_TickLoop.m_JalreRo.HelpPath + "\\";
+			text = m_TickLoop.m_JalreRo.HelpPath + System.IO.Path.DirectorySeparatorChar;
 
 			switch (m_CurrentMode)
 			{

@@ -680,7 +680,7 @@ namespace GarsaRex
                     this.panelCH[i].BackColor = this.BackColor;
 				
 	                this.lblSP[i].Text = Lang.GetString("SETPOINT")+": "+m_JalreRo.FormatData((byte)i,JalreRo.FORMAT.SP);
-	                this.lblTH[i].Text = Lang.GetString("THROTTLE")+": "+m_JalreRo.FormatData((byte)i,JalreRo.FORMAT.VO);
+	                this.lblTH[i].Text = Lang.GetString("THROTTLE")+": "+m_JalreRo.FormatData((byte)i,JalreRo.FORMAT.TH);
 				
 				}
                 panelCDS5.Visible = false;
@@ -741,9 +741,9 @@ namespace GarsaRex
 	                if (m_JalreRo.GetPV((byte)i) > 32767)
 	                    lblPV[i].Text = Lang.GetString("OPEN");
 	                else
-	                    lblPV[i].Text = m_JalreRo.FormatData((byte)i, JalreRo.FORMAT.HI, 1u);
+	                    lblPV[i].Text = m_JalreRo.FormatData((byte)i, JalreRo.FORMAT.PV, 1u);
                     lblSP[i].Text = Lang.GetString("SETPOINT") + ": " + m_JalreRo.FormatData((byte)i, JalreRo.FORMAT.SP, 1u);
-                    lblTH[i].Text = Lang.GetString("THROTTLE") + ": " + m_JalreRo.FormatData((byte)i, JalreRo.FORMAT.VO, 1u);
+                    lblTH[i].Text = Lang.GetString("THROTTLE") + ": " + m_JalreRo.FormatData((byte)i, JalreRo.FORMAT.TH, 1u);
 					
 
 				}

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices; // P/Invoke
-using OpenNETCF.Net.NetworkInformation;
 using System.Windows.Forms;
 using GarsaRex;
 using System.Reflection;                    // Assembly

@@ -326,11 +326,11 @@ namespace GarsaRex
 				if ((this.m_MainForm != null) &&
 					(this.m_Error == JalreRo.SYSTEM_ERRORS.WARN_LOW_WATER_RESERVOIR ||
 					 (this.m_MainForm.m_TickLoop.m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5 &&
-					  this.m_MainForm.m_TickLoop.m_JalreRo.m_AccessLevel >= 9 &&
+					  (byte)this.m_MainForm.m_TickLoop.m_JalreRo.m_AccessLevel >= 9 &&
 					 (this.m_Error == JalreRo.SYSTEM_ERRORS.WARN_NUM_CM ||
 					  this.m_Error == JalreRo.SYSTEM_ERRORS.WARN_NUM_TA)) ||
 					 (this.m_MainForm.m_TickLoop.m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5 &&
-					  this.m_MainForm.m_TickLoop.m_JalreRo.m_CDS5AccessLevel >= 5 &&
+					  (byte)this.m_MainForm.m_TickLoop.m_JalreRo.m_CDS5AccessLevel >= 5 &&
 					 (this.m_Error == JalreRo.SYSTEM_ERRORS.WARN_NUM_CM ||
 					  this.m_Error == JalreRo.SYSTEM_ERRORS.WARN_NUM_TA))))
 				{

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using GarsaRex.SysInfo;
-using GarsaRex.OperationsMode;
 
 namespace GarsaRex
 {

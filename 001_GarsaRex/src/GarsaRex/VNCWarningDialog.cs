@@ -14,10 +14,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using GarsaRex.DataBase;
 using GarsaRex.UserInput;
-using GarsaRex.Utilities;
-using OpenNETCF.Net;
 using GarsaRex.Globalization;
 
 namespace GarsaRex

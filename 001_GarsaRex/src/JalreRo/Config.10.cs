@@ -8,9 +8,7 @@
  * bit masks into 1-based channel numbers, and keeps per-aux live flags for indexes 0 to 7.
  */
 using System;
-using OpenNETCF.Threading;
 using System.IO;
-using OpenNETCF.Windows.Forms;
 using GarsaRex;
 
 namespace JalreRo

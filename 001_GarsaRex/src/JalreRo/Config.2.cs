@@ -2,8 +2,6 @@ using System;
 using GarsaRex;
 using GarsaRex.Globalization;
 using GarsaRex.ComputerIO;
-using OpenNETCF;
-using OpenNETCF.IO;
 
 namespace JalreRo
 {
@@ -214,7 +212,7 @@ namespace JalreRo
             else if (mode == RUNMODE.RP)
             {
                 string name = m_strRunningProgName;
-                int j = name.LastIndexOf('\\');
+                int j = name.LastIndexOfAny(new char[] { '\\', '/' });
 
                 if (j != -1)
                 {
@@ -268,7 +266,7 @@ namespace JalreRo
             }
            if(m_ChamberModel == CHAMBER_MODEL.SM1 || m_ChamberModel == CHAMBER_MODEL.S1)
            {
-            if (m_AIConfig[7].nType == (int)SENSOR.GENPURP10)
+            if (m_AIConfig[7].nType == (int)CH_TYPE.RFG_PSI)
                 if(Program.GetMainForm() != null)
                 {
                     Program.GetMainForm().m_TickLoop.pressure_stop_start = true;
@@ -280,7 +278,7 @@ namespace JalreRo
            m_nTripTimer = 0;
            ClearTrips();
            ResetTripDelayTimers();
-           m_nStopFlag = (m_SPDConfig.stopDelay * 2);
+           m_nStopFlag = (uint)(m_SPDConfig.stopDelay * 2);
   
            // Reset all PID values for starting profile
            for (byte j = 0; j < 8; j++)
@@ -311,7 +309,7 @@ namespace JalreRo
            int i; 
  
            name = m_strRunningProgName;
-           i = name.LastIndexOf('\\');
+           i = name.LastIndexOfAny(new char[] { '\\', '/' });
            name = name.Substring(i + 1);   
            ActivityLog.Add(Lang.GetString("IDS_RUN_MSG8") + name, ACT_CATEGORY.DELAY, this);
  
@@ -326,7 +324,7 @@ namespace JalreRo
            int i;
  
            name = m_strRunningProgName;
-           i = name.LastIndexOf('\\');
+           i = name.LastIndexOfAny(new char[] { '\\', '/' });
            name = name.Substring(i + 1);  
            ActivityLog.Add(Lang.GetString("IDS_RUN_MSG10") + name, ACT_CATEGORY.HOLD, this);
  
@@ -341,7 +339,7 @@ namespace JalreRo
            int i;
  
            name = m_strRunningProgName;
-           i = name.LastIndexOf('\\');
+           i = name.LastIndexOfAny(new char[] { '\\', '/' });
            name = name.Substring(i + 1);
            ActivityLog.Add(Lang.GetString("IDS_RUN_MSG12") + name, ACT_CATEGORY.RUN, this);
  
@@ -399,7 +397,7 @@ namespace JalreRo
             {
                 m_DelayedStart.bDelay = false;
                 string name = m_strRunningProgName;
-                int j = name.LastIndexOf('\\');
+                int j = name.LastIndexOfAny(new char[] { '\\', '/' });
                 name = name.Substring(j + 1);
                 string profile = String.Format(" {0:S}: {1:S}", Lang.GetString("IDS_PROFILE"), name);
 
@@ -433,7 +431,7 @@ namespace JalreRo
                 if (GetRunMode() == RUNMODE.RP || GetRunMode() == RUNMODE.HP || GetRunMode() == RUNMODE.RP_DLY)
                 {
                     string name = m_strRunningProgName;
-                    int j = name.LastIndexOf('\\');
+                    int j = name.LastIndexOfAny(new char[] { '\\', '/' });
                     name = name.Substring(j + 1);
                     profile = " " + "Profile" + ": " + name;
                 }

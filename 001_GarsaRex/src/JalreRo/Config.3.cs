@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using OpenNETCF.Windows.Forms;
-using CommVar;
 
-using DACS.Servers;
 
 namespace JalreRo
 {

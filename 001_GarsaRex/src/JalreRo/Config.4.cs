@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
-using OpenNETCF.IO;
 using GarsaRex;
+using ComputerIO = GarsaRex.ComputerIO;
 using System.IO;
-using OpenNETCF.Net;
 
 namespace JalreRo
 {

@@ -121,7 +121,7 @@ namespace JalreRo
 
                         //short name is the part after the last backslash
                         string strShort = m_strRunningProgName;
-                        int nSlash = strShort.LastIndexOf('\\');
+                        int nSlash = strShort.LastIndexOfAny(new char[] { '\\', '/' });
                         m_strShortProgName = strShort.Substring(nSlash + 1);
 
                         m_RTParams.Read(binReader);

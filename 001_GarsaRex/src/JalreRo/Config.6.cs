@@ -1,6 +1,5 @@
 using System.Text;
 using GarsaRex.Globalization;
-using OpenNETCF.IO;
 
 
 namespace JalreRo

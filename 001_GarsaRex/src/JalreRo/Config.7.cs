@@ -118,7 +118,7 @@ namespace JalreRo
                 m_AIConfig[1].fProgLimitLow = 0 * 256;
                 m_AIConfig[1].fProgLimitHigh = 100 * 256;
                 m_AIConfig[1].nPrecision = 0;
-                m_AIConfig[1].nUnits = '%';
+                m_AIConfig[1].nUnits = (byte)'%';
                 m_AIConfig[1].nSourceInput = 8;         // Hum board analog input
                 m_AIConfig[1].nSourceCM = 0;
                 m_AIConfig[1].nRefInput = 0;
@@ -304,7 +304,7 @@ namespace JalreRo
                     m_AIConfig[1].fProgLimitLow = 0 * 256;
                     m_AIConfig[1].fProgLimitHigh = 100 * 256;
                     m_AIConfig[1].nPrecision = 0;
-                    m_AIConfig[1].nUnits = '%';
+                    m_AIConfig[1].nUnits = (byte)'%';
                     m_AIConfig[1].nSourceInput = 8;
                     m_AIConfig[1].nSourceCM = 0;
                     m_AIConfig[1].nRefInput = 0;

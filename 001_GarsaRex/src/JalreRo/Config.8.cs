@@ -1,6 +1,6 @@
 using System;
-using OpenNETCF.WindowsCE;
 using GarsaRex;
+using ComputerIO = GarsaRex.ComputerIO;
 using GarsaRex.Globalization;
 using System.Text;
 using System.IO.Ports;
@@ -637,6 +637,10 @@ namespace JalreRo {
 
         public string FormatData(byte channel, FORMAT dataType, uint extra) {
             return FormatData(channel, dataType, 0, extra, true);
+        }
+
+        public string FormatData(byte channel, FORMAT dataType, float value) {
+            return FormatData(channel, dataType, value, 0, false);
         }
 
         public string FormatData(byte channel, FORMAT dataType, float value, uint extra) {

@@ -6,31 +6,25 @@ using System.Diagnostics;
 using System.Threading;
 
 using GarsaRex;
-using GarsaRex.Communication;
 using GarsaRex.Globalization;
 using GarsaRex.Progress;
 using GarsaRex.Programming;
 using GarsaRex.FileBrowser;
-using GarsaRex.ProgressUIForms;
-using GarsaRex.EquipmentView;
 using GarsaRex.ComputerIO;
 
-using ionio;
 
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.BZip2;
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Core;
-using zlib;
 
 namespace JalreRo {
 	public partial class Config {
         public float CelToFar(float celTemp, byte channel, bool offset, bool bAlwaysConvert)
         {
             int offsetVal = offset ? 32 : 0;
-            if (m_AIConfig[channel].nType == (int)AIO_TYPE.TEMPERATURE ||
-                m_AIConfig[channel].nType == (int)AIO_TYPE.IR_TEMPERATURE ||
-                m_AIConfig[channel].nType == (int)AIO_TYPE.DP_TEMPERATURE)
+            if (m_AIConfig[channel].nType == (int)CH_TYPE.TEMPERATURE ||
+                m_AIConfig[channel].nType == (int)CH_TYPE.TEMP_AVG ||
+                m_AIConfig[channel].nType == (int)CH_TYPE.RH_DEWPOINT)
             {
                 if (m_chTempChar == 'F' || bAlwaysConvert)
                 {
@@ -51,9 +45,9 @@ namespace JalreRo {
         public float FarToCel(float farTemp, byte channel, bool offset, bool bAlwaysConvert)
         {
             int offsetVal = !offset ? 0 : 32;
-            if (m_AIConfig[channel].nType == (int)AIO_TYPE.TEMPERATURE ||
-                m_AIConfig[channel].nType == (int)AIO_TYPE.IR_TEMPERATURE ||
-                m_AIConfig[channel].nType == (int)AIO_TYPE.DP_TEMPERATURE)
+            if (m_AIConfig[channel].nType == (int)CH_TYPE.TEMPERATURE ||
+                m_AIConfig[channel].nType == (int)CH_TYPE.TEMP_AVG ||
+                m_AIConfig[channel].nType == (int)CH_TYPE.RH_DEWPOINT)
             {
                 if (m_chTempChar == 'F' || bAlwaysConvert)
                 {
@@ -545,7 +539,7 @@ namespace JalreRo {
 			    InitRunTimeData();
 	            InitConfigData();
 
-			    string path = DataPath + "\\TempCMConfig.cfg";
+			    string path = DataPath + "TempCMConfig.cfg";
                 if( LoadCMConfigFromFile(path) )
                 {
 				    GarsaRex.Program.GetMainForm().m_TickLoop.SendDigitalIn = true;
@@ -626,7 +620,7 @@ namespace JalreRo {
 				    settings.m_strBackupFilePath += ".bak";
 			    }
 
-			    int index = settings.m_strBackupFilePath.LastIndexOf('\\');
+			    int index = settings.m_strBackupFilePath.LastIndexOfAny(new char[] { '\\', '/' });
 			    string strDir = "";
 			    if (index != -1)
 			    {
@@ -678,7 +672,7 @@ namespace JalreRo {
                     m_strRunningProgName = path;
 
                     string strTempName = m_strRunningProgName;
-                    int index = strTempName.LastIndexOf('\\');
+                    int index = strTempName.LastIndexOfAny(new char[] { '\\', '/' });
                     strTempName = strTempName.Substring(index + 1);
 
                     m_strShortProgName = strTempName;

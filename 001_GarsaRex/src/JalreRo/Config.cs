@@ -329,7 +329,7 @@ namespace JalreRo
 
 		public bool RFG_LS_TRIP(byte cm)
 		{
-			return (this.m_RefrigMode[(int)cm] & 16) != 0;
+			return (this.m_RefrigMode[(int)cm] & 32) != 0;
 		}
 
 		public bool RFG_PUMPDN(byte cm)

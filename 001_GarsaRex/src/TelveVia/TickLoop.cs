@@ -46,7 +46,7 @@ using System;
 						m_JalreRo.m_MachTimeOut = 0;	//	then reset the Mach Time Out
 					}
 					// If there are no throttle requests, kill the machine...
-					if(m_JalreRo.m_ControlData[m_JalreRo.DamperOpen() ? (int)JalreRo.Control.RETROFIT : (int)JalreRo.Control.CH3].throttle == MAXTHROTTLE)
+					if(m_JalreRo.m_ControlData[m_JalreRo.DamperOpen() ? 0 : 3].throttle == MAXTHROTTLE)
 					{
 						m_JalreRo.m_MachTimeOut = 0;	//	then reset the Mach Time Out
 					}
@@ -62,8 +62,8 @@ using System;
 					} 
 					else if (m_JalreRo.RFG_HUMCOOL(0))	// In Humidity Mode
 					{
-						bool rampTemp = (m_JalreRo.m_ControlData[(int)JalreRo.Control.evap_punit].throttle < 0) ||
-							(m_JalreRo.m_ControlData[(int)JalreRo.Control.tvc_punit].throttle < 0);
+						bool rampTemp = (m_JalreRo.m_ControlData[0].throttle < 0) ||
+							(m_JalreRo.m_ControlData[3].throttle < 0);
 
 						if (rampTemp)	// if temperature ramping..
 						{
@@ -80,7 +80,7 @@ using System;
 							  	@override=0;
 						}
 					}
-					else if (m_JalreRo.m_ControlData[m_JalreRo.DamperOpen() ? (int)JalreRo.Control.RETROFIT : (int)JalreRo.Control.CH3].throttle < 0)
+					else if (m_JalreRo.m_ControlData[m_JalreRo.DamperOpen() ? 0 : 3].throttle < 0)
 					{	
 						@override = 1;
 					   	m_JalreRo.m_MachTimeOut = m_JalreRo.m_SeParams.machTimeOut*4;
@@ -135,8 +135,8 @@ using System;
 						} 
 						else if (m_JalreRo.RFG_HUMCOOL(0))
 						{
-							bool rampTemp = (m_JalreRo.m_ControlData[(int)JalreRo.Control.evap_punit].throttle < 0) ||
-								(m_JalreRo.m_ControlData[(int)JalreRo.Control.tvc_punit].throttle < 0);
+							bool rampTemp = (m_JalreRo.m_ControlData[0].throttle < 0) ||
+								(m_JalreRo.m_ControlData[3].throttle < 0);
 
 							if (rampTemp)	// if temperature ramping..
 							{
@@ -153,7 +153,7 @@ using System;
 							  		@override=0;
 							}
 						}
-						else if (m_JalreRo.m_ControlData[(int)JalreRo.Control.CH1].throttle < 0)
+						else if (m_JalreRo.m_ControlData[0].throttle < 0)
 						{	
 							@override = 1;
 					   		m_JalreRo.m_MachTimeOut = m_JalreRo.m_SeParams.machTimeOut*4;
@@ -458,7 +458,7 @@ using System;
 							// 0 - 1 - double on - the compr output will indicate dbl, check settemp
 
 							m_JalreRo.m_hsMonFdbk[i]= (@override==0xff ? 
-								(m_JalreRo.m_ControlData[(int)JalreRo.Control.CH1].throttle < m_JalreRo.m_RFConfig.onpoint[i] ? (byte)1 : (byte)0)
+								(m_JalreRo.m_ControlData[0].throttle < m_JalreRo.m_RFConfig.onpoint[i] ? (byte)1 : (byte)0)
 								: (byte)@override);
 							m_JalreRo.m_hsCpsrDemand[i]= m_JalreRo.m_hsMonFdbk[i]==0 ? false : true;
 						}
@@ -482,7 +482,7 @@ using System;
 								@override = 0;
 								m_JalreRo.m_LSCpsrTimeout[i] = 0;			//	UNLOAD
 							}
-							else if(m_JalreRo.IsRunning() && i==(byte)JalreRo.RFG.X && m_JalreRo.m_RTParams.trimmerPSMEnabled &&
+							else if(m_JalreRo.IsRunning() && i==(byte)0 && m_JalreRo.m_RTParams.trimmerPSMEnabled &&
 								m_JalreRo.GetPV(0) > m_JalreRo.m_ThermotrimmerConfig.offTemp)
 							{	// Trimmer Protection with PSM
 								@override = m_JalreRo.LSCpsrTimedOut(i) ? (byte)0 : (byte)1;
@@ -537,7 +537,7 @@ using System;
 								// 0 - 1 - double on - the compr output will indicate dbl, check settemp
 
 								m_JalreRo.m_lsMonFdbk[i]= (@override==0xff ? 
-									(m_JalreRo.m_ControlData[(int)JalreRo.Control.CH1].throttle < m_JalreRo.m_RFConfig.onpoint[i] ? (byte)1 : (byte)0)
+									(m_JalreRo.m_ControlData[0].throttle < m_JalreRo.m_RFConfig.onpoint[i] ? (byte)1 : (byte)0)
 									: (byte)@override);
 								m_JalreRo.m_lsCpsrDemand[i]= m_JalreRo.m_lsMonFdbk[i]==0 ? false : true;
 							}
@@ -579,7 +579,7 @@ using System;
 
 							// IS or SL - both cpsrs on..
 							if(m_JalreRo.IsSLChamber()) 
-								OverRide(0, (byte)JalreRo.Range.RFG_AUX1_OUT, 1);
+								OverRide(0, (byte)19, 1);
 
 							if(m_JalreRo.LSStartToStartDelayFinished(0))
 							{	
@@ -612,8 +612,8 @@ using System;
 					else
 						m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.EPR_BP, true);
 					// stripe hump bypass after charge complete, not sure we need this.
-					if (m_JalreRo.m_ControlData[(int)JalreRo.Control.TEMP_OUT].throttle == -100.0F && 
-						m_JalreRo.m_ControlData[(int)JalreRo.Control.TEMP_OUT].resetError == 0.0F)
+					if (m_JalreRo.m_ControlData[4].throttle == -100.0F && 
+						m_JalreRo.m_ControlData[4].resetError == 0.0F)
 					{
 						m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.EPR_BP, true);
 						OverRide((byte)0, (byte)3, (byte)0);
@@ -661,13 +661,13 @@ using System;
 				// Low Ref Level
 				if (m_JalreRo.RFG_HUMCOOL(0)) 
 				{
-					if(m_JalreRo.m_XdcrStatus[(int)JalreRo.RFG.X][(int)JalreRo.Input.LOW_RESERVOIR] != 0)
+					if(m_JalreRo.m_XdcrStatus[0][2] != 0)
 					{
-						float level = m_JalreRo.m_fXdcrValue[(int)JalreRo.RFG.X][(int)JalreRo.Input.LOW_RESERVOIR];
+						float level = m_JalreRo.m_fXdcrValue[0][2];
 						if(level > 0)
 						{
 							level -= 1;
-							m_JalreRo.m_fXdcrValue[(int)JalreRo.RFG.X][(int)JalreRo.Input.LOW_RESERVOIR] = level;
+							m_JalreRo.m_fXdcrValue[0][2] = level;
 						}
 						else
 						{
@@ -685,28 +685,28 @@ using System;
 							{
 								m_JalreRo.m_GenLowWaterTimer = 0xffffffff;
 								m_JalreRo.SetError(JalreRo.SYSTEM_ERRORS.WARN_LOW_WATER_TANK);
-								m_JalreRo.m_SysMonStatus = (byte) JalreRo.MonitorStatus.WARN;
-								m_JalreRo.SetMonitorWarning((int) JalreRo.MonitorWarning.WARNING_8008);
+								m_JalreRo.m_SysMonStatus = (byte)2;
+								m_JalreRo.SetMonitorWarning((byte) JalreRo.SYSTEM_WARNINGS.WARNING_8008);
 							}
 						}
 						m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.WATERPMP, true);
-						m_JalreRo.m_fXdcrValue[(int)JalreRo.RFG.X][(int)JalreRo.Input.LOW_RESERVOIR] = (float)(m_JalreRo.m_XdcrConfig[(int)JalreRo.RFG.X][(int)JalreRo.Input.LOW_RESERVOIR].diff / 4.0F);
+						m_JalreRo.m_fXdcrValue[0][2] = (float)(m_JalreRo.m_XdcrConfig[0][2].diff / 4.0F);
 					}
 					
-					if(m_JalreRo.m_XdcrStatus[(int)JalreRo.RFG.X][(int)JalreRo.Input.RESERVOIR] != 0)
+					if(m_JalreRo.m_XdcrStatus[0][3] != 0)
 					{
-						float level = m_JalreRo.m_fXdcrValue[(int)JalreRo.RFG.X][(int)JalreRo.Input.RESERVOIR];
+						float level = m_JalreRo.m_fXdcrValue[0][3];
 						if(level > 0)
 						{
 							level -= 1;
-							m_JalreRo.m_fXdcrValue[(int)JalreRo.RFG.X][(int)JalreRo.Input.RESERVOIR] = level;
+							m_JalreRo.m_fXdcrValue[0][3] = level;
 						}
 						else
 						{
 							m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.RSVRFILL, false);
 							m_JalreRo.m_LowResTimer = 0;
-							m_JalreRo.m_SystemMessage[(int) JalreRo.SMW_Notice.SMW_NOTICE_005_HUMIDITY_SHUTDOWN].bShow = true;
-							m_JalreRo.m_SystemMessage[(int) JalreRo.SMW_Notice.SMW_NOTICE_005_HUMIDITY_SHUTDOWN].bLog = true;
+							m_JalreRo.m_SystemMessage[(int) JalreRo.SYSTEM_ERRORS.WARN_LOW_WATER_RESERVOIR].bShow = true;
+							m_JalreRo.m_SystemMessage[(int) JalreRo.SYSTEM_ERRORS.WARN_LOW_WATER_RESERVOIR].bLog = true;
 						}
 					}
 					else
@@ -717,10 +717,10 @@ using System;
 						{
 							m_JalreRo.m_LowResTimer = 7200;	// count until the warning
 							m_JalreRo.SetError(JalreRo.SYSTEM_ERRORS.WARN_LOW_WATER_RESERVOIR);
-							m_JalreRo.SetMonitorWarning((int) JalreRo.MonitorWarning.WARNING_8007);
+							m_JalreRo.SetMonitorWarning((byte) JalreRo.SYSTEM_WARNINGS.WARNING_8007);
 						}
 						m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.RSVRFILL, true);
-						m_JalreRo.m_fXdcrValue[(int)JalreRo.RFG.X][(int)JalreRo.Input.RESERVOIR] = 240;
+						m_JalreRo.m_fXdcrValue[0][3] = 240;
 					}
 				}
 				else	// in temp cool zone, with no timeout
@@ -790,13 +790,13 @@ void CalcTempCoolThrottle()
 	// DOOR CONTROL
 	// -1 - 100% open
 	// 100 - close (no open)
-	throttle = m_JalreRo.m_ControlData[m_JalreRo.DamperOpen() ? (int)JalreRo.Control.RETROFIT : (int)JalreRo.Control.CH3].throttle;
+	throttle = m_JalreRo.m_ControlData[m_JalreRo.DamperOpen() ? 0 : 3].throttle;
 
 	if(throttle > MAXTHROTTLE)
 		throttle = MAXTHROTTLE;
 	if(throttle < (float)(-(MAXTHROTTLE))) 
 		throttle = -(MAXTHROTTLE);
-	m_JalreRo.m_ControlData[(int)JalreRo.Control.CH4].throttle = throttle;
+	m_JalreRo.m_ControlData[4].throttle = throttle;
 }
 
 		
@@ -816,8 +816,8 @@ void CalcTempCoolThrottle()
 			// In dry air, you can't drive humidity below the dew point...
 			float humidityDoorThrottle = m_JalreRo.m_fChannelOneThrottle;
 			float humidityDoorThrottleMag = Math.Abs(humidityDoorThrottle);
-			float cond = m_JalreRo.GetSP((int)JalreRo.RFG.X);
-			float evapThrottle = m_JalreRo.m_ControlData[(int)JalreRo.Control.TEMP_OUT].throttle;
+			float cond = m_JalreRo.GetSP(0);
+			float evapThrottle = m_JalreRo.m_ControlData[4].throttle;
 
 
 	if (evapThrottle < (float)(-75.0))
@@ -839,6 +839,6 @@ void CalcTempCoolThrottle()
 		if (throttle2 < (float)(5.0))
 			throttle2 = (float)(5.0);
 
-	m_JalreRo.m_ControlData[(int)JalreRo.Control.evap_rhmot].throttle = - throttle2;
+	m_JalreRo.m_ControlData[7].throttle = - throttle2;
 }
     }

@@ -10,7 +10,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using WizardBase;
 using GarsaRex;
-using AvTools;
 using GarsaRex.Globalization;
 using JalreRo;
 

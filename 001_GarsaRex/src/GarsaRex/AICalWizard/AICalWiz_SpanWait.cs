@@ -11,9 +11,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using WizardBase;
-using OpenNETCF.Threading;
 using JalreRo;
-using Minimal;
 using GarsaRex.Globalization;
 
 namespace GarsaRex.AICalWizard

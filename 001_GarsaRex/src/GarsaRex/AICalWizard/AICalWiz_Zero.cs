@@ -334,7 +334,7 @@ namespace GarsaRex.AICalWizard
             {
                 // Back navigation returns to the selection step that led here, chosen by wizard
                 // type and, for AnalogConfig, by the configured input type.
-                if (parent.m_CfgCalType == JalreRo.AICFG_TYPES.AICFG_THERMOCOUPLE)
+                if (parent.m_CfgCalType == AI_CFGCAL_INPUTTYPE.Thermocouple)
                     this.PreviousStep = "AICalWiz_TCSelect";
                 else
                     this.PreviousStep = "AICalWiz_AISelect";

@@ -208,6 +208,7 @@ namespace GarsaRex.AICalWizard
 			this.MinimizeBox = false;
 			this.Name = "AICalWizard";
 			this.Text = "Analog Input Cal Wizard";
+			this.Cancel += new System.EventHandler(this.OnCancel);
 			this.TopMost = true;
 			this.ResumeLayout(false);
 		}

@@ -110,7 +110,7 @@ namespace GarsaRex.AICalWizard
             ((AICalWizard)Wizard).m_strCMInputs[1] = "";
             ((AICalWizard)Wizard).m_strCMInputs[2] = "";
             ((AICalWizard)Wizard).m_strCMInputs[3] = "";
-            ((AICalWizard)Wizard).m_JalreRo.m_CalData.type = GarsaRex.JalreRo.AI_CAL_TYPES.ANALOG_INPUT;
+            ((AICalWizard)Wizard).m_JalreRo.m_CalData.type = JalreRo.AI_CAL_TYPES.ANALOG_INPUT;
             ((AICalWizard)Wizard).SendAICalStat();
         }
 
@@ -249,7 +249,7 @@ namespace GarsaRex.AICalWizard
             this.Size = new System.Drawing.Size(327, 166);
             this.StepDescription = "Select the Analog Inputs you wish to calibrate.";
             this.StepTitle = "Analog Inputs";
-            this.ShowStep += new GarsaRex.WizardBase.ShowStepEventHandler(this.OnShowStep);
+            this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
             this.ResumeLayout(false);
 
         }

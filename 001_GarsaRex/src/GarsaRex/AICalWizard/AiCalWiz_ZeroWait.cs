@@ -177,7 +177,7 @@ namespace GarsaRex.AICalWizard
             wiz.m_JalreRo.m_CalData.index = 2;
 
             // Send the calibration data for the input type
-            if (wiz.m_JalreRo.m_CalData.type == GarsaRex.JalreRo.AI_CAL_TYPES.THERMOCOUPLE)
+            if (wiz.m_JalreRo.m_CalData.type == JalreRo.AI_CAL_TYPES.THERMOCOUPLE)
             {
                 wiz.m_JalreRo.m_CalData.temp = wiz.m_fZeroPoint;
                 // Resetting before raising SendAICalData makes the wait below end only on a signal
@@ -187,13 +187,13 @@ namespace GarsaRex.AICalWizard
                 wiz.m_TickLoop.SendAICalData = true;
                 wiz.m_TickLoop.SendAICalDataEvent.WaitOne(5000, false);
             }
-            else if (wiz.m_JalreRo.m_CalData.type == GarsaRex.JalreRo.AI_CAL_TYPES.ANALOG_INPUT)
+            else if (wiz.m_JalreRo.m_CalData.type == JalreRo.AI_CAL_TYPES.ANALOG_INPUT)
             {
                 wiz.m_TickLoop.SendAICalDataEvent.Reset();
                 wiz.m_TickLoop.SendAICalData = true;
                 wiz.m_TickLoop.SendAICalDataEvent.WaitOne(5000, false);
             }
-            else if (wiz.m_JalreRo.m_CalData.type == GarsaRex.JalreRo.AI_CAL_TYPES.RTD)
+            else if (wiz.m_JalreRo.m_CalData.type == JalreRo.AI_CAL_TYPES.RTD)
             {
                 // RTD inputs use this fixed reference value instead of the wizard's zero point.
                 wiz.m_JalreRo.m_CalData.temp = -100.626f;

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Sockets;
 
-using GarsaRex.FoundationLib;        
-using GarsaRex.KeyPadControl;
 using GarsaRex.UserInput;          // for input class
-using GarsaRex.JalreRo;           // for JalreRo class
+using JalreRo;           // for JalreRo class
 using GarsaRex.Globalization;
 
 

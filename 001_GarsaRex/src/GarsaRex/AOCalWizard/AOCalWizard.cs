@@ -8,8 +8,6 @@ using WizardBase;
 using GarsaRex;
 using GarsaRex.Globalization;
 using JalreRo;
-using JalreRo.Objects;
-using JalreRo.Sensors;
 
 namespace GarsaRex.AOCalWizard
 {
@@ -105,6 +103,7 @@ namespace GarsaRex.AOCalWizard
 			this.MinimizeBox = false;
 			this.Name = "AOCalWizard";
 			this.Text = "Analog Output Cal Wizard";
+			this.Cancel += new System.EventHandler(this.OnCancel);
 			this.TopMost = true;
 			this.ResumeLayout(false);
 

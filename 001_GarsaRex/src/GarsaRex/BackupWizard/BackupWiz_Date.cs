@@ -168,7 +168,7 @@ namespace GarsaRex.BackupWizard
             this.Size = new System.Drawing.Size(408, 274);
             this.StepDescription = "Choose how much of the data you wish to include in this backup.";
             this.StepTitle = "Backup Dates";
-            this.ShowStep += new GarsaRex.WizardBase.ShowStepEventHandler(this.OnShowStep);
+            this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -9,7 +9,6 @@
  */
 using System.Net.Sockets;
 using System.Threading;
-using GarsaRex.Common;
 
 namespace GarsaRex.ComputerIO
 {
@@ -78,7 +77,7 @@ namespace GarsaRex.ComputerIO
 		{
 			if (comm_interface == COMM_INTERFACE.DISCOVER)
 			{
-				m_Discovery.Start();
+				return m_Discovery.Start();
 			}
 			
 			// If we have a configuration change or the interface is different, restart it
@@ -202,6 +201,7 @@ namespace GarsaRex.ComputerIO
 			{
 				if (m_Discovery.IsAlive)
 					m_Discovery.Kill();
+				return true;
 			}
 			
 			// Inactive slots are skipped, so killing a server that was never started or was

@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using CPF.Instrumentation;
-using OpenNETCF.IO.Serial;
 using System.Threading;
-using OpenNETCF.Threading;
-using OpenNETCF.Net.Sockets;
-using OpenNETCF.Net;
 
 namespace GarsaRex.ComputerIO
 {
@@ -141,11 +136,11 @@ namespace GarsaRex.ComputerIO
                     //
                     // Read-only
                     //
-                    if( m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5 && m_JalreRo.m_CDS5AccessLevel == SDT.LOCK)
+                    if( m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5 && m_JalreRo.m_CDS5AccessLevel == JalreRo.CDS5ACCESSLEVEL.LOCKED)
                     {
                         chamber_status |= 0x80;
                     }
-                    else if( m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5 && m_JalreRo.m_AccessLevel == SDT.LOCK)
+                    else if( m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5 && m_JalreRo.m_AccessLevel == JalreRo.ACCESSLEVEL.LOCKED)
                     {
                         chamber_status |= 0x80;
                     }
@@ -338,14 +333,14 @@ namespace GarsaRex.ComputerIO
                     {
                         case (int)CTRLCONFIG.OFF:    cbValue = 0; break;
                         case (int)CTRLCONFIG.PTC:    if( m_JalreRo.m_AIConfig[chan].nPTCStatus == JalreRo.CTRLTYPE.LOAD)
-                                                         cbValue = JalreRo.FIVE;
+                                                         cbValue = 5;
                                                      else
                                                      {
                                                          if( m_JalreRo.m_nSignalType[(int) m_JalreRo.m_AIConfig[chan].nSourceCM]
                                                                                      [(int) m_JalreRo.m_AIConfig[chan].nSourceInput] == (int) JalreRo.SIGNAL.NONE)
-                                                             cbValue = JalreRo.SIX;
+                                                             cbValue = 6;
                                                          else
-                                                             cbValue = JalreRo.TWO;
+                                                             cbValue = 2;
                                                      }
                                                      break;
                         case (int)CTRLCONFIG.PTC_RATE:
@@ -357,21 +352,21 @@ namespace GarsaRex.ComputerIO
                                                      }
 
                                                      if( m_JalreRo.m_AIConfig[i+(int)JalreRo.INPUT.VIRTUAL].nPTCStatus == JalreRo.CTRLTYPE.LOAD)
-                                                         cbValue = JalreRo.FIVE;
+                                                         cbValue = 5;
                                                      else
                                                      {
                                                          if( m_JalreRo.m_nSignalType[(int) m_JalreRo.m_AIConfig[i+(int)JalreRo.INPUT.VIRTUAL].nSourceCM]
                                                                                      [(int) m_JalreRo.m_AIConfig[i+(int)JalreRo.INPUT.VIRTUAL].nSourceInput] == (int) JalreRo.SIGNAL.NONE)
-                                                             cbValue = JalreRo.SIX;
+                                                             cbValue = 6;
                                                          else
-                                                             cbValue = JalreRo.TWO;
+                                                             cbValue = 2;
                                                      }
                                                     break;
-                        case(int)CTRLCONFIG.PID:     cbValue = JalreRo.ONE;  break;
-                        case(int)CTRLCONFIG.TIED_CNTL: cbValue = JalreRo.FOUR; break;
-                        case(int)CTRLCONFIG.PID_RATE:  cbValue = JalreRo.FOUR; break;
+                        case(int)CTRLCONFIG.PID:     cbValue = 1;  break;
+                        case(int)CTRLCONFIG.TIED_CNTL: cbValue = 4; break;
+                        case(int)CTRLCONFIG.PID_RATE:  cbValue = 4; break;
 
-                        default:                     cbValue = JalreRo.THREE;break;
+                        default:                     cbValue = 3;break;
                     }
 
                     resp    = cbValue.ToString("+0000;-0000");
@@ -540,7 +535,7 @@ namespace GarsaRex.ComputerIO
 
                     switch( level)
                     {
-                        case 1:  lock_level = (int) JalreRo.ACCESS.TSCM; break;
+                        case 1:  lock_level = (int) JalreRo.ACCESSLEVEL.LOCKED; break;
                         default: lock_level = 3;                          break;
                     }
 
@@ -611,7 +606,7 @@ namespace GarsaRex.ComputerIO
 
                     if( m_bProgByValue)
                     {
-                        if( prog_nbr == (int) JalreRo.RESET)
+                        if( prog_nbr == 0)
                         {
                             float [] prof_pt = new float [4];
                             prof_pt[0] = float.Parse(inter_parm[1]);
@@ -654,7 +649,7 @@ namespace GarsaRex.ComputerIO
                         //
                         // Assemble Parameters
                         //
-                        if( prog_nbr == (int) JalreRo.RESET)
+                        if( prog_nbr == 0)
                         {
                             string sp  = inter_parm[1];
                             int allOff = int.Parse(sp.Substring(2,2), System.Globalization.NumberStyles.HexNumber);

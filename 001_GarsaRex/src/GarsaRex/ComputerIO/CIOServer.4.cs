@@ -1068,10 +1068,10 @@ namespace GarsaRex.ComputerIO
 		{
 			// HP or RP mode
 			if (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.RP || m_JalreRo.GetRunMode() == JalreRo.RUNMODE.HP)
-				m_JalreRo.Run(JalreRo.RUNMODE.RHOLD);
+				m_JalreRo.Run(JalreRo.RUNMODE.HP);
 			// HM or RM mode
 			else if (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.RM || m_JalreRo.GetRunMode() == JalreRo.RUNMODE.HM)
-				m_JalreRo.Run(JalreRo.RUNMODE.M_HOLD);
+				m_JalreRo.Run(JalreRo.RUNMODE.HM);
 			else	// ILLEGAL
 			{
 				SetError(CIO_ERROR.ILLEGAL_MODE);

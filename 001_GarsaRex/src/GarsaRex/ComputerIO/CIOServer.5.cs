@@ -1,6 +1,5 @@
 using System;
-using GarsaRex.JalreRo;
-using GarsaRex.Communications;
+using JalreRo;
 using GarsaRex.Programming;
 
 namespace GarsaRex.ComputerIO

@@ -74,7 +74,7 @@ namespace GarsaRex.ComputerIO
 			// Setup humidity and/or ptc features, if necessary
 			if(m_IOProgram.m_bChActive[1] && (vals[1] != 32768f))
 			{
-				JalreRo.ChannelConfig chan;
+				JalreRo.CfgData chan;
 				JalreRo.CH_TYPE type;
 
 				chan = m_JalreRo.m_AIConfig[1];
@@ -94,7 +94,7 @@ namespace GarsaRex.ComputerIO
 			}
 			if(m_IOProgram.m_bChActive[2] && (vals[2] != 32768f))
 			{
-				JalreRo.ChannelConfig chan;
+				JalreRo.CfgData chan;
 				JalreRo.CH_TYPE type;
 
 				chan = m_JalreRo.m_AIConfig[2];
@@ -114,7 +114,7 @@ namespace GarsaRex.ComputerIO
 			}
 			if(m_IOProgram.m_bChActive[3] && (vals[3] != 32768f))
 			{
-				JalreRo.ChannelConfig chan;
+				JalreRo.CfgData chan;
 				JalreRo.CH_TYPE type;
 
 				chan = m_JalreRo.m_AIConfig[3];
@@ -329,7 +329,7 @@ namespace GarsaRex.ComputerIO
 			// Setup humidity and/or ptc features, if necessary
 			if((float) vals[1] != 0)
 			{
-				JalreRo.ChannelConfig chan;
+				JalreRo.CfgData chan;
 				JalreRo.CH_TYPE type;
 
 				chan = m_JalreRo.m_AIConfig[1];
@@ -349,7 +349,7 @@ namespace GarsaRex.ComputerIO
 			}
 			if((float) vals[2] != 0)
 			{
-				JalreRo.ChannelConfig chan;
+				JalreRo.CfgData chan;
 				JalreRo.CH_TYPE type;
 
 				chan = m_JalreRo.m_AIConfig[2];
@@ -369,7 +369,7 @@ namespace GarsaRex.ComputerIO
 			}
 			if((float) vals[3] != 0)
 			{
-				JalreRo.ChannelConfig chan;
+				JalreRo.CfgData chan;
 				JalreRo.CH_TYPE type;
 
 				chan = m_JalreRo.m_AIConfig[3];

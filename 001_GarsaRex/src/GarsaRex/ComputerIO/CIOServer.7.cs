@@ -2,8 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using OpenNETCF.Net;
-using OpenNETCF.Net.Sockets;
 using GarsaRex.Programming;
 
 namespace GarsaRex.ComputerIO
@@ -971,7 +969,7 @@ namespace GarsaRex.ComputerIO
 
             // set interval in the tickloop
             Program.GetMainForm().m_TickLoop.m_ProgramExecute.StartInterval = interval;
-            m_JalreRo.Run(JalreRo.RUNMODE.LP, JalreRo.RUNCAUSE.RC_USER);            
+            m_JalreRo.Run(JalreRo.RUNMODE.PRE_RP, JalreRo.RUNCAUSE.RC_USER);            
 
             return CIO_CMD_TYPE.OPERATION;
         }
@@ -984,7 +982,7 @@ namespace GarsaRex.ComputerIO
 
         private CIO_CMD_TYPE io_ScreenReset()
         {
-            m_MainForm.PostMessage(MAINFORM_MSG.GOTO_MAIN, (uint)0, (uint)0);
+            m_MainForm.PostMessage(MAINFORM_MSG.GOTO_MAIN, 0, 0);
             return CIO_CMD_TYPE.OPERATION;
         }
 

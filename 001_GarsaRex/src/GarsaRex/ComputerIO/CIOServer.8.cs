@@ -74,7 +74,7 @@ namespace GarsaRex.ComputerIO
                     // The manual-mode screen is told which 0-based channel changed so it can
                     // refresh its setpoint display.
                     m_MainForm.PostMessage(MAINFORM_MSG.UPDATE_MANMODE,
-                        (int)ManualMode.UPDATE_TYPE.SETPOINT, ch - 1);
+                        (int)MANMODE_MSG.SETPOINT, ch - 1);
                 }
                 else
                 {
@@ -676,13 +676,13 @@ namespace GarsaRex.ComputerIO
                     graph.m_PlotColors = m_MainForm.m_GraphCache.PlotColors;
 
                     // variance holds the running maximum. Only plots whose input (index k / 2, so
-                    // two plots per input) has a readout type other than None count toward the Y
+                    // two plots per input) is not disabled count toward the Y
                     // range.
                     float variance = -9999999;
                     float umin = 9999999;
                     for (int k = 0; k < graph.m_DataPlots.Length; k++)
                     {
-                        if (m_JalreRo.m_AIConfig[k / 2].nType != (int)Controller.ControllerReadouts.None)
+                        if (m_JalreRo.m_AIConfig[k / 2].nType != (int)JalreRo.CH_TYPE.UNUSED)
                         {
                             for (int i = 0; i < graph.m_DataPlots[k].Count; i++)
                             {
@@ -697,7 +697,7 @@ namespace GarsaRex.ComputerIO
                     // maximum of 23.4 and a minimum of 18.6 give YMax 28 and YMin 14.
                     graph.YMax = (float)Math.Round(variance) + 5;
                     graph.YMin = (float)Math.Round(umin) - 5;
-                    GeneratePNG(m_JalreRo.WebPath + "\\Graph" + x.ToString() + "x" + y.ToString() + ".png", graph);
+                    GeneratePNG(m_JalreRo.WebPath + System.IO.Path.DirectorySeparatorChar + "Graph" + x.ToString() + "x" + y.ToString() + ".png", graph);
                 }
                 // The cache key is written only after a successful render.
                 LastTimeHere = DateTime.Now;
@@ -839,7 +839,8 @@ namespace GarsaRex.ComputerIO
 
         private void TouchCalibrate()
         {
-            GlobalMethods.TouchCalibrate();
+            if (GlobalMethods.IsWinCE())
+                GlobalMethods.TouchCalibrate();
         }
 
         /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.Threading;
 using GarsaRex.Programming;
-using RT_ERR = GarsaRex.Programming.RecipeTool.RT_ERR;
-using OpenNETCF.IO.Serial;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Diagnostics.Contracts;
@@ -116,7 +114,7 @@ namespace GarsaRex.ComputerIO
 							{
 								CIO_CMD_TYPE result = ParseInputBuffer(ref recv_buff, ref send_buff);
 
-								if( result == CIO_CMD_TYPE.COMMAND )
+								if( result == CIO_CMD_TYPE.QUERY )
 								{
 									if (send_buff.Length>0)
 									{
@@ -789,8 +787,8 @@ namespace GarsaRex.ComputerIO
                     }
                     else if (cmd == "RUNP")
                     {
-                        CIO_RUN_MODE mode = m_JalreRo.GetRunMode();
-                        if (mode == CIO_RUN_MODE.MANUAL)
+                        JalreRo.RUNMODE mode = m_JalreRo.GetRunMode();
+                        if (mode != JalreRo.RUNMODE.RM)
                         {
                             string progName = split[0];
                             int intervalNum = int.Parse(split[1]);

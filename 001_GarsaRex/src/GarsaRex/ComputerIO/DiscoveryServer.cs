@@ -51,7 +51,7 @@ namespace GarsaRex.ComputerIO
 
 		public void Kill()
 		{
-			server.Shutdown(SocketShutdown.Both);
+			try { server.Shutdown(SocketShutdown.Both); } catch (SocketException) { } // a UDP socket that never sent is not connected
 			server.Close();
 			m_StopServerEvent.Set();
 			// Closing the socket makes the blocked ReceiveFrom throw. The loop then falls into its

@@ -433,7 +433,7 @@ namespace GarsaRex.ComputerIO
         {
             try
             {
-                string fullname = m_strWebRoot + "\\";
+                string fullname = m_strWebRoot + Path.DirectorySeparatorChar;
 
                 HTTPResponse.path = "";
 
@@ -444,7 +444,7 @@ namespace GarsaRex.ComputerIO
                         this.ProcessUnknown();
                         return;
                     }
-                    fullname += HTTPRequest.URL.Replace("/", "\\");
+                    fullname += HTTPRequest.URL.Replace('/', Path.DirectorySeparatorChar);
                 }
 
                 if (Directory.Exists(fullname))

@@ -58,6 +58,14 @@ namespace GarsaRex.Controls
 
 	}
 
+	public enum ListChangedType
+	{
+		Added,
+		Removed,
+		Cleared,
+		SelChanged
+	}
+
 	public class ListChangedEventArgs : EventArgs
 	{
 		public readonly ListItem ChangedItem;

@@ -3,12 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarsaRex.WizardBase;
+using WizardBase;
 using GarsaRex.Globalization;
 
 namespace GarsaRex.ExportWizard
 {
-	public class ExportWiz_DataSelect : GarsaRex.WizardBase.BaseInteriorStep
+	public class ExportWiz_DataSelect : WizardBase.BaseInteriorStep
 	{
         private System.ComponentModel.IContainer components;
 
@@ -152,7 +152,7 @@ namespace GarsaRex.ExportWizard
 			lblChannel.Add( lblCh4 );
 		}
 
-		private void OnShowStep(object sender, GarsaRex.WizardBase.ShowStepEventArgs e)
+		private void OnShowStep(object sender, WizardBase.ShowStepEventArgs e)
 		{
             UpdateControls();
             LoadData();
@@ -908,7 +908,7 @@ namespace GarsaRex.ExportWizard
 			this.Size = new System.Drawing.Size(480, 116);
 			this.StepDescription = "Select the data you would like to export.";
 			this.StepTitle = "Export Data";
-			this.ShowStep += new GarsaRex.WizardBase.ShowStepEventHandler(this.OnShowStep);
+			this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
 			this.panelCh1.ResumeLayout(false);
 			this.panelCh2.ResumeLayout(false);
 			this.panelCh3.ResumeLayout(false);

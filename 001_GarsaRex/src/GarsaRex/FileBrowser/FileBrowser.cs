@@ -634,7 +634,7 @@ public class FileBrowser : CenteredForm
         else if (strMedia == Lang.GetString("NETWORK"))
         {
             //--- add all the connected network drives
-            item.m_strPath = "\\Network";
+            item.m_strPath = WNet.NetworkRoot;
             item.m_NodeType = NODE_TYPE.Directory;
         }
         else if (strMedia == Lang.GetString("USB_DISK") || strMedia.IndexOf(":\\") != -1)
@@ -654,7 +654,7 @@ public class FileBrowser : CenteredForm
         {
             // The media is a network location 
             string deviceName = comboMedia.SelectedItem.ToString();
-            item.m_strPath = "\\Network\\" + deviceName;
+            item.m_strPath = Path.Combine(WNet.NetworkRoot, deviceName);
             item.m_NodeType = NODE_TYPE.Directory;
         }
 
@@ -732,6 +732,13 @@ public class FileBrowser : CenteredForm
                     {
                         comboMedia.Items.Add(s);
                     }
+                }
+
+                //--- connected network shares (the device's \Network folder)
+                if (System.IO.Directory.Exists(WNet.NetworkRoot))
+                {
+                    foreach (DirectoryInfo share in new DirectoryInfo(WNet.NetworkRoot).GetDirectories())
+                        comboMedia.Items.Add(share.Name);
                 }
             }
         }
@@ -941,10 +948,10 @@ public class FileBrowser : CenteredForm
     /// <param name="b_item"> The folder to look under</param>
     private void FindFiles(BrowserItem b_item)
     {
-      //-- verify the path ends with '\'
-      if (!b_item.m_strPath.EndsWith("\\"))
+      //-- verify the path ends with a separator
+      if (!b_item.m_strPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
       {
-        b_item.m_strPath = b_item.m_strPath + "\\";
+        b_item.m_strPath = b_item.m_strPath + Path.DirectorySeparatorChar;
       }
 
       //-- create directory info
@@ -1130,10 +1137,10 @@ public class FileBrowser : CenteredForm
                 this.m_DirStack.Push(m_BrowserItems[iSelItem]);
 
                 //--- set the file path
-                if (m_DirStack.Peek().m_strPath.EndsWith("\\"))
+                if (m_DirStack.Peek().m_strPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     m_strFilePath = m_DirStack.Peek().m_strPath + this.textFileName.Text;
                 else
-                    m_strFilePath = m_DirStack.Peek().m_strPath + "\\" + this.textFileName.Text;
+                    m_strFilePath = m_DirStack.Peek().m_strPath + Path.DirectorySeparatorChar + this.textFileName.Text;
                 RefreshList();
             }
             else
@@ -1366,7 +1373,7 @@ public class FileBrowser : CenteredForm
           dlg.m_strFolderName = itemToRename.m_strName;
           if (dlg.ShowDialog() == DialogResult.OK)
           {
-            string strDir = Path.GetDirectoryName(itemToRename.m_strPath) + "\\";
+            string strDir = Path.GetDirectoryName(itemToRename.m_strPath) + Path.DirectorySeparatorChar;
             if (itemToRename.m_NodeType == NODE_TYPE.Directory)
               Directory.Move(itemToRename.m_strPath, strDir + dlg.m_strFolderName);
             else

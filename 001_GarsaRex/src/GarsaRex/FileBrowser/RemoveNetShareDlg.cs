@@ -123,7 +123,7 @@ namespace GarsaRex.FileBrowser
             base.OnLoad(e);
 
             // get directory info of the network directory (the network directory is the "root" for mapped drives)
-            string strPackagePath = "\\Network\\";
+            string strPackagePath = WNet.NetworkRoot;
             DirectoryInfo dirInfo = new DirectoryInfo(strPackagePath);
 
             comboNetShare.Items.Clear();

@@ -1,5 +1,4 @@
 using System;
-using CommonFiles;
 
 // ReSharper disable once CheckNamespace
 namespace GarsaRex.Programming

@@ -1416,8 +1416,8 @@ namespace GarsaRex.Programming
 
             switch(type)
             {
-                case (int)JalreRo.CHANTYPES.TEMPERATURE:
-                case (int)JalreRo.CHANTYPES.PTC:
+                case (int)JalreRo.CH_TYPE.TEMPERATURE:
+                case (int)JalreRo.CH_TYPE.TEMP_AVG:
                     if((int)PTCstatus == 0)
                     {
                         active = true;
@@ -1441,9 +1441,9 @@ namespace GarsaRex.Programming
                     }
                     break;
 
-                case (int)JalreRo.CHANTYPES.REL_HUM:
-                case (int)JalreRo.CHANTYPES.DEW_FROST:
-                case (int)JalreRo.CHANTYPES.DEW_POINT:
+                case (int)JalreRo.CH_TYPE.RH_LINEAR:
+                case (int)JalreRo.CH_TYPE.RH_WBDB:
+                case (int)JalreRo.CH_TYPE.RH_DEWPOINT:
 
                     if(i.m_bHumidity && this.m_JalreRo.m_iHumChan == ch + 1)
                     {
@@ -1451,17 +1451,17 @@ namespace GarsaRex.Programming
                     }
                     break;
 
-                case (int)JalreRo.CHANTYPES.ALTITUDE:
-                case (int)JalreRo.CHANTYPES.PRESSURE:
+                case (int)JalreRo.CH_TYPE.ALTITUDE_KFT:
+                case (int)JalreRo.CH_TYPE.ALTITUDE_LINEAR:
                     if(i.m_bAltitude && this.m_JalreRo.m_iAltChan == ch + 1)
                     {
                         active = true;
                     }
                     break;
 
-                case (int)JalreRo.CHANTYPES.CO2:
-                case (int)JalreRo.CHANTYPES.CO2_FLUE:
-                case (int)JalreRo.CHANTYPES.CO2_AWC:
+                case (int)JalreRo.CH_TYPE.LINEAR:
+                case (int)JalreRo.CH_TYPE.SCALED_LINEAR:
+                case (int)JalreRo.CH_TYPE.TRANSDUCER:
                     // always on
 
                     active = true;
@@ -1479,8 +1479,8 @@ namespace GarsaRex.Programming
 
             switch(type)
             {
-                case (int)JalreRo.CHANTYPES.TEMPERATURE:
-                case (int)JalreRo.CHANTYPES.PTC:
+                case (int)JalreRo.CH_TYPE.TEMPERATURE:
+                case (int)JalreRo.CH_TYPE.TEMP_AVG:
                     if((int)PTCstatus == 0)
                     {
                         active = true;
@@ -1504,9 +1504,9 @@ namespace GarsaRex.Programming
                     }
                     break;
 
-                case (int)JalreRo.CHANTYPES.REL_HUM:
-                case (int)JalreRo.CHANTYPES.DEW_FROST:
-                case (int)JalreRo.CHANTYPES.DEW_POINT:
+                case (int)JalreRo.CH_TYPE.RH_LINEAR:
+                case (int)JalreRo.CH_TYPE.RH_WBDB:
+                case (int)JalreRo.CH_TYPE.RH_DEWPOINT:
 
                     if(this.checkHumidity.Checked && this.m_JalreRo.m_iHumChan == ch + 1)
                     {
@@ -1514,17 +1514,17 @@ namespace GarsaRex.Programming
                     }
                     break;
 
-                case (int)JalreRo.CHANTYPES.ALTITUDE:
-                case (int)JalreRo.CHANTYPES.PRESSURE:
+                case (int)JalreRo.CH_TYPE.ALTITUDE_KFT:
+                case (int)JalreRo.CH_TYPE.ALTITUDE_LINEAR:
                     if(this.checkAltitude.Checked && this.m_JalreRo.m_iAltChan == ch + 1)
                     {
                         active = true;
                     }
                     break;
 
-                case (int)JalreRo.CHANTYPES.CO2:
-                case (int)JalreRo.CHANTYPES.CO2_FLUE:
-                case (int)JalreRo.CHANTYPES.CO2_AWC:
+                case (int)JalreRo.CH_TYPE.LINEAR:
+                case (int)JalreRo.CH_TYPE.SCALED_LINEAR:
+                case (int)JalreRo.CH_TYPE.TRANSDUCER:
                     // always on
 
                     active = true;

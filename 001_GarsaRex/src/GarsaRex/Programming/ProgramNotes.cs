@@ -122,12 +122,12 @@ namespace GarsaRex.Programming
 			// if not admin, allow only view
 			if(m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5)
 			{
-				if(m_JalreRo.m_AccessLevel < Config.AccessLevels.Admin)
+				if(m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.LEVEL3)
 					textNotes.ReadOnly = true;
 			}
 			else
 			{
-				if(m_JalreRo.m_CDS5AccessLevel < Config.AccessLevelsCDS5.Admin)
+				if(m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.OPERATOR)
 					textNotes.ReadOnly = true;
 			}
 			// put program name at top

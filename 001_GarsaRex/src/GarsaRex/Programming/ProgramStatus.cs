@@ -1343,14 +1343,14 @@ namespace GarsaRex.Programming
 			if(m_JalreRo.IsSPDChamber())
 			{
 				if(!m_JalreRo.m_RTParams.cascadeAvail &&
-					m_JalreRo.m_CurInterval.m_nRefrigMode > (int)JalreRo.REFRIG_MODE.COOLING)
+					m_JalreRo.m_CurInterval.m_nRefrigMode > (int)JalreRo.REFRIGMODE.COOLING)
 				{
-					nRefrigMode = (int)JalreRo.REFRIG_MODE.COOLING;
+					nRefrigMode = (int)JalreRo.REFRIGMODE.COOLING;
 				}
 			}
-			else if(m_JalreRo.m_CurInterval.m_nRefrigMode > (int)JalreRo.REFRIG_MODE.COOLING)
+			else if(m_JalreRo.m_CurInterval.m_nRefrigMode > (int)JalreRo.REFRIGMODE.COOLING)
 			{
-				nRefrigMode = (int)JalreRo.REFRIG_MODE.COOLING;
+				nRefrigMode = (int)JalreRo.REFRIGMODE.COOLING;
 			}
 			if(nRefrigMode < listRefrig.Items.Count)
 			{
@@ -1486,11 +1486,11 @@ namespace GarsaRex.Programming
 				byte nType = m_JalreRo.m_AIConfig[iChan].nType;
 				switch(nType)
 				{
-					case (int)JalreRo.CHANNEL_TYPE.UNUSED:
+					case (int)JalreRo.CH_TYPE.UNUSED:
 						bActive = false;
 						break;
-					case (int)JalreRo.CHANNEL_TYPE.TEMPERATURE:
-					case (int)JalreRo.CHANNEL_TYPE.CONTROL_OVERRIDE:
+					case (int)JalreRo.CH_TYPE.TEMPERATURE:
+					case (int)JalreRo.CH_TYPE.TEMP_AVG:
 						if(m_JalreRo.m_AIConfig[iChan].nPTCStatus == JalreRo.CTRLTYPE.AIR
 							|| m_JalreRo.m_AIConfig[iChan].nPTCStatus == JalreRo.CTRLTYPE.OFF)
 						{
@@ -1501,13 +1501,13 @@ namespace GarsaRex.Programming
 							bActive = checkPTC.Checked;
 						}
 						break;
-					case (int)JalreRo.CHANNEL_TYPE.HUMIDITY:
-					case (int)JalreRo.CHANNEL_TYPE.DEWPOINT:
-					case (int)JalreRo.CHANNEL_TYPE.WETBULB:
+					case (int)JalreRo.CH_TYPE.RH_LINEAR:
+					case (int)JalreRo.CH_TYPE.RH_DEWPOINT:
+					case (int)JalreRo.CH_TYPE.RH_WBDB:
 						bActive = checkHumidity.Checked;
 						break;
-					case (int)JalreRo.CHANNEL_TYPE.PRESSURE:
-					case (int)JalreRo.CHANNEL_TYPE.DIFFERENTIAL_PRESSURE:
+					case (int)JalreRo.CH_TYPE.ALTITUDE_KFT:
+					case (int)JalreRo.CH_TYPE.ALTITUDE_LINEAR:
 						bActive = checkAltitude.Checked;
 						break;
 					default:
@@ -1529,21 +1529,21 @@ namespace GarsaRex.Programming
 				{
 					textFV[iChan].ReadOnly =
 						(!m_JalreRo.m_bEditFromHold
-						|| (int)m_JalreRo.m_AccessLevel < (int)JalreRo.ACCESS_LEVEL.SERVICE);
+						|| (int)m_JalreRo.m_AccessLevel < (int)JalreRo.ACCESSLEVEL.LEVEL3);
 
 					textDV[iChan].ReadOnly =
 						(!m_JalreRo.m_bEditFromHold
-						|| (int)m_JalreRo.m_AccessLevel < (int)JalreRo.ACCESS_LEVEL.SERVICE);
+						|| (int)m_JalreRo.m_AccessLevel < (int)JalreRo.ACCESSLEVEL.LEVEL3);
 				}
 				else
 				{
 					textFV[iChan].ReadOnly =
 						(!m_JalreRo.m_bEditFromHold
-						|| (int)m_JalreRo.m_CDS5AccessLevel < (int)JalreRo.CDS5_ACCESS_LEVEL.VALID_KEY);
+						|| (int)m_JalreRo.m_CDS5AccessLevel < (int)JalreRo.CDS5ACCESSLEVEL.OPERATOR);
 
 					textDV[iChan].ReadOnly =
 						(!m_JalreRo.m_bEditFromHold
-						|| (int)m_JalreRo.m_CDS5AccessLevel < (int)JalreRo.CDS5_ACCESS_LEVEL.VALID_KEY);
+						|| (int)m_JalreRo.m_CDS5AccessLevel < (int)JalreRo.CDS5ACCESSLEVEL.OPERATOR);
 				}
 			}
 
@@ -1565,9 +1565,9 @@ namespace GarsaRex.Programming
 			if(!m_JalreRo.m_bEditFromHold
 				|| (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.RUN)
 				|| (m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5
-					&& (int)m_JalreRo.m_AccessLevel < (int)JalreRo.ACCESS_LEVEL.SERVICE)
+					&& (int)m_JalreRo.m_AccessLevel < (int)JalreRo.ACCESSLEVEL.LEVEL3)
 				|| (m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5
-					&& (int)m_JalreRo.m_CDS5AccessLevel < (int)JalreRo.CDS5_ACCESS_LEVEL.VALID_KEY))
+					&& (int)m_JalreRo.m_CDS5AccessLevel < (int)JalreRo.CDS5ACCESSLEVEL.OPERATOR))
 			{
 				checkPTC.Enabled = false;
 				checkHumidity.Enabled = false;
@@ -1594,9 +1594,9 @@ namespace GarsaRex.Programming
 			if(!m_JalreRo.m_bEditFromHold
 				|| (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.RUN)
 				|| (m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5
-					&& (int)m_JalreRo.m_AccessLevel < (int)JalreRo.ACCESS_LEVEL.SERVICE)
+					&& (int)m_JalreRo.m_AccessLevel < (int)JalreRo.ACCESSLEVEL.LEVEL3)
 				|| (m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5
-					&& (int)m_JalreRo.m_CDS5AccessLevel < (int)JalreRo.CDS5_ACCESS_LEVEL.VALID_KEY))
+					&& (int)m_JalreRo.m_CDS5AccessLevel < (int)JalreRo.CDS5ACCESSLEVEL.OPERATOR))
 			{
 				listRefrig.Enabled = false;
 				listAux.Enabled = false;
@@ -1625,20 +1625,20 @@ namespace GarsaRex.Programming
 			if(m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5)
 			{
 				btnEdit.Enabled = (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.HP
-					&& (int)m_JalreRo.m_AccessLevel >= (int)JalreRo.ACCESS_LEVEL.SERVICE);
+					&& (int)m_JalreRo.m_AccessLevel >= (int)JalreRo.ACCESSLEVEL.LEVEL3);
 
 				btnEdit.Visible = (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.HP
-					&& (int)m_JalreRo.m_AccessLevel >= (int)JalreRo.ACCESS_LEVEL.SERVICE);
+					&& (int)m_JalreRo.m_AccessLevel >= (int)JalreRo.ACCESSLEVEL.LEVEL3);
 
 				btnEdit.ButtonPressed = m_JalreRo.m_bEditFromHold;
 			}
 			else
 			{
 				btnEdit.Enabled = (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.HP
-					&& (int)m_JalreRo.m_CDS5AccessLevel >= (int)JalreRo.CDS5_ACCESS_LEVEL.VALID_KEY);
+					&& (int)m_JalreRo.m_CDS5AccessLevel >= (int)JalreRo.CDS5ACCESSLEVEL.OPERATOR);
 
 				btnEdit.Visible = (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.HP
-					&& (int)m_JalreRo.m_CDS5AccessLevel >= (int)JalreRo.CDS5_ACCESS_LEVEL.VALID_KEY);
+					&& (int)m_JalreRo.m_CDS5AccessLevel >= (int)JalreRo.CDS5ACCESSLEVEL.OPERATOR);
 
 				btnEdit.ButtonPressed = m_JalreRo.m_bEditFromHold;
 			}
@@ -1906,14 +1906,14 @@ namespace GarsaRex.Programming
 					if(m_JalreRo.IsSPDChamber())
 					{
 						if(!m_JalreRo.m_RTParams.cascadeAvail &&
-							m_JalreRo.m_CurInterval.m_nRefrigMode > (int)JalreRo.REFRIG_MODE.COOLING)
+							m_JalreRo.m_CurInterval.m_nRefrigMode > (int)JalreRo.REFRIGMODE.COOLING)
 						{
-							nNewRefrigSelection = (int)JalreRo.REFRIG_MODE.COOLING;
+							nNewRefrigSelection = (int)JalreRo.REFRIGMODE.COOLING;
 						}
 					}
-					else if(m_JalreRo.m_CurInterval.m_nRefrigMode > (int)JalreRo.REFRIG_MODE.COOLING)
+					else if(m_JalreRo.m_CurInterval.m_nRefrigMode > (int)JalreRo.REFRIGMODE.COOLING)
 					{
-						nNewRefrigSelection = (int)JalreRo.REFRIG_MODE.COOLING;
+						nNewRefrigSelection = (int)JalreRo.REFRIGMODE.COOLING;
 					}
 					if(nNewRefrigSelection < listRefrig.Items.Count)
 					{

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GarsaRex.Calibration;
 
 namespace GarsaRex.Setup
 {
@@ -233,8 +232,8 @@ namespace GarsaRex.Setup
                     else
                     {
                         // Format TC data to use for verification using equation in Ram::FormatData().
-                        textData[count].Text = m_JalreRo.FormatData((byte)JalreRo.DATA_TYPE.T,
-                                                                    JalreRo.FORMAT.F1,
+                        textData[count].Text = m_JalreRo.FormatData(0,
+                                                                    JalreRo.FORMAT.TA_TEMP,
                                                                      data, 0);
                     }
                 }

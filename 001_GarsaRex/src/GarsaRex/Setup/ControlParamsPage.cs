@@ -380,17 +380,17 @@ namespace GarsaRex.Setup
             // cached values stay as they were.
             for (byte i = 0; i < textHPB.Count; ++i)
             {
-                if (m_JalreRo.m_AIConfig[i].nType != (byte)JalreRo.AICONFIG.DISABLE) // if active
+                if (m_JalreRo.m_AIConfig[i].nType != (byte)JalreRo.CH_TYPE.UNUSED) // if active
                 {
                     // Text is parsed per channel and format; the throttle limits and proportional
                     // bands are stored as float and the integral times as short.
-                    m_CtrlParamSetup[i * JalreRo.MAX_PARAM_GROUPS + m_iParamGroup].heatPBand = (float)m_JalreRo.ParseData(i, JalreRo.FORMAT.HPBAND, textHPB[i].Text);
-                    m_CtrlParamSetup[i * JalreRo.MAX_PARAM_GROUPS + m_iParamGroup].heatIntTime = (short)m_JalreRo.ParseData(i, JalreRo.FORMAT.HINTTIME, textHIT[i].Text);
-                    m_CtrlParamSetup[i * JalreRo.MAX_PARAM_GROUPS + m_iParamGroup].heatThrottleLim = (float)m_JalreRo.ParseData(i, JalreRo.FORMAT.HTHLIM, textHTL[i].Text);
+                    m_CtrlParamSetup[i * JalreRo.Config.MAX_PARAM_GROUPS + m_iParamGroup].heatPBand = (float)m_JalreRo.ParseData(i, JalreRo.FORMAT.HPBAND, textHPB[i].Text);
+                    m_CtrlParamSetup[i * JalreRo.Config.MAX_PARAM_GROUPS + m_iParamGroup].heatIntTime = (short)m_JalreRo.ParseData(i, JalreRo.FORMAT.HINTTIME, textHIT[i].Text);
+                    m_CtrlParamSetup[i * JalreRo.Config.MAX_PARAM_GROUPS + m_iParamGroup].heatThrottleLim = (float)m_JalreRo.ParseData(i, JalreRo.FORMAT.HTHLIM, textHTL[i].Text);
 
-                    m_CtrlParamSetup[i * JalreRo.MAX_PARAM_GROUPS + m_iParamGroup].coolPBand = (float)m_JalreRo.ParseData(i, JalreRo.FORMAT.CPBAND, textCPB[i].Text);
-                    m_CtrlParamSetup[i * JalreRo.MAX_PARAM_GROUPS + m_iParamGroup].coolIntTime = (short)m_JalreRo.ParseData(i, JalreRo.FORMAT.CINTTIME, textCIT[i].Text);
-                    m_CtrlParamSetup[i * JalreRo.MAX_PARAM_GROUPS + m_iParamGroup].coolThrottleLim = (float)m_JalreRo.ParseData(i, JalreRo.FORMAT.CTHLIM, textCTL[i].Text);
+                    m_CtrlParamSetup[i * JalreRo.Config.MAX_PARAM_GROUPS + m_iParamGroup].coolPBand = (float)m_JalreRo.ParseData(i, JalreRo.FORMAT.CPBAND, textCPB[i].Text);
+                    m_CtrlParamSetup[i * JalreRo.Config.MAX_PARAM_GROUPS + m_iParamGroup].coolIntTime = (short)m_JalreRo.ParseData(i, JalreRo.FORMAT.CINTTIME, textCIT[i].Text);
+                    m_CtrlParamSetup[i * JalreRo.Config.MAX_PARAM_GROUPS + m_iParamGroup].coolThrottleLim = (float)m_JalreRo.ParseData(i, JalreRo.FORMAT.CTHLIM, textCTL[i].Text);
 
                 }
             }
@@ -408,13 +408,13 @@ namespace GarsaRex.Setup
             // engineer access to open or save files.
             if (m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5)
             {
-                Program.GetMainForm().EnableOpenButton(m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS_ACCESS_LEVEL.CDS);
-                Program.GetMainForm().EnableSaveAsButton(m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS_ACCESS_LEVEL.CDS);
+                Program.GetMainForm().EnableOpenButton(m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                Program.GetMainForm().EnableSaveAsButton(m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.SERVICE);
             }
             else
             {
-                Program.GetMainForm().EnableOpenButton(m_JalreRo.m_AccessLevel >= JalreRo.ACCESS.ENGINEER);
-                Program.GetMainForm().EnableSaveAsButton(m_JalreRo.m_AccessLevel >= JalreRo.ACCESS.ENGINEER);
+                Program.GetMainForm().EnableOpenButton(m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.ENGINEERING);
+                Program.GetMainForm().EnableSaveAsButton(m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.ENGINEERING);
             }
 
             // UpdateRadioButtons may reset to group 0 and reload the screen, so it comes before
@@ -433,13 +433,13 @@ namespace GarsaRex.Setup
             base.OnUpdate();
             if (m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5)
             {
-                Program.GetMainForm().EnableOpenButton(m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS_ACCESS_LEVEL.CDS);
-                Program.GetMainForm().EnableSaveAsButton(m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS_ACCESS_LEVEL.CDS);
+                Program.GetMainForm().EnableOpenButton(m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                Program.GetMainForm().EnableSaveAsButton(m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.SERVICE);
             }
             else
             {
-                Program.GetMainForm().EnableOpenButton(m_JalreRo.m_AccessLevel >= JalreRo.ACCESS.ENGINEER);
-                Program.GetMainForm().EnableSaveAsButton(m_JalreRo.m_AccessLevel >= JalreRo.ACCESS.ENGINEER);
+                Program.GetMainForm().EnableOpenButton(m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.ENGINEERING);
+                Program.GetMainForm().EnableSaveAsButton(m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.ENGINEERING);
             }
             UpdateControls();
         }
@@ -454,15 +454,15 @@ namespace GarsaRex.Setup
             {
                 for (int i = 0; i < textHPB.Count; ++i)
                 {
-                    textHPB[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                    textCPB[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                    textHIT[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                    textCIT[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                    textHTL[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                    textCTL[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
+                    textHPB[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                    textCPB[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                    textHIT[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                    textCIT[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                    textHTL[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                    textCTL[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
                 }
                 // The defaults button is shown only to users who may edit.
-                btnLoadDefaults.Visible = ((byte)m_JalreRo.m_CDS5AccessLevel >= (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
+                btnLoadDefaults.Visible = ((byte)m_JalreRo.m_CDS5AccessLevel >= (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
             }
             else
             {
@@ -472,24 +472,24 @@ namespace GarsaRex.Setup
                 {
                     if (m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5)
                     {
-                        textHPB[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESS.ENGINEER);
-                        textCPB[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESS.ENGINEER);
-                        textHIT[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESS.ENGINEER);
-                        textCIT[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESS.ENGINEER);
-                        textHTL[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESS.ENGINEER);
-                        textCTL[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESS.ENGINEER);
+                        textHPB[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESSLEVEL.ENGINEERING);
+                        textCPB[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESSLEVEL.ENGINEERING);
+                        textHIT[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESSLEVEL.ENGINEERING);
+                        textCIT[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESSLEVEL.ENGINEERING);
+                        textHTL[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESSLEVEL.ENGINEERING);
+                        textCTL[i].ReadOnly = ((byte)m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESSLEVEL.ENGINEERING);
                     }
                     else
                     {
-                        textHPB[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                        textCPB[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                        textHIT[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                        textCIT[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                        textHTL[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
-                        textCTL[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS_ACCESS_LEVEL.CDS);
+                        textHPB[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                        textCPB[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                        textHIT[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                        textCIT[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                        textHTL[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
+                        textCTL[i].ReadOnly = ((byte)m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE);
                     }
                 }
-                btnLoadDefaults.Visible = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESS.ENGINEER);
+                btnLoadDefaults.Visible = ((byte)m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.ENGINEERING);
             }
 
             // Applied after the access rules so it wins: a heat-only channel locks its cooling
@@ -527,7 +527,7 @@ namespace GarsaRex.Setup
             for (int i = 0; i < textHPB.Count; ++i)
             {
                 bool bIsLoad = false;
-                if (m_JalreRo.m_AIConfig[i].nType != (byte)JalreRo.AICONFIG.DISABLE)
+                if (m_JalreRo.m_AIConfig[i].nType != (byte)JalreRo.CH_TYPE.UNUSED)
                 {
                     bIsLoad = true;
                 }
@@ -558,7 +558,7 @@ namespace GarsaRex.Setup
 
                     // A loop channel with load status reuses the band and limit boxes for gain and
                     // offset values, so only their labels change.
-                    if (m_JalreRo.m_AIConfig[i].nType == (byte)JalreRo.AICONFIG.LOOP
+                    if (m_JalreRo.m_AIConfig[i].nType == (byte)JalreRo.CH_TYPE.TEMPERATURE
                         && m_JalreRo.m_AIConfig[i].nPTCStatus == JalreRo.CTRLTYPE.LOAD)
                     {
                         lblHPB[i].Text = Lang.GetString("HEAT_GAIN");
@@ -606,7 +606,7 @@ namespace GarsaRex.Setup
         {
             // Indexes radioGroup by group number, so MAX_PARAM_GROUPS must not exceed its four
             // buttons.
-            for (int i = 0; i < JalreRo.MAX_PARAM_GROUPS; ++i)
+            for (int i = 0; i < JalreRo.Config.MAX_PARAM_GROUPS; ++i)
             {
                 radioGroup[i].Enabled = m_bUseMultipleGroups;
             }
@@ -724,7 +724,7 @@ namespace GarsaRex.Setup
                     default:
                         // Sets every group of all four channel blocks. Example for g = 1: entries
                         // 1, 5, 9 and 13 receive the channel 1 to 4 values.
-                        for (int g = 0; g < JalreRo.MAX_PARAM_GROUPS; ++g)
+                        for (int g = 0; g < JalreRo.Config.MAX_PARAM_GROUPS; ++g)
                         {
                             m_CtrlParamSetup[g].heatPBand = 8f;
                             m_CtrlParamSetup[g].coolPBand = 8f;
@@ -760,7 +760,7 @@ namespace GarsaRex.Setup
                     case JalreRo.CHAMBER_MODEL.S12RETRO:
                         // These models set only the first and third channel blocks; entries 4 to 7
                         // and 12 to 15 keep whatever the cache already held.
-                        for (int g = 0; g < JalreRo.MAX_PARAM_GROUPS; ++g)
+                        for (int g = 0; g < JalreRo.Config.MAX_PARAM_GROUPS; ++g)
                         {
 
                             m_CtrlParamSetup[g].heatPBand = 8f;

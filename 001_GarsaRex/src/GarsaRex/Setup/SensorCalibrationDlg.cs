@@ -414,11 +414,11 @@ namespace GarsaRex.Setup
 
 			if(m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5)
 			{
-				AccessGranted = ((Int32)(m_JalreRo.m_CDS5AccessLevel) >= (Int32)JalreRo.ACCESS_LEVEL.TECH);
+				AccessGranted = ((Int32)(m_JalreRo.m_CDS5AccessLevel) >= (Int32)JalreRo.CDS5ACCESSLEVEL.SERVICE);
 			}
 			else
 			{
-				AccessGranted = ( (Int32)( m_JalreRo.m_AccessLevel ) >= (Int32)JalreRo.ACCESS_LEVEL.DEBUG );
+				AccessGranted = ( (Int32)( m_JalreRo.m_AccessLevel ) >= (Int32)JalreRo.ACCESSLEVEL.NINE );
 			}
 
 

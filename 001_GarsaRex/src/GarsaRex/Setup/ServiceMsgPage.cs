@@ -391,13 +391,13 @@ namespace GarsaRex.Setup
 
             if (m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.CDS5)
             {
-                bAccess = m_JalreRo.m_CDS5AccessLevel;
-                bWritable = m_JalreRo.m_CDS5AccessLevel;
+                bAccess = m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.SERVICE;
+                bWritable = m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.SERVICE;
             }
             else
             {
-                bAccess = m_JalreRo.m_AccessLevel;
-                bWritable = m_JalreRo.m_AccessLevel;
+                bAccess = m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.ENGINEERING;
+                bWritable = m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.ENGINEERING;
             }
 
             switch (type)

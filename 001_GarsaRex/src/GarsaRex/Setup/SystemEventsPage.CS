@@ -2,9 +2,7 @@ using System;
 using System.Drawing;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
-using GarsaRex.Common;
 using GarsaRex.Globalization;
-using GarsaRex.Graphics;
 using GarsaRex.UserInput;
 using JalreRo;
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.ObjectModel;
-using OpenNETCF.Windows.Forms;
 using GarsaRex.Globalization;
 
 namespace GarsaRex.Setup
@@ -980,7 +979,7 @@ namespace GarsaRex.Setup
 				case (int)LANG.FRENCH:
 					btnLanguage.Text = Lang.GetString("FRENCH");
 					break;
-				case (int)LANG.RUSSSIAN:
+				case (int)LANG.RUSSIAN:
 					btnLanguage.Text = Lang.GetString("RUSSIAN");
 					break;
 			}
@@ -1343,7 +1342,7 @@ namespace GarsaRex.Setup
 					case (int)LANG.FRENCH:
 						btnLanguage.Text = Lang.GetString("FRENCH");
 						break;
-					case (int)LANG.RUSSSIAN:
+					case (int)LANG.RUSSIAN:
 						btnLanguage.Text = Lang.GetString("RUSSIAN");
 						break;
 				}

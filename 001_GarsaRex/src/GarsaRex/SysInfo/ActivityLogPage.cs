@@ -319,7 +319,7 @@ namespace GarsaRex.SysInfo
             if (m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5)
             {
                 if ((m_ActivityLogSettings.date > m_JalreRo.GetShipDate()) ||
-                    (m_JalreRo.m_AccessLevel >= JalreRo.CAMACCESSLEVEL.USAFACTORY))
+                    (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY))
                 {
                     ActivityLog.GetActivity(ref pLogData, ref m_ActivityLogSettings);
                 }

@@ -9,7 +9,7 @@ using GarsaRex.UserInput;
 namespace GarsaRex.SysInfo
 {
 	public class DigitalRefrigControlPage :
-		GarsaRex.SysInfo.TabControlExtremePage
+		GarsaRex.TabControlExtremePage
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Panel panel1;

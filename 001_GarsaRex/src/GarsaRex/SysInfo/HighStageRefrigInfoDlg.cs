@@ -1,7 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using OpenNETCF.Windows.Forms;
-using OpenNETCF.IO;
 
 namespace GarsaRex.SysInfo
 {

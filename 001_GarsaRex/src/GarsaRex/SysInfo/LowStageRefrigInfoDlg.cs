@@ -4,7 +4,6 @@
  * it is shown modally.
  */
 using System.Windows.Forms;
-using OpenNETCF.Windows.Forms;
 using GarsaRex.Globalization;
 
 namespace GarsaRex.SysInfo

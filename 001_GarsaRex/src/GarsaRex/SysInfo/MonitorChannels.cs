@@ -292,11 +292,11 @@ namespace GarsaRex.SysInfo {
                     // CDS5 chambers are checked against their own access scale instead of the
                     // general one.
                     if (m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5) {
-                        textLow[channel].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESS_LEVEL.HONEYWELL_TECH;
-                        textHigh[channel].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESS_LEVEL.HONEYWELL_TECH;
+                        textLow[channel].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING;
+                        textHigh[channel].ReadOnly = m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING;
                     } else {
-                        textLow[channel].ReadOnly = m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5_ACCESS_LEVEL.STUDENT;
-                        textHigh[channel].ReadOnly = m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5_ACCESS_LEVEL.STUDENT;
+                        textLow[channel].ReadOnly = m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE;
+                        textHigh[channel].ReadOnly = m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE;
                     }
                     total += 1;
                 } else {

@@ -1150,45 +1150,45 @@ namespace GarsaRex.SysInfo
 		{
 			if (m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5)
 			{
-				textHSRunTime.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.FACTORY);
-				textLSRunTime.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.FACTORY);
+				textHSRunTime.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.FACTORY);
+				textLSRunTime.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.FACTORY);
 
-				textHSSPLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textHSSPDiff.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);;
-				textHSSPOffset.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textHSDPLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textHSDPDiff.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textHSDPOffset.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textHSTempLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
+				textHSSPLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textHSSPDiff.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);;
+				textHSSPOffset.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textHSDPLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textHSDPDiff.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textHSDPOffset.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textHSTempLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
 
-				textLSSPLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textLSSPDiff.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);;
-				textLSSPOffset.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textLSDPLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textLSDPDiff.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textLSDPOffset.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
-				textLSTempLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.PASSWORD.ENGINEER);
+				textLSSPLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textLSSPDiff.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);;
+				textLSSPOffset.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textLSDPLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textLSDPDiff.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textLSDPOffset.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
+				textLSTempLimit.ReadOnly = (m_JalreRo.m_AccessLevel < JalreRo.ACCESSLEVEL.ENGINEERING);
 			}
 			else
 			{
-				textHSRunTime.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.PASSUSER);
-				textLSRunTime.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.PASSUSER);
+				textHSRunTime.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.USAFACTORY);
+				textLSRunTime.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.USAFACTORY);
 
-				textHSSPLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textHSSPDiff.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);;
-				textHSSPOffset.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textHSDPLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textHSDPDiff.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textHSDPOffset.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textHSTempLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
+				textHSSPLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textHSSPDiff.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);;
+				textHSSPOffset.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textHSDPLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textHSDPDiff.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textHSDPOffset.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textHSTempLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
 
-				textLSSPLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textLSSPDiff.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textLSSPOffset.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textLSDPLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textLSDPDiff.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textLSDPOffset.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
-				textLSTempLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.PASSWORD.CMP_ACC);
+				textLSSPLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textLSSPDiff.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textLSSPOffset.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textLSDPLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textLSDPDiff.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textLSDPOffset.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
+				textLSTempLimit.ReadOnly = (m_JalreRo.m_CDS5AccessLevel < JalreRo.CDS5ACCESSLEVEL.SERVICE);
 			}
 			
 
@@ -1278,125 +1278,125 @@ namespace GarsaRex.SysInfo
 
 			// high stage compressor
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].diff < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].diff < 0)
 			{
-				textHSSPDiff.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].diff);
+				textHSSPDiff.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].diff);
 			}
 			else
 			{
-				textHSSPDiff.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].diff);
+				textHSSPDiff.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].diff);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].limit < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].limit < 0)
 			{
-				textHSSPLimit.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].limit);
+				textHSSPLimit.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].limit);
 			}
 			else
 			{
-				textHSSPLimit.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].limit);
+				textHSSPLimit.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].limit);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].offset < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].offset < 0)
 			{
-				textHSSPOffset.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].offset);
+				textHSSPOffset.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].offset);
 			}
 			else
 			{
-				textHSSPOffset.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].offset);
+				textHSSPOffset.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].offset);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].diff < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].diff < 0)
 			{
-				textHSDPDiff.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].diff);
+				textHSDPDiff.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].diff);
 			}
 			else
 			{
-				textHSDPDiff.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].diff);
+				textHSDPDiff.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].diff);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].limit < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].limit < 0)
 			{
-				textHSDPLimit.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].limit);
+				textHSDPLimit.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].limit);
 			}
 			else
 			{
-				textHSDPLimit.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].limit);
+				textHSDPLimit.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].limit);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].offset < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].offset < 0)
 			{
-				textHSDPOffset.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].offset);
+				textHSDPOffset.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].offset);
 			}
 			else
 			{
-				textHSDPOffset.Text = String.Format("{0:D}psi",	m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].offset);
+				textHSDPOffset.Text = String.Format("{0:D}psi",	m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].offset);
 			}
 
 			// low stage compressor
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].diff < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].diff < 0)
 			{
-				textLSSPDiff.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].diff);
+				textLSSPDiff.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].diff);
 			}
 			else
 			{
-				textLSSPDiff.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].diff);
+				textLSSPDiff.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].diff);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].limit < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].limit < 0)
 			{
-				textLSSPLimit.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].limit);
+				textLSSPLimit.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].limit);
 			}
 			else
 			{
 				textLSSPLimit.Text = String.Format("{0:D}psi",
-					m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].limit);
+					m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].limit);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].offset < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].offset < 0)
 			{
 				textLSSPOffset.Text = String.Format("{0:D}Hg",
-					m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].offset);
+					m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].offset);
 			}
 			else
 			{
 				textLSSPOffset.Text = String.Format("{0:D}psi",
-					m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].offset);
+					m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].offset);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].diff < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].diff < 0)
 			{
-				textLSDPDiff.Text = string.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].diff);
+				textLSDPDiff.Text = string.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].diff);
 			}
 			else
 			{
-				textLSDPDiff.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].diff);
+				textLSDPDiff.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].diff);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].limit < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].limit < 0)
 			{
-				textLSDPLimit.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].limit);
+				textLSDPLimit.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].limit);
 			}
 			else
 			{
-				textLSDPLimit.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].limit);
+				textLSDPLimit.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].limit);
 			}
 
-			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].offset < 0)
+			if (m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].offset < 0)
 			{
-				textLSDPOffset.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].offset);
+				textLSDPOffset.Text = String.Format("{0:D}Hg", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].offset);
 			}
 			else
 			{
-				textLSDPOffset.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].offset);
+				textLSDPOffset.Text = String.Format("{0:D}psi", m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].offset);
 			}
 
 			// temperature limit
 			textHSTempLimit.Text = m_JalreRo.FormatData(0,
-				JalreRo.FORMAT.TEMP,
+				JalreRo.FORMAT.TA_TEMP,
 				m_RefrigTempLimits[m_iSystem].hsTemp, 0);
 			textLSTempLimit.Text = m_JalreRo.FormatData(0,
-				JalreRo.FORMAT.TEMP,
+				JalreRo.FORMAT.TA_TEMP,
 				m_RefrigTempLimits[m_iSystem].lsTemp, 0);
 
 			lblTempName.Text = m_JalreRo.m_AIConfig[0].name;
@@ -1427,23 +1427,23 @@ namespace GarsaRex.SysInfo
 
 				// high stage compressor
 
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].diff = int.Parse(GlobalMethods.TrimUnits(textHSSPDiff.Text));
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].limit = int.Parse(GlobalMethods.TrimUnits(textHSSPLimit.Text));
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSSP].offset = int.Parse(GlobalMethods.TrimUnits(textHSSPOffset.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].diff = int.Parse(GlobalMethods.TrimUnits(textHSSPDiff.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].limit = int.Parse(GlobalMethods.TrimUnits(textHSSPLimit.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP].offset = int.Parse(GlobalMethods.TrimUnits(textHSSPOffset.Text));
 
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].diff = int.Parse(GlobalMethods.TrimUnits(textHSDPDiff.Text));
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].limit = int.Parse(GlobalMethods.TrimUnits(textHSDPLimit.Text));
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.HSDP].offset = int.Parse(GlobalMethods.TrimUnits(textHSDPOffset.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].diff = int.Parse(GlobalMethods.TrimUnits(textHSDPDiff.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].limit = int.Parse(GlobalMethods.TrimUnits(textHSDPLimit.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP].offset = int.Parse(GlobalMethods.TrimUnits(textHSDPOffset.Text));
 
 				// low stage compressor
 
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].diff = int.Parse(GlobalMethods.TrimUnits(textLSSPDiff.Text));
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].limit = int.Parse(GlobalMethods.TrimUnits(textLSSPLimit.Text));
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSSP].offset = int.Parse(GlobalMethods.TrimUnits(textLSSPOffset.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].diff = int.Parse(GlobalMethods.TrimUnits(textLSSPDiff.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].limit = int.Parse(GlobalMethods.TrimUnits(textLSSPLimit.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP].offset = int.Parse(GlobalMethods.TrimUnits(textLSSPOffset.Text));
 
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].diff = int.Parse(GlobalMethods.TrimUnits(textLSDPDiff.Text));
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].limit = int.Parse(GlobalMethods.TrimUnits(textLSDPLimit.Text));
-				m_XdcrConfig[m_iSystem][(byte)JalreRo.INDEXER.LSDP].offset = int.Parse(GlobalMethods.TrimUnits(textLSDPOffset.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].diff = int.Parse(GlobalMethods.TrimUnits(textLSDPDiff.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].limit = int.Parse(GlobalMethods.TrimUnits(textLSDPLimit.Text));
+				m_XdcrConfig[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP].offset = int.Parse(GlobalMethods.TrimUnits(textLSDPOffset.Text));
 
 				// temperature limit
 				m_RefrigTempLimits[m_iSystem].hsTemp = m_JalreRo.ParseData(0,
@@ -1467,20 +1467,20 @@ namespace GarsaRex.SysInfo
 			lblHighStageCompressor.Text = String.Format(Lang.GetString("HS_CPSR_STAT"),
 				Lang.GetString(String.Format("CPSR_STATUS{0:D}",
 					(byte)m_JalreRo.m_hsCpsrStatus[m_iSystem] + 1)));
-			lblHSSuctionPressure.Text = Lang.FloatToString(m_JalreRo.m_fXdcrValue[m_iSystem][(byte)JalreRo.INDEXER.HSSP],1)
-				+ m_JalreRo.m_XdcrUnits[m_iSystem][(byte)JalreRo.INDEXER.HSSP];
-			lblHSDischargePressure.Text = Lang.FloatToString(m_JalreRo.m_fXdcrValue[m_iSystem][(byte)JalreRo.INDEXER.HSDP],1)
-				+ m_JalreRo.m_XdcrUnits[m_iSystem][(byte)JalreRo.INDEXER.HSDP];
-			lblHSSuctionTemp.Text = m_JalreRo.FormatData(0, JalreRo.FORMAT.TEMP,
+			lblHSSuctionPressure.Text = Lang.FloatToString(m_JalreRo.m_fXdcrValue[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP],1)
+				+ m_JalreRo.m_XdcrUnits[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP];
+			lblHSDischargePressure.Text = Lang.FloatToString(m_JalreRo.m_fXdcrValue[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP],1)
+				+ m_JalreRo.m_XdcrUnits[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP];
+			lblHSSuctionTemp.Text = m_JalreRo.FormatData(0, JalreRo.FORMAT.TA_TEMP,
 				m_JalreRo.m_fTCData[m_iSystem][4], 0);
-			lblHSDischargeTemp.Text = m_JalreRo.FormatData(0, JalreRo.FORMAT.TEMP,
+			lblHSDischargeTemp.Text = m_JalreRo.FormatData(0, JalreRo.FORMAT.TA_TEMP,
 				m_JalreRo.m_fTCData[m_iSystem][5], 0);
 			lblHSSPStatus.Text = Lang.GetString(String.Format(
-				"XDCR_STATUS{0:D}", (byte)m_JalreRo.m_XdcrStatus[m_iSystem][(byte)JalreRo.INDEXER.HSSP]));
+				"XDCR_STATUS{0:D}", (byte)m_JalreRo.m_XdcrStatus[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSSP]));
 			lblHSDPStatus.Text = Lang.GetString(String.Format(
-				"XDCR_STATUS{0:D}", (byte)m_JalreRo.m_XdcrStatus[m_iSystem][(byte)JalreRo.INDEXER.HSDP]));
+				"XDCR_STATUS{0:D}", (byte)m_JalreRo.m_XdcrStatus[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.HSDP]));
 			lblHSSTStatus.Text = "OK";
-			lblHSDTStatus.Text = ((m_JalreRo.GetRefrigTempStat((byte)m_iSystem) & (byte)JalreRo.RTEMPSTAT.HSTRIPPED) != 0)
+			lblHSDTStatus.Text = ((m_JalreRo.GetRefrigTempStat((byte)m_iSystem) & (byte)JalreRo.TEMPSTAT.HINEG) != 0)
 				? Lang.GetString("XDCR_STATUS2")
 				: Lang.GetString("XDCR_STATUS0");
 			if (!m_bEditingRunTime)
@@ -1492,20 +1492,20 @@ namespace GarsaRex.SysInfo
 			lblLowStageCompressor.Text = String.Format(Lang.GetString("LS_CPSR_STAT"),
 				Lang.GetString(String.Format("CPSR_STATUS{0:D}",
 					(byte)m_JalreRo.m_lsCpsrStatus[m_iSystem] + 1)));
-			lblLSSuctionPressure.Text = Lang.FloatToString(m_JalreRo.m_fXdcrValue[m_iSystem][(byte)JalreRo.INDEXER.LSSP] ,1)
-				+ m_JalreRo.m_XdcrUnits[m_iSystem][(byte)JalreRo.INDEXER.LSSP];
-			lblLSDischargePressure.Text = Lang.FloatToString(m_JalreRo.m_fXdcrValue[m_iSystem][(byte)JalreRo.INDEXER.LSDP],1)
-				+ m_JalreRo.m_XdcrUnits[m_iSystem][(byte)JalreRo.INDEXER.LSDP];
-			lblLSSuctionTemp.Text = m_JalreRo.FormatData(0, JalreRo.FORMAT.TEMP,
+			lblLSSuctionPressure.Text = Lang.FloatToString(m_JalreRo.m_fXdcrValue[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP] ,1)
+				+ m_JalreRo.m_XdcrUnits[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP];
+			lblLSDischargePressure.Text = Lang.FloatToString(m_JalreRo.m_fXdcrValue[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP],1)
+				+ m_JalreRo.m_XdcrUnits[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP];
+			lblLSSuctionTemp.Text = m_JalreRo.FormatData(0, JalreRo.FORMAT.TA_TEMP,
 				m_JalreRo.m_fTCData[m_iSystem][6], 0);
-			lblLSDischargeTemp.Text = m_JalreRo.FormatData(0, JalreRo.FORMAT.TEMP,
+			lblLSDischargeTemp.Text = m_JalreRo.FormatData(0, JalreRo.FORMAT.TA_TEMP,
 				m_JalreRo.m_fTCData[m_iSystem][7], 0);
 			lblLSSPStatus.Text = Lang.GetString(String.Format(
-				"XDCR_STATUS{0:D}", (byte)m_JalreRo.m_XdcrStatus[m_iSystem][(byte)JalreRo.INDEXER.LSSP]));
+				"XDCR_STATUS{0:D}", (byte)m_JalreRo.m_XdcrStatus[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSSP]));
 			lblLSDPStatus.Text = Lang.GetString(String.Format(
-				"XDCR_STATUS{0:D}", (byte)m_JalreRo.m_XdcrStatus[m_iSystem][(byte)JalreRo.INDEXER.LSDP]));
+				"XDCR_STATUS{0:D}", (byte)m_JalreRo.m_XdcrStatus[m_iSystem][(byte)JalreRo.XDCR_NUMBERS.LSDP]));
 			lblLSSTStatus.Text = Lang.GetString("OK");
-			lblLSDTStatus.Text = ((m_JalreRo.GetRefrigTempStat((byte)m_iSystem) & (byte)JalreRo.RTEMPSTAT.LSTRIPPED)
+			lblLSDTStatus.Text = ((m_JalreRo.GetRefrigTempStat((byte)m_iSystem) & (byte)JalreRo.TEMPSTAT.LOWNEG)
 				!= 0)
 				? Lang.GetString("XDCR_STATUS2")
 				: Lang.GetString("XDCR_STATUS0");
@@ -1557,16 +1557,16 @@ namespace GarsaRex.SysInfo
 
 			if (m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5)
 			{
-				lblOnDelay.Visible = (m_JalreRo.m_AccessLevel >= JalreRo.PASSWORD.FACTORY &&
+				lblOnDelay.Visible = (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY &&
 					m_JalreRo.m_hsCpsrStatus[m_iSystem] == JalreRo.CPSRSTAT.ONDELAY);
-				textOnDelayCounter.Visible = (m_JalreRo.m_AccessLevel >= JalreRo.PASSWORD.FACTORY &&
+				textOnDelayCounter.Visible = (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.FACTORY &&
 					m_JalreRo.m_hsCpsrStatus[m_iSystem] == JalreRo.CPSRSTAT.ONDELAY);
 			}
 			else
 			{
-				lblOnDelay.Visible = (m_JalreRo.m_CDS5AccessLevel >= JalreRo.PASSWORD.PASSUSER &&
+				lblOnDelay.Visible = (m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.USAFACTORY &&
 					m_JalreRo.m_hsCpsrStatus[m_iSystem] == JalreRo.CPSRSTAT.ONDELAY);
-				textOnDelayCounter.Visible = (m_JalreRo.m_CDS5AccessLevel >= JalreRo.PASSWORD.PASSUSER &&
+				textOnDelayCounter.Visible = (m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.USAFACTORY &&
 					m_JalreRo.m_hsCpsrStatus[m_iSystem] == JalreRo.CPSRSTAT.ONDELAY);
 			}
 		}

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using OpenNETCF.Windows;
 using JalreRo;
 using GarsaRex.Globalization;
 using GarsaRex.UserInput;
@@ -229,16 +228,16 @@ namespace GarsaRex.SysInfo
             int index = 0;
             for (int i = 0; i < 4; i++)
             {
-                if (m_JalreRo.m_AIConfig[i].nType != (int)JalreRo.AI_TYPE.NONE)
+                if (m_JalreRo.m_AIConfig[i].nType != (int)JalreRo.CH_TYPE.UNUSED)
                 {
                     this.lblCh[i].Bounds = rect_lblCh[index];
                     this.lblCh[i].Visible = true;
                     this.textCh[i].Bounds = rect_textCh[index];
                     this.textCh[i].Visible = true;
                     if (m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5)
-                        this.textCh[i].ReadOnly = (byte)this.m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESS_LEVELS.CAL_TECH;
+                        this.textCh[i].ReadOnly = (byte)this.m_JalreRo.m_AccessLevel < (byte)JalreRo.ACCESSLEVEL.CALIBRATION;
                     else
-                        this.textCh[i].ReadOnly = (byte)this.m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5_ACCESS_LEVELS.CAL_TECH;
+                        this.textCh[i].ReadOnly = (byte)this.m_JalreRo.m_CDS5AccessLevel < (byte)JalreRo.CDS5ACCESSLEVEL.TEST;
                     index++;
                 }
                 else
@@ -250,19 +249,19 @@ namespace GarsaRex.SysInfo
 
             // pulse count
             if (this.m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5)
-                this.panelPulseCounts.Visible = (byte)this.m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESS_LEVELS.TECH;
+                this.panelPulseCounts.Visible = (byte)this.m_JalreRo.m_AccessLevel >= (byte)JalreRo.ACCESSLEVEL.ENGINEERING;
             else
-                this.panelPulseCounts.Visible = (byte)this.m_JalreRo.m_CDS5AccessLevel >= (byte)JalreRo.CDS5_ACCESS_LEVELS.TECH;
+                this.panelPulseCounts.Visible = (byte)this.m_JalreRo.m_CDS5AccessLevel >= (byte)JalreRo.CDS5ACCESSLEVEL.SERVICE;
 
             // refrigeration pressures. Only for SM1 and S1.
             if ((m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.SM1) || (m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.S1))
             {
                 // check to see if both 4-20mA pressure sensors are attached. (7.3.06)
-                if (m_JalreRo.m_AIConfig[(int)JalreRo.AI.AI8].nType == (int)JalreRo.AI_TYPE.PRESSURE)
+                if (m_JalreRo.m_AIConfig[(int)JalreRo.AI.AI8].nType == (int)JalreRo.CH_TYPE.RFG_PSI)
                 {
                     panel9.Visible = true;
                     panel9.Show();
-                    if (m_JalreRo.m_AIConfig[(int)JalreRo.AI.AI5].nType == (int)JalreRo.AI_TYPE.PRESSURE)
+                    if (m_JalreRo.m_AIConfig[(int)JalreRo.AI.AI5].nType == (int)JalreRo.CH_TYPE.RFG_PSI)
                     {
                         lblHighPressure.Visible = true; 
                         this.panel9.Height = 66;
@@ -337,7 +336,7 @@ namespace GarsaRex.SysInfo
                     lblLowPressure.Text =
                         string.Format("{0}: {1}",
                             Lang.GetString("IDS_LOW_PRESSURE"),
-                            this.m_JalreRo.FormatData((byte)JalreRo.AI.AI8, JalreRo.FORMAT.SHORT_ENG));
+                            this.m_JalreRo.FormatData((byte)JalreRo.AI.AI8, JalreRo.FORMAT.PV));
 
                 if (lblHighPressure.Visible)
                 {
@@ -350,7 +349,7 @@ namespace GarsaRex.SysInfo
                         lblHighPressure.Text =
                             string.Format("{0}: {1}",
                                 Lang.GetString("IDS_HIGH_PRESSURE"),
-                                this.m_JalreRo.FormatData((byte)JalreRo.AI.AI5, JalreRo.FORMAT.SHORT_ENG));
+                                this.m_JalreRo.FormatData((byte)JalreRo.AI.AI5, JalreRo.FORMAT.PV));
                 }
             }            
         }

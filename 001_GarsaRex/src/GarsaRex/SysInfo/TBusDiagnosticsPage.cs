@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace GarsaRex.SysInfo
 {
-	public class TBusDiagnosticsPage : GarsaRex.SysInfo.TabControlExtremePage
+	public class TBusDiagnosticsPage : GarsaRex.TabControlExtremePage
 	{
 		private System.ComponentModel.IContainer components;
 

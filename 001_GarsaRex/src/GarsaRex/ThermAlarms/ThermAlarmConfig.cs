@@ -418,7 +418,7 @@ namespace GarsaRex.ThermAlarms
             {
                 m_LastFocusControl = sender;
                 tb.Parent.Focus();
-                if(Input.GetNumericInput(sender, m_JalreRo))
+                if(Input.GetNumericInput(tb, m_JalreRo))
                 {
                     this.ConfigChanged = true;
                 }
@@ -439,7 +439,7 @@ namespace GarsaRex.ThermAlarms
             {
                 m_LastFocusControl = sender;
                 tb.Parent.Focus();
-                if(Input.GetTextInput(sender, 3))
+                if(Input.GetTextInput(tb, 3))
                 {
                     this.ConfigChanged = true;
                 }

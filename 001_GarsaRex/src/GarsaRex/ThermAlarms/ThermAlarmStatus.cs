@@ -225,11 +225,11 @@ namespace GarsaRex.ThermAlarms
 
                     if (m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5)
                     {
-                        expectedAccessLevel = (m_JalreRo.m_AccessLevel >= JalreRo.AccessLevels.ACCESS_SAFETY);
+                        expectedAccessLevel = (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.CALIBRATION);
                     }
                     else
                     {
-                        expectedAccessLevel = (m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5AccessLevels.ACCESS_CDS5_ADVANCED);
+                        expectedAccessLevel = (m_JalreRo.m_CDS5AccessLevel >= JalreRo.CDS5ACCESSLEVEL.DEVELOPER);
                     }
 
                     bool bTemp = (m_TickLoop.TBus.m_TAVersion[ta] == 0 || (byte)(m_JalreRo.m_EAConfig[ta].AlarmConfig & 1) != 0);

@@ -1,5 +1,4 @@
 using System;
-using OpenNETCF.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;

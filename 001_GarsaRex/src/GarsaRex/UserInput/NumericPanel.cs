@@ -735,7 +735,7 @@ namespace GarsaRex.UserInput
 				case "textHumRangeHigh":
 				case "textHumRangeLow":
 					indx = (byte)(this.m_Control.Name[this.m_Control.Name.Length - 1].ToString()[0] - 49);
-					if(m_JalreRo.m_ChamberModel == JalreRo.CHAMBER_MODEL.XATSS)
+					if(m_JalreRo.m_ChamberModel == global::JalreRo.CHAMBER_MODEL.XATSS)
 					{
 						highLim = 1111;
 						lowLim = -1111;
@@ -759,11 +759,11 @@ namespace GarsaRex.UserInput
 				case "textHighProcAlarm4":
 					
 					indx = (byte)(this.m_Control.Name[this.m_Control.Name.Length - 1].ToString()[0] - 49);
-					JalreRo.CH_TYPE channelType = (JalreRo.CH_TYPE)m_JalreRo.m_AIConfig[ indx ].nType;
+					global::JalreRo.CH_TYPE channelType = (global::JalreRo.CH_TYPE)m_JalreRo.m_AIConfig[ indx ].nType;
 					
-					if(channelType == JalreRo.CH_TYPE.RH_LINEAR || 
-						channelType == JalreRo.CH_TYPE.RH_TEMPCOMP || 
-						channelType == JalreRo.CH_TYPE.RH_WBDB)
+					if(channelType == global::JalreRo.CH_TYPE.RH_LINEAR || 
+						channelType == global::JalreRo.CH_TYPE.RH_TEMPCOMP || 
+						channelType == global::JalreRo.CH_TYPE.RH_WBDB)
 					{
 						highLim = m_JalreRo.CelToFar(m_JalreRo.GetAIProgLimitHigh(indx), indx);
 						lowLim = m_JalreRo.CelToFar(m_JalreRo.GetAIProgLimitLow(indx), indx);
@@ -940,7 +940,7 @@ namespace GarsaRex.UserInput
 					lowLim = 0;
 					precision = 1;
 					indx = (byte)(this.m_Control.Name[this.m_Control.Name.Length - 1].ToString()[0] - 49);
-					if(m_JalreRo.m_AIConfig[indx].nPTCStatus == JalreRo.CTRLTYPE.LOAD)
+					if(m_JalreRo.m_AIConfig[indx].nPTCStatus == global::JalreRo.CTRLTYPE.LOAD)
 					{
 						highLim = 10;
 						lowLim = 0.1F;

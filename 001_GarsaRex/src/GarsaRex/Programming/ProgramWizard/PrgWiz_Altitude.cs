@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using GarsaRex;
 using GarsaRex.Globalization;
-using GarsaRex.Miscellaneous;
 using WizardBase;
 
 namespace GarsaRex.Programming.ProgramWizard

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Collections.ObjectModel;
 using System.Windows.Forms;
 
-using GarsaRex.Utilities;
 using GarsaRex.UserInput;
-using GarsaRex.CommInterface;
 
 using WizardBase;
 
@@ -339,7 +337,7 @@ namespace GarsaRex.Programming.ProgramWizard
 			// Save the points
 			for(byte n=0; n<4; n++)
 			{
-				MyWizard.m_Profile.CurrentInterval.m_fInitVal[n] = MyWizard.m_JalreRo.ParseData(n, GarsaRex.CommInterface.JalreRo.FORMAT.IV, textChans[n].Text);
+				MyWizard.m_Profile.CurrentInterval.m_fInitVal[n] = MyWizard.m_JalreRo.ParseData(n, JalreRo.FORMAT.IV, textChans[n].Text);
 			}
 
 			// Update the Air info, PTC may have changed it on us...

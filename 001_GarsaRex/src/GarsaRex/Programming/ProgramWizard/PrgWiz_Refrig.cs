@@ -1,9 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using GarsaRex.Utilities;
 using GarsaRex.UserInput;
-using GarsaRex.CommInterface;
 using GarsaRex.Globalization;
 
 using WizardBase;

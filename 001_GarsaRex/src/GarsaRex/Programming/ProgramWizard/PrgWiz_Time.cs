@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using GarsaRex.Controls;
 using GarsaRex.UserInput;
-using GarsaRex.Programming.Profile;
 using GarsaRex.Globalization;
 using System.Collections.ObjectModel;
 

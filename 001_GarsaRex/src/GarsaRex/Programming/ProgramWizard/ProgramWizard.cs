@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GarsaRex;
 using GarsaRex.Globalization;
 using GarsaRex.UserInput;
-using GarsaRex.Miscellaneous;
 using WizardBase;
 
 namespace GarsaRex.Programming.ProgramWizard
@@ -129,8 +128,8 @@ namespace GarsaRex.Programming.ProgramWizard
 
 			switch(type)
 			{
-				case (byte)Types.MODULE_CH3:
-				case (byte)Types.MODULE_CH4_3:
+				case (byte)ModuleType.MODULE_CH3:
+				case (byte)ModuleType.MODULE_CH4_3:
 					if(nPTCStatus == JalreRo.CTRLTYPE.OFF)
 					{
 						fRetCode = true;
@@ -151,26 +150,26 @@ namespace GarsaRex.Programming.ProgramWizard
 					}
 					break;
 
-				case (byte)Types.MODULE_CH6:
-				case (byte)Types.MODULE_CH6_2:
-				case (byte)Types.MODULE_CW3:
+				case (byte)ModuleType.MODULE_CH6:
+				case (byte)ModuleType.MODULE_CH6_2:
+				case (byte)ModuleType.MODULE_CW3:
 					if(i.m_bHumidity)
 					{
 						if(m_JalreRo.m_iHumChan == ch + 1)	fRetCode = true;
 					}
 					break;
 
-				case (byte)Types.MODULE_CH3_3:
-				case (byte)Types.MODULE_CH3_2:
+				case (byte)ModuleType.MODULE_CH3_3:
+				case (byte)ModuleType.MODULE_CH3_2:
 					if(i.m_bAltitude)
 					{
 						if(m_JalreRo.m_iAltChan == ch + 1)	fRetCode = true;
 					}
 					break;
 
-				case (byte)Types.MODULE_CP:
-				case (byte)Types.MODULE_CH2:
-				case (byte)Types.MODULE_CH2_2:
+				case (byte)ModuleType.MODULE_CP:
+				case (byte)ModuleType.MODULE_CH2:
+				case (byte)ModuleType.MODULE_CH2_2:
 					fRetCode = true;
 					break;
 			}

@@ -6,11 +6,6 @@ using GarsaRex;
 using GarsaRex.UserInput;
 using GarsaRex.ThermAlarms;
 using WizardBase;
-using GarsaRex.Widgets;
-using GarsaRex.Telemetry;
-using GarsaRex.RegOps;
-using GarsaRex.Ssv;
-using DataRam;
 namespace GarsaRex.ThermAlarms.TACalWizard
 {      
       public class TACalWiz_Zero : BaseInteriorStep
