@@ -394,65 +394,67 @@ namespace GarsaRex
                       if (n > 0) p = new Uri(p).LocalPath;
                       string path = Path.GetDirectoryName(p);
                       string backupPath = "";
+                      string factoryDefaults = Path.Combine(Path.Combine(path, "Factory"), "Factory Defaults") + Path.DirectorySeparatorChar;
+                      Directory.CreateDirectory(factoryDefaults);
                       switch (cfgDisplay)
                       {
                           case JalreRo.DISPLAY_DEFS.SM15:
                           case JalreRo.DISPLAY_DEFS.SM25:
                               restorepath = "SM 1.5";
-                              byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.SM_1_5);
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.SM_1_5);
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               break;
                           case JalreRo.DISPLAY_DEFS.SM1:
                               restorepath = "SM 1.0";
-                              byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.SM_1_0);
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.SM_1_0);
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               break;
                           case JalreRo.DISPLAY_DEFS.S12:
                           case JalreRo.DISPLAY_DEFS.S15:
                               restorepath = "S 1.5";
-                              byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.S_1_5);
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.S_1_5);
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               break;
                           case JalreRo.DISPLAY_DEFS.S1:
                               restorepath = "S 1.0";
-                              byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.S_1_0);
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.S_1_0);
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               break;
                           case JalreRo.DISPLAY_DEFS.S12RETRO:
                               restorepath = "S 1.2 2800 RETRO";
-                              byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.S_1_2_2800_RETRO);
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.S_1_2_2800_RETRO);
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               break;
                           case JalreRo.DISPLAY_DEFS.CDS5:
                               restorepath = "CDS - 5 Integer";
-                              byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.CDS___5_Integer);
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.CDS___5_Integer);
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               mainFormTemp.changeGraphToCDS5Settings();
                               break;
                           case JalreRo.DISPLAY_DEFS.CDS5Tenths:
                               restorepath = "CDS - 5 Tenths";
-                              byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.CDS___5_Tenths);
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.CDS___5_Tenths);
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               mainFormTemp.changeGraphToCDS5Settings();
                               break;
                           case JalreRo.DISPLAY_DEFS.SE:
                               restorepath = "SE Chamber";
-                              byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.SE_Chamber);
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.SE_Chamber);
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               break;
                           case JalreRo.DISPLAY_DEFS.SL:
                               restorepath = "SL Chamber";
-                              byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.SL_Chamber);
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.SL_Chamber);
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               break;
                           case JalreRo.DISPLAY_DEFS.FACTORY:
                               restorepath = "Factory";
-                              backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                              backupPath = factoryDefaults + restorepath + ".bak";
                               break;
                             case JalreRo.DISPLAY_DEFS.SM1OLD:
                                 restorepath = "SM 1.0 - Old";
-                                byteArrayToFile(@path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak", GarsaRex.Properties.Resources.SM_1_0___Old);
-                                backupPath = @path + "\\Factory\\Factory Defaults\\" + restorepath + ".bak";
+                                byteArrayToFile(factoryDefaults + restorepath + ".bak", GarsaRex.Properties.Resources.SM_1_0___Old);
+                                backupPath = factoryDefaults + restorepath + ".bak";
                                 break;
                       }
                       ZipProgressWindow zipProgressWindow = new ZipProgressWindow();

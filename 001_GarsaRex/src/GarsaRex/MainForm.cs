@@ -1398,6 +1398,7 @@ namespace GarsaRex
                             if (result == DialogResult.Yes)
                             {
                                 m_DeepConfig.SaveToImage();
+                                m_TickLoop.m_JalreRo.SaveConfig();
                             }
                             else if (result == DialogResult.No)
                             {
@@ -1794,7 +1795,7 @@ namespace GarsaRex
 								string temp = m_TickLoop.m_JalreRo.m_strRunningProgName;
 
 								int	ii;
-								ii = temp.LastIndexOf('\\');
+								ii = temp.LastIndexOfAny(new char[] { '\\', '/' });
 								temp = temp.Substring(ii + 1);
 								m_TickLoop.m_JalreRo.m_strShortProgName = temp;
 								m_TickLoop.m_ProgramExecute.StartInterval = (ushort)dlg.StartingInterval; 
@@ -1807,7 +1808,7 @@ namespace GarsaRex
 									m_TickLoop.m_JalreRo.m_DelayedStart.startTime = dlg.DelayedStartTime;
 								}
 
-								m_TickLoop.m_JalreRo.Run( JalreRo.RUNMODE.RP_DLY );
+								m_TickLoop.m_JalreRo.Run( JalreRo.RUNMODE.PRE_RP );
 
 								if(m_CurrentMode != ViewMode.ProgStatus)
 									ChangeMode(ViewMode.ProgStatus);

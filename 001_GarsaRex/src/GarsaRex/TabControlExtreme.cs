@@ -201,7 +201,9 @@ namespace GarsaRex
 
 				m_Tabs[newpanelIdx].Text = label;
 				m_bVisibleTabs[newpanelIdx] = true;
-				using (Graphics g = m_Tabs[newpanelIdx].CreateGraphics())
+				// Measured on this control: a hidden tab's window made here, before this control has
+				// one, is never moved into it under Mono, so the tab would not show.
+				using (Graphics g = this.CreateGraphics())
 				{
 					SizeF strSize = g.MeasureString(label, m_Tabs[newpanelIdx].Font);
 					m_Tabs[newpanelIdx].Width = (int)strSize.Width + 32;

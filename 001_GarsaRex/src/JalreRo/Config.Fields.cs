@@ -456,6 +456,7 @@ namespace JalreRo
 
 			InitRunTimeData();
 			InitConfigData();
+			m_BacklightTimer = (int)m_BacklightTimeout * 60;
 			CheckPowerFailure();
 		}
 	}

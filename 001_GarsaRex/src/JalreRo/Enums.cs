@@ -459,17 +459,17 @@ namespace JalreRo
 	// CalData.index: calibration step
 	public enum AI_CAL_INDEX : uint
 	{
-		START = 0,
-		MID = 1,
-		END = 2,
+		START = 1,
+		MID = 2,
+		END = 3,
 	}
 
 	// TickLoop.m_iCalAOIdx: INVALID, then ++ gives LOW again.
 	public enum AO_CAL_INDEX : short
 	{
-		INVALID = -1,
-		LOW = 0,
-		MID = 1,
+		INVALID = 0,
+		LOW = 1,
+		MID = 2,
 	}
 
 	// Refrigeration trip codes: the code NewTrip gets, the index of Config.m_TripDelayTimer[cm][] (0-19).

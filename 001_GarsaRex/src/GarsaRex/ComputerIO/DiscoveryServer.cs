@@ -139,8 +139,8 @@ namespace GarsaRex.ComputerIO
 				GlobalMethods.LogException( ex );
 			}
 
-			m_ServerDeadEvent.Set();
 			Alive = false;
+			m_ServerDeadEvent.Set();
 		}
 	}
 }

@@ -418,7 +418,7 @@ namespace GarsaRex.Programming
                     {
 						this.m_strFileName = strFile;
                         this.m_JalreRo.m_strActiveProgName = this.m_strFileName;
-						int pos = m_strFileName.LastIndexOf('\\');
+						int pos = m_strFileName.LastIndexOfAny(new char[] { '\\', '/' });
 						this.m_strProfileName = m_strFileName.Substring(pos+1);
 
                         lblProgramName.Text = this.m_strProfileName;
@@ -483,19 +483,17 @@ namespace GarsaRex.Programming
 
             SaveScreen();
 
-            // need lower casing to make sure
+            // lower casing in the comparisons makes sure
             // ...that we get right duplicate info
             // ...and for the mzp check below
-            strFile = strFile.ToLower();
-
-            if(!strFile.EndsWith(".mzp"))
+            if(!strFile.ToLower().EndsWith(".mzp"))
                 strFile += ".mzp";
 
             string runningProgName = m_JalreRo.m_strRunningProgName.ToLower();
 
             if(this.m_JalreRo.GetRunMode() == JalreRo.RUNMODE.RP || this.m_JalreRo.GetRunMode() == JalreRo.RUNMODE.HP)
             {
-                if(strFile == runningProgName)
+                if(strFile.ToLower() == runningProgName)
                 {
                     string str = string.Format(Lang.GetString("IDS_ALREADY_RUNNING"), this.m_strProfileName);
 
@@ -514,7 +512,7 @@ namespace GarsaRex.Programming
                 // for actions we don't want cleared (like program sel from wizard)
                 m_strFileName = strFile;
                 m_JalreRo.m_strActiveProgName = strFile;
-                int pos = m_strFileName.LastIndexOf('\\');
+                int pos = m_strFileName.LastIndexOfAny(new char[] { '\\', '/' });
                 m_strProfileName = m_strFileName.Substring(pos + 1);
             }
             else
@@ -547,9 +545,7 @@ namespace GarsaRex.Programming
         {
             bool loaded = false;
 
-            strFile = strFile.ToLower();
-
-            if(!strFile.EndsWith(".mzp"))
+            if(!strFile.ToLower().EndsWith(".mzp"))
             {
                 strFile += ".mzp";
             }
@@ -563,7 +559,7 @@ namespace GarsaRex.Programming
 
                 m_strFileName = strFile;
                 m_JalreRo.m_strActiveProgName = strFile;
-                int pos = m_strFileName.LastIndexOf('\\');
+                int pos = m_strFileName.LastIndexOfAny(new char[] { '\\', '/' });
                 m_strProfileName = m_strFileName.Substring(pos + 1);
             }
             else if(System.IO.File.Exists(strFile))
@@ -920,7 +916,7 @@ namespace GarsaRex.Programming
                     else
                     {
                         m_strFileName = wizard.m_ProgramPath;
-                        int pos = m_strFileName.LastIndexOf('\\');
+                        int pos = m_strFileName.LastIndexOfAny(new char[] { '\\', '/' });
                         m_strProfileName = m_strFileName.Substring(pos + 1);
                     }
 

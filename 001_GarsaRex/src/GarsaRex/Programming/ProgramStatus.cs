@@ -1437,7 +1437,7 @@ namespace GarsaRex.Programming
 
 		private void UpdateProgramTime()
 		{
-			int pathIndex = m_JalreRo.m_strRunningProgName.LastIndexOf('\\');
+			int pathIndex = m_JalreRo.m_strRunningProgName.LastIndexOfAny(new char[] { '\\', '/' });
 			string progName = m_JalreRo.m_strRunningProgName.Substring(pathIndex + 1);
 
 			int numIntervals = ((MainForm)Program.GetMainForm()).m_TickLoop.m_ProgramExecute.NumIntervals;

@@ -103,7 +103,7 @@ namespace GarsaRex.Programming
 
 			// With no backslash LastIndexOf gives -1, so Substring(0) keeps the whole path as the
 			// file name; an empty path gives an empty name.
-			int i = m_strPath.LastIndexOf('\\');
+			int i = m_strPath.LastIndexOfAny(new char[] { '\\', '/' });
 
 			m_strFile = m_strPath.Substring(i+1);
 
@@ -204,7 +204,7 @@ namespace GarsaRex.Programming
 			{
 				m_strPath = program;
 
-				int i = m_strPath.LastIndexOf('\\');
+				int i = m_strPath.LastIndexOfAny(new char[] { '\\', '/' });
 
 				m_strFile = m_strPath.Substring(i+1);
 		

@@ -130,7 +130,7 @@ namespace GarsaRex.UserInput {
             // key_c
             // 
             this.key_c.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_c.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_c.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_c.Location = new System.Drawing.Point(108, 203);
             this.key_c.Name = "key_c";
             this.key_c.Size = new System.Drawing.Size(50, 50);
@@ -142,7 +142,7 @@ namespace GarsaRex.UserInput {
             // key_d
             // 
             this.key_d.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_d.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_d.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_d.Location = new System.Drawing.Point(108, 151);
             this.key_d.Name = "key_d";
             this.key_d.Size = new System.Drawing.Size(50, 50);
@@ -154,7 +154,7 @@ namespace GarsaRex.UserInput {
             // key_s
             // 
             this.key_s.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_s.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_s.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_s.Location = new System.Drawing.Point(56, 151);
             this.key_s.Name = "key_s";
             this.key_s.Size = new System.Drawing.Size(50, 50);
@@ -166,7 +166,7 @@ namespace GarsaRex.UserInput {
             // key_a
             // 
             this.key_a.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_a.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_a.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_a.Location = new System.Drawing.Point(4, 151);
             this.key_a.Name = "key_a";
             this.key_a.Size = new System.Drawing.Size(50, 50);
@@ -178,7 +178,7 @@ namespace GarsaRex.UserInput {
             // key_e
             // 
             this.key_e.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_e.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_e.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_e.Location = new System.Drawing.Point(108, 99);
             this.key_e.Name = "key_e";
             this.key_e.Size = new System.Drawing.Size(50, 50);
@@ -190,7 +190,7 @@ namespace GarsaRex.UserInput {
             // key_w
             // 
             this.key_w.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_w.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_w.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_w.Location = new System.Drawing.Point(56, 99);
             this.key_w.Name = "key_w";
             this.key_w.Size = new System.Drawing.Size(50, 50);
@@ -202,7 +202,7 @@ namespace GarsaRex.UserInput {
             // key_q
             // 
             this.key_q.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_q.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_q.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_q.Location = new System.Drawing.Point(4, 99);
             this.key_q.Name = "key_q";
             this.key_q.Size = new System.Drawing.Size(50, 50);
@@ -214,7 +214,7 @@ namespace GarsaRex.UserInput {
             // key_3
             // 
             this.key_3.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_3.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_3.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_3.Location = new System.Drawing.Point(108, 47);
             this.key_3.Name = "key_3";
             this.key_3.Size = new System.Drawing.Size(50, 50);
@@ -226,7 +226,7 @@ namespace GarsaRex.UserInput {
             // key_2
             // 
             this.key_2.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_2.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_2.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_2.Location = new System.Drawing.Point(56, 47);
             this.key_2.Name = "key_2";
             this.key_2.Size = new System.Drawing.Size(50, 50);
@@ -238,7 +238,7 @@ namespace GarsaRex.UserInput {
             // key_1
             // 
             this.key_1.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_1.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_1.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_1.Location = new System.Drawing.Point(4, 47);
             this.key_1.Name = "key_1";
             this.key_1.Size = new System.Drawing.Size(50, 50);
@@ -250,7 +250,7 @@ namespace GarsaRex.UserInput {
             // key_z
             // 
             this.key_z.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_z.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_z.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_z.Location = new System.Drawing.Point(4, 203);
             this.key_z.Name = "key_z";
             this.key_z.Size = new System.Drawing.Size(50, 50);
@@ -262,7 +262,7 @@ namespace GarsaRex.UserInput {
             // key_x
             // 
             this.key_x.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_x.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_x.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_x.Location = new System.Drawing.Point(56, 203);
             this.key_x.Name = "key_x";
             this.key_x.Size = new System.Drawing.Size(50, 50);
@@ -274,7 +274,7 @@ namespace GarsaRex.UserInput {
             // key_b
             // 
             this.key_b.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_b.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_b.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_b.Location = new System.Drawing.Point(212, 203);
             this.key_b.Name = "key_b";
             this.key_b.Size = new System.Drawing.Size(50, 50);
@@ -286,7 +286,7 @@ namespace GarsaRex.UserInput {
             // key_v
             // 
             this.key_v.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_v.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_v.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_v.Location = new System.Drawing.Point(160, 203);
             this.key_v.Name = "key_v";
             this.key_v.Size = new System.Drawing.Size(50, 50);
@@ -298,7 +298,7 @@ namespace GarsaRex.UserInput {
             // key_n
             // 
             this.key_n.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_n.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_n.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_n.Location = new System.Drawing.Point(264, 203);
             this.key_n.Name = "key_n";
             this.key_n.Size = new System.Drawing.Size(50, 50);
@@ -310,7 +310,7 @@ namespace GarsaRex.UserInput {
             // key_h
             // 
             this.key_h.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_h.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_h.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_h.Location = new System.Drawing.Point(264, 151);
             this.key_h.Name = "key_h";
             this.key_h.Size = new System.Drawing.Size(50, 50);
@@ -322,7 +322,7 @@ namespace GarsaRex.UserInput {
             // key_g
             // 
             this.key_g.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_g.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_g.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_g.Location = new System.Drawing.Point(212, 151);
             this.key_g.Name = "key_g";
             this.key_g.Size = new System.Drawing.Size(50, 50);
@@ -334,7 +334,7 @@ namespace GarsaRex.UserInput {
             // key_f
             // 
             this.key_f.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_f.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_f.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_f.Location = new System.Drawing.Point(160, 151);
             this.key_f.Name = "key_f";
             this.key_f.Size = new System.Drawing.Size(50, 50);
@@ -346,7 +346,7 @@ namespace GarsaRex.UserInput {
             // key_y
             // 
             this.key_y.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_y.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_y.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_y.Location = new System.Drawing.Point(264, 99);
             this.key_y.Name = "key_y";
             this.key_y.Size = new System.Drawing.Size(50, 50);
@@ -358,7 +358,7 @@ namespace GarsaRex.UserInput {
             // key_t
             // 
             this.key_t.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_t.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_t.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_t.Location = new System.Drawing.Point(212, 99);
             this.key_t.Name = "key_t";
             this.key_t.Size = new System.Drawing.Size(50, 50);
@@ -370,7 +370,7 @@ namespace GarsaRex.UserInput {
             // key_r
             // 
             this.key_r.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_r.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_r.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_r.Location = new System.Drawing.Point(160, 99);
             this.key_r.Name = "key_r";
             this.key_r.Size = new System.Drawing.Size(50, 50);
@@ -382,7 +382,7 @@ namespace GarsaRex.UserInput {
             // key_6
             // 
             this.key_6.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_6.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_6.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_6.Location = new System.Drawing.Point(264, 47);
             this.key_6.Name = "key_6";
             this.key_6.Size = new System.Drawing.Size(50, 50);
@@ -394,7 +394,7 @@ namespace GarsaRex.UserInput {
             // key_5
             // 
             this.key_5.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_5.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_5.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_5.Location = new System.Drawing.Point(212, 47);
             this.key_5.Name = "key_5";
             this.key_5.Size = new System.Drawing.Size(50, 50);
@@ -406,7 +406,7 @@ namespace GarsaRex.UserInput {
             // key_4
             // 
             this.key_4.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_4.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_4.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_4.Location = new System.Drawing.Point(160, 47);
             this.key_4.Name = "key_4";
             this.key_4.Size = new System.Drawing.Size(50, 50);
@@ -418,7 +418,7 @@ namespace GarsaRex.UserInput {
             // key_period
             // 
             this.key_period.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_period.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_period.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_period.Location = new System.Drawing.Point(420, 203);
             this.key_period.Name = "key_period";
             this.key_period.Size = new System.Drawing.Size(50, 50);
@@ -430,7 +430,7 @@ namespace GarsaRex.UserInput {
             // key_comma
             // 
             this.key_comma.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_comma.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_comma.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_comma.Location = new System.Drawing.Point(368, 203);
             this.key_comma.Name = "key_comma";
             this.key_comma.Size = new System.Drawing.Size(50, 50);
@@ -442,7 +442,7 @@ namespace GarsaRex.UserInput {
             // key_slash
             // 
             this.key_slash.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_slash.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_slash.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_slash.Location = new System.Drawing.Point(472, 203);
             this.key_slash.Name = "key_slash";
             this.key_slash.Size = new System.Drawing.Size(50, 50);
@@ -454,7 +454,7 @@ namespace GarsaRex.UserInput {
             // key_semicolon
             // 
             this.key_semicolon.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_semicolon.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_semicolon.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_semicolon.Location = new System.Drawing.Point(472, 151);
             this.key_semicolon.Name = "key_semicolon";
             this.key_semicolon.Size = new System.Drawing.Size(50, 50);
@@ -466,7 +466,7 @@ namespace GarsaRex.UserInput {
             // key_l
             // 
             this.key_l.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_l.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_l.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_l.Location = new System.Drawing.Point(420, 151);
             this.key_l.Name = "key_l";
             this.key_l.Size = new System.Drawing.Size(50, 50);
@@ -478,7 +478,7 @@ namespace GarsaRex.UserInput {
             // key_k
             // 
             this.key_k.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_k.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_k.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_k.Location = new System.Drawing.Point(368, 151);
             this.key_k.Name = "key_k";
             this.key_k.Size = new System.Drawing.Size(50, 50);
@@ -490,7 +490,7 @@ namespace GarsaRex.UserInput {
             // key_p
             // 
             this.key_p.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_p.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_p.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_p.Location = new System.Drawing.Point(472, 99);
             this.key_p.Name = "key_p";
             this.key_p.Size = new System.Drawing.Size(50, 50);
@@ -502,7 +502,7 @@ namespace GarsaRex.UserInput {
             // key_o
             // 
             this.key_o.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_o.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_o.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_o.Location = new System.Drawing.Point(420, 99);
             this.key_o.Name = "key_o";
             this.key_o.Size = new System.Drawing.Size(50, 50);
@@ -514,7 +514,7 @@ namespace GarsaRex.UserInput {
             // key_i
             // 
             this.key_i.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_i.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_i.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_i.Location = new System.Drawing.Point(368, 99);
             this.key_i.Name = "key_i";
             this.key_i.Size = new System.Drawing.Size(50, 50);
@@ -526,7 +526,7 @@ namespace GarsaRex.UserInput {
             // key_0
             // 
             this.key_0.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_0.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_0.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_0.Location = new System.Drawing.Point(472, 47);
             this.key_0.Name = "key_0";
             this.key_0.Size = new System.Drawing.Size(50, 50);
@@ -538,7 +538,7 @@ namespace GarsaRex.UserInput {
             // key_9
             // 
             this.key_9.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_9.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_9.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_9.Location = new System.Drawing.Point(420, 47);
             this.key_9.Name = "key_9";
             this.key_9.Size = new System.Drawing.Size(50, 50);
@@ -550,7 +550,7 @@ namespace GarsaRex.UserInput {
             // key_8
             // 
             this.key_8.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_8.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_8.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_8.Location = new System.Drawing.Point(368, 47);
             this.key_8.Name = "key_8";
             this.key_8.Size = new System.Drawing.Size(50, 50);
@@ -562,7 +562,7 @@ namespace GarsaRex.UserInput {
             // key_m
             // 
             this.key_m.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_m.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_m.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_m.Location = new System.Drawing.Point(316, 203);
             this.key_m.Name = "key_m";
             this.key_m.Size = new System.Drawing.Size(50, 50);
@@ -574,7 +574,7 @@ namespace GarsaRex.UserInput {
             // key_j
             // 
             this.key_j.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_j.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_j.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_j.Location = new System.Drawing.Point(316, 151);
             this.key_j.Name = "key_j";
             this.key_j.Size = new System.Drawing.Size(50, 50);
@@ -586,7 +586,7 @@ namespace GarsaRex.UserInput {
             // key_u
             // 
             this.key_u.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_u.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_u.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_u.Location = new System.Drawing.Point(316, 99);
             this.key_u.Name = "key_u";
             this.key_u.Size = new System.Drawing.Size(50, 50);
@@ -598,7 +598,7 @@ namespace GarsaRex.UserInput {
             // key_7
             // 
             this.key_7.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_7.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_7.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_7.Location = new System.Drawing.Point(316, 47);
             this.key_7.Name = "key_7";
             this.key_7.Size = new System.Drawing.Size(50, 50);
@@ -622,7 +622,7 @@ namespace GarsaRex.UserInput {
             // key_plus
             // 
             this.key_plus.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_plus.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_plus.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_plus.Location = new System.Drawing.Point(576, 99);
             this.key_plus.Name = "key_plus";
             this.key_plus.Size = new System.Drawing.Size(50, 50);
@@ -634,7 +634,7 @@ namespace GarsaRex.UserInput {
             // key_minus
             // 
             this.key_minus.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_minus.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_minus.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_minus.Location = new System.Drawing.Point(524, 99);
             this.key_minus.Name = "key_minus";
             this.key_minus.Size = new System.Drawing.Size(50, 50);

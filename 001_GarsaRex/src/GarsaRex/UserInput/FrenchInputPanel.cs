@@ -409,7 +409,7 @@ namespace GarsaRex.UserInput
             // key_c
             // 
             this.key_c.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_c.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_c.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_c.Location = new System.Drawing.Point(108, 203);
             this.key_c.Name = "key_c";
             this.key_c.Size = new System.Drawing.Size(50, 50);
@@ -421,7 +421,7 @@ namespace GarsaRex.UserInput
             // key_d
             // 
             this.key_d.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_d.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_d.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_d.Location = new System.Drawing.Point(108, 151);
             this.key_d.Name = "key_d";
             this.key_d.Size = new System.Drawing.Size(50, 50);
@@ -433,7 +433,7 @@ namespace GarsaRex.UserInput
             // key_s
             // 
             this.key_s.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_s.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_s.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_s.Location = new System.Drawing.Point(56, 151);
             this.key_s.Name = "key_s";
             this.key_s.Size = new System.Drawing.Size(50, 50);
@@ -445,7 +445,7 @@ namespace GarsaRex.UserInput
             // key_a
             // 
             this.key_a.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_a.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_a.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_a.Location = new System.Drawing.Point(4, 99);
             this.key_a.Name = "key_a";
             this.key_a.Size = new System.Drawing.Size(50, 50);
@@ -457,7 +457,7 @@ namespace GarsaRex.UserInput
             // key_e
             // 
             this.key_e.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_e.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_e.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_e.Location = new System.Drawing.Point(108, 99);
             this.key_e.Name = "key_e";
             this.key_e.Size = new System.Drawing.Size(50, 50);
@@ -469,7 +469,7 @@ namespace GarsaRex.UserInput
             // key_w
             // 
             this.key_w.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_w.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_w.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_w.Location = new System.Drawing.Point(4, 203);
             this.key_w.Name = "key_w";
             this.key_w.Size = new System.Drawing.Size(50, 50);
@@ -481,7 +481,7 @@ namespace GarsaRex.UserInput
             // key_q
             // 
             this.key_q.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_q.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_q.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_q.Location = new System.Drawing.Point(4, 151);
             this.key_q.Name = "key_q";
             this.key_q.Size = new System.Drawing.Size(50, 50);
@@ -493,7 +493,7 @@ namespace GarsaRex.UserInput
             // key_3
             // 
             this.key_3.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_3.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_3.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_3.Location = new System.Drawing.Point(108, 47);
             this.key_3.Name = "key_3";
             this.key_3.Size = new System.Drawing.Size(50, 50);
@@ -505,7 +505,7 @@ namespace GarsaRex.UserInput
             // key_2
             // 
             this.key_2.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_2.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_2.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_2.Location = new System.Drawing.Point(56, 47);
             this.key_2.Name = "key_2";
             this.key_2.Size = new System.Drawing.Size(50, 50);
@@ -517,7 +517,7 @@ namespace GarsaRex.UserInput
             // key_1
             // 
             this.key_1.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_1.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_1.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_1.Location = new System.Drawing.Point(4, 47);
             this.key_1.Name = "key_1";
             this.key_1.Size = new System.Drawing.Size(50, 50);
@@ -529,7 +529,7 @@ namespace GarsaRex.UserInput
             // key_z
             // 
             this.key_z.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_z.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_z.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_z.Location = new System.Drawing.Point(56, 99);
             this.key_z.Name = "key_z";
             this.key_z.Size = new System.Drawing.Size(50, 50);
@@ -541,7 +541,7 @@ namespace GarsaRex.UserInput
             // key_x
             // 
             this.key_x.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_x.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_x.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_x.Location = new System.Drawing.Point(56, 203);
             this.key_x.Name = "key_x";
             this.key_x.Size = new System.Drawing.Size(50, 50);
@@ -553,7 +553,7 @@ namespace GarsaRex.UserInput
             // key_b
             // 
             this.key_b.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_b.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_b.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_b.Location = new System.Drawing.Point(212, 203);
             this.key_b.Name = "key_b";
             this.key_b.Size = new System.Drawing.Size(50, 50);
@@ -565,7 +565,7 @@ namespace GarsaRex.UserInput
             // key_v
             // 
             this.key_v.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_v.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_v.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_v.Location = new System.Drawing.Point(160, 203);
             this.key_v.Name = "key_v";
             this.key_v.Size = new System.Drawing.Size(50, 50);
@@ -577,7 +577,7 @@ namespace GarsaRex.UserInput
             // key_n
             // 
             this.key_n.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_n.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_n.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_n.Location = new System.Drawing.Point(264, 203);
             this.key_n.Name = "key_n";
             this.key_n.Size = new System.Drawing.Size(50, 50);
@@ -589,7 +589,7 @@ namespace GarsaRex.UserInput
             // key_h
             // 
             this.key_h.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_h.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_h.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_h.Location = new System.Drawing.Point(264, 151);
             this.key_h.Name = "key_h";
             this.key_h.Size = new System.Drawing.Size(50, 50);
@@ -601,7 +601,7 @@ namespace GarsaRex.UserInput
             // key_g
             // 
             this.key_g.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_g.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_g.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_g.Location = new System.Drawing.Point(212, 151);
             this.key_g.Name = "key_g";
             this.key_g.Size = new System.Drawing.Size(50, 50);
@@ -613,7 +613,7 @@ namespace GarsaRex.UserInput
             // key_f
             // 
             this.key_f.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_f.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_f.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_f.Location = new System.Drawing.Point(160, 151);
             this.key_f.Name = "key_f";
             this.key_f.Size = new System.Drawing.Size(50, 50);
@@ -625,7 +625,7 @@ namespace GarsaRex.UserInput
             // key_y
             // 
             this.key_y.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_y.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_y.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_y.Location = new System.Drawing.Point(264, 99);
             this.key_y.Name = "key_y";
             this.key_y.Size = new System.Drawing.Size(50, 50);
@@ -637,7 +637,7 @@ namespace GarsaRex.UserInput
             // key_t
             // 
             this.key_t.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_t.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_t.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_t.Location = new System.Drawing.Point(212, 99);
             this.key_t.Name = "key_t";
             this.key_t.Size = new System.Drawing.Size(50, 50);
@@ -649,7 +649,7 @@ namespace GarsaRex.UserInput
             // key_r
             // 
             this.key_r.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_r.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_r.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_r.Location = new System.Drawing.Point(160, 99);
             this.key_r.Name = "key_r";
             this.key_r.Size = new System.Drawing.Size(50, 50);
@@ -661,7 +661,7 @@ namespace GarsaRex.UserInput
             // key_6
             // 
             this.key_6.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_6.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_6.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_6.Location = new System.Drawing.Point(264, 47);
             this.key_6.Name = "key_6";
             this.key_6.Size = new System.Drawing.Size(50, 50);
@@ -673,7 +673,7 @@ namespace GarsaRex.UserInput
             // key_5
             // 
             this.key_5.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_5.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_5.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_5.Location = new System.Drawing.Point(212, 47);
             this.key_5.Name = "key_5";
             this.key_5.Size = new System.Drawing.Size(50, 50);
@@ -685,7 +685,7 @@ namespace GarsaRex.UserInput
             // key_4
             // 
             this.key_4.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_4.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_4.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_4.Location = new System.Drawing.Point(160, 47);
             this.key_4.Name = "key_4";
             this.key_4.Size = new System.Drawing.Size(50, 50);
@@ -697,7 +697,7 @@ namespace GarsaRex.UserInput
             // key_colon
             // 
             this.key_colon.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_colon.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_colon.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_colon.Location = new System.Drawing.Point(420, 203);
             this.key_colon.Name = "key_colon";
             this.key_colon.Size = new System.Drawing.Size(50, 50);
@@ -709,7 +709,7 @@ namespace GarsaRex.UserInput
             // key_comma
             // 
             this.key_comma.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_comma.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_comma.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_comma.Location = new System.Drawing.Point(316, 203);
             this.key_comma.Name = "key_comma";
             this.key_comma.Size = new System.Drawing.Size(50, 50);
@@ -721,7 +721,7 @@ namespace GarsaRex.UserInput
             // key_exclamationpoint
             // 
             this.key_exclamationpoint.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_exclamationpoint.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_exclamationpoint.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_exclamationpoint.Location = new System.Drawing.Point(472, 203);
             this.key_exclamationpoint.Name = "key_exclamationpoint";
             this.key_exclamationpoint.Size = new System.Drawing.Size(50, 50);
@@ -733,7 +733,7 @@ namespace GarsaRex.UserInput
             // key_semicolon
             // 
             this.key_semicolon.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_semicolon.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_semicolon.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_semicolon.Location = new System.Drawing.Point(368, 203);
             this.key_semicolon.Name = "key_semicolon";
             this.key_semicolon.Size = new System.Drawing.Size(50, 50);
@@ -745,7 +745,7 @@ namespace GarsaRex.UserInput
             // key_l
             // 
             this.key_l.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_l.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_l.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_l.Location = new System.Drawing.Point(420, 151);
             this.key_l.Name = "key_l";
             this.key_l.Size = new System.Drawing.Size(50, 50);
@@ -757,7 +757,7 @@ namespace GarsaRex.UserInput
             // key_k
             // 
             this.key_k.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_k.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_k.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_k.Location = new System.Drawing.Point(368, 151);
             this.key_k.Name = "key_k";
             this.key_k.Size = new System.Drawing.Size(50, 50);
@@ -769,7 +769,7 @@ namespace GarsaRex.UserInput
             // key_p
             // 
             this.key_p.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_p.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_p.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_p.Location = new System.Drawing.Point(472, 99);
             this.key_p.Name = "key_p";
             this.key_p.Size = new System.Drawing.Size(50, 50);
@@ -781,7 +781,7 @@ namespace GarsaRex.UserInput
             // key_o
             // 
             this.key_o.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_o.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_o.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_o.Location = new System.Drawing.Point(420, 99);
             this.key_o.Name = "key_o";
             this.key_o.Size = new System.Drawing.Size(50, 50);
@@ -793,7 +793,7 @@ namespace GarsaRex.UserInput
             // key_i
             // 
             this.key_i.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_i.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_i.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_i.Location = new System.Drawing.Point(368, 99);
             this.key_i.Name = "key_i";
             this.key_i.Size = new System.Drawing.Size(50, 50);
@@ -805,7 +805,7 @@ namespace GarsaRex.UserInput
             // key_0
             // 
             this.key_0.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_0.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_0.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_0.Location = new System.Drawing.Point(472, 47);
             this.key_0.Name = "key_0";
             this.key_0.Size = new System.Drawing.Size(50, 50);
@@ -817,7 +817,7 @@ namespace GarsaRex.UserInput
             // key_9
             // 
             this.key_9.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_9.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_9.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_9.Location = new System.Drawing.Point(420, 47);
             this.key_9.Name = "key_9";
             this.key_9.Size = new System.Drawing.Size(50, 50);
@@ -829,7 +829,7 @@ namespace GarsaRex.UserInput
             // key_8
             // 
             this.key_8.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_8.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_8.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_8.Location = new System.Drawing.Point(368, 47);
             this.key_8.Name = "key_8";
             this.key_8.Size = new System.Drawing.Size(50, 50);
@@ -841,7 +841,7 @@ namespace GarsaRex.UserInput
             // key_m
             // 
             this.key_m.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_m.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_m.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_m.Location = new System.Drawing.Point(472, 151);
             this.key_m.Name = "key_m";
             this.key_m.Size = new System.Drawing.Size(50, 50);
@@ -853,7 +853,7 @@ namespace GarsaRex.UserInput
             // key_j
             // 
             this.key_j.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_j.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_j.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_j.Location = new System.Drawing.Point(316, 151);
             this.key_j.Name = "key_j";
             this.key_j.Size = new System.Drawing.Size(50, 50);
@@ -865,7 +865,7 @@ namespace GarsaRex.UserInput
             // key_u
             // 
             this.key_u.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_u.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_u.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_u.Location = new System.Drawing.Point(316, 99);
             this.key_u.Name = "key_u";
             this.key_u.Size = new System.Drawing.Size(50, 50);
@@ -877,7 +877,7 @@ namespace GarsaRex.UserInput
             // key_7
             // 
             this.key_7.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_7.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_7.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_7.Location = new System.Drawing.Point(316, 47);
             this.key_7.Name = "key_7";
             this.key_7.Size = new System.Drawing.Size(50, 50);
@@ -901,7 +901,7 @@ namespace GarsaRex.UserInput
             // key_acute
             // 
             this.key_acute.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_acute.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_acute.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_acute.Location = new System.Drawing.Point(628, 99);
             this.key_acute.Name = "key_acute";
             this.key_acute.Size = new System.Drawing.Size(50, 50);
@@ -913,7 +913,7 @@ namespace GarsaRex.UserInput
             // key_grave
             // 
             this.key_grave.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_grave.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_grave.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_grave.Location = new System.Drawing.Point(576, 99);
             this.key_grave.Name = "key_grave";
             this.key_grave.Size = new System.Drawing.Size(50, 50);
@@ -925,7 +925,7 @@ namespace GarsaRex.UserInput
             // key_lessthan
             // 
             this.key_lessthan.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_lessthan.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_lessthan.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_lessthan.Location = new System.Drawing.Point(524, 203);
             this.key_lessthan.Name = "key_lessthan";
             this.key_lessthan.Size = new System.Drawing.Size(50, 50);
@@ -937,7 +937,7 @@ namespace GarsaRex.UserInput
             // key_umlaut
             // 
             this.key_umlaut.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_umlaut.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_umlaut.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_umlaut.Location = new System.Drawing.Point(524, 151);
             this.key_umlaut.Name = "key_umlaut";
             this.key_umlaut.Size = new System.Drawing.Size(50, 50);
@@ -949,7 +949,7 @@ namespace GarsaRex.UserInput
             // key_circumflex
             // 
             this.key_circumflex.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_circumflex.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_circumflex.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_circumflex.Location = new System.Drawing.Point(524, 99);
             this.key_circumflex.Name = "key_circumflex";
             this.key_circumflex.Size = new System.Drawing.Size(50, 50);
@@ -961,7 +961,7 @@ namespace GarsaRex.UserInput
             // key_equal
             // 
             this.key_equal.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.key_equal.Font = new System.Drawing.Font("Tahoma", 30F, System.Drawing.FontStyle.Regular);
+            this.key_equal.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Regular);
             this.key_equal.Location = new System.Drawing.Point(524, 47);
             this.key_equal.Name = "key_equal";
             this.key_equal.Size = new System.Drawing.Size(50, 50);

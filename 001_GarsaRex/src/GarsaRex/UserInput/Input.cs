@@ -13,7 +13,15 @@ namespace GarsaRex.UserInput
 		private static NumericPanel m_NumericPanel = new NumericPanel();
 
 		public static void Init()
-		{}
+		{
+			// Panels disposed by an earlier CleanUp (an earlier main form) are made again.
+			if (m_EnglishPanel.IsDisposed)
+				m_EnglishPanel = new EnglishInputPanel();
+			if (m_FrenchPanel.IsDisposed)
+				m_FrenchPanel = new FrenchInputPanel();
+			if (m_NumericPanel.IsDisposed)
+				m_NumericPanel = new NumericPanel();
+		}
 
 		public static void CleanUp()
 		{
@@ -68,7 +76,9 @@ namespace GarsaRex.UserInput
 
 		private static bool GetTextInput()
 		{
-			return m_TextPanel.ShowDialog() == DialogResult.OK;
+			bool ok = m_TextPanel.ShowDialog() == DialogResult.OK;
+			Application.DoEvents();
+			return ok;
 		}
 
 		// ** numeric entry panel **
@@ -99,7 +109,9 @@ namespace GarsaRex.UserInput
 			if(m_NumericPanel.JalreRo == null || m_NumericPanel.TextControl == null)
 				return false;
 			
-			return m_NumericPanel.ShowDialog() == DialogResult.OK;
+			bool ok = m_NumericPanel.ShowDialog() == DialogResult.OK;
+			Application.DoEvents();
+			return ok;
 		}
 	}
 }

@@ -241,8 +241,9 @@ namespace GarsaRex.Programming.ProgramWizard
 					UpdateNavButtons();
 				}
 
-				// Clear guard
-				m_LastFocusControl = null;
+				// Clear guard, after the click that opened the panel has ended (under X its mouse-up
+				// still goes to the text box and would focus it again)
+				BeginInvoke((MethodInvoker)delegate { m_LastFocusControl = null; });
 			}
 		}
 

@@ -1,0 +1,333 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using GarsaRex.ComputerIO;
+using Xunit;
+
+namespace GarsaRex.Tests
+{
+    // The controller started as the program starts it (demo mode), with the computer I/O servers MainForm starts:
+    // TCP (restarted here on a free port set in m_CompIO.ipPort, as the setup page restarts it), HTTP on port 80,
+    // discovery on UDP 7777 (answering to 7778) and CM_IO on the serial port "COM4" (a socat pseudo-terminal in the
+    // working directory; needs stubs/ptyshim/ptyshim.so in LD_PRELOAD).
+    public class ComputerIOFixture : IDisposable
+    {
+        public readonly MainForm Main;
+        public JalreRo.Config Cfg { get { return Main.m_TickLoop.m_JalreRo; } }
+
+        public ComputerIOFixture()
+        {
+            GlobalMethods.SetDemo(true);
+            Main = new MainForm();
+            typeof(Program).GetField("_mainForm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Main);
+            Main.Show();
+            Application.DoEvents();
+        }
+
+        // starts the server again with the settings as they are now
+        public void Restart(COMM_INTERFACE comm)
+        {
+            Main.m_CIOManager.KillServer(comm);
+            Assert.True(Main.m_CIOManager.StartServer(comm), comm + " did not start");
+        }
+
+        public void Dispose()
+        {
+            Main.Close();
+            Main.Dispose();
+        }
+    }
+
+    [Collection("TBus")]
+    public class ComputerIOTests : IClassFixture<ComputerIOFixture>, IDisposable
+    {
+        private readonly ComputerIOFixture m_F;
+        private Socket m_Link;
+
+        public ComputerIOTests(ComputerIOFixture f)
+        {
+            m_F = f;
+            m_F.Cfg.Run(JalreRo.RUNMODE.STOP);
+        }
+
+        public void Dispose()
+        {
+            if (m_Link != null)
+                m_Link.Close();
+            m_F.Cfg.m_nCmdCompat[(int)CmdCompat.TCP] = CIO_CMD_COMPAT.CMDS_8800;
+        }
+
+        private static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        // the TCP server on a free port with the given command set, and a client connected to it
+        private void ConnectTcp(CIO_CMD_COMPAT compat)
+        {
+            m_F.Cfg.m_CompIO.ipPort = FreePort();
+            m_F.Cfg.m_nCmdCompat[(int)CmdCompat.TCP] = compat;
+            m_F.Restart(COMM_INTERFACE.TCP);
+            m_Link = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            m_Link.Connect(IPAddress.Loopback, m_F.Cfg.m_CompIO.ipPort);
+        }
+
+        private void Send(string line)
+        {
+            m_Link.Send(Encoding.ASCII.GetBytes(line + "\r\n"));
+        }
+
+        // one reply line (the terminator the client used, CR LF, is taken off), or null when none comes
+        private string Reply(int ms = 3000)
+        {
+            StringBuilder sb = new StringBuilder();
+            byte[] b = new byte[1];
+            while (m_Link.Poll(ms * 1000, SelectMode.SelectRead) && m_Link.Receive(b) == 1)
+            {
+                if (b[0] == '\n')
+                    return sb.ToString().TrimEnd('\r');
+                sb.Append((char)b[0]);
+            }
+            return sb.Length > 0 ? sb.ToString() : null;
+        }
+
+        private string Ask(string line)
+        {
+            Send(line);
+            return Reply();
+        }
+
+        private static string WithChecksum(string cmd)
+        {
+            int sum = 0;
+            foreach (char c in cmd)
+                sum += c;
+            return string.Format("!{0:X4}{1}", sum & 0xFFFF, cmd);
+        }
+
+        // the form's messages are handled meanwhile (the tick loop's program timer runs on them)
+        private static void WaitFor(Func<bool> done, int ms)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void TcpAnswersIdentitySetPointProcessValueRunStopAndErrors()
+        {
+            JalreRo.Config cfg = m_F.Cfg;
+            string program = Path.Combine(cfg.UserPath, "ciotest.mzp");
+            GarsaRex.Programming.Profile p = new GarsaRex.Programming.Profile();
+            p.m_bChActive[0] = true;
+            p.AppendInterval();
+            p.CurrentInterval.m_fFinalVal[0] = 30f;
+            p.CurrentInterval.m_nHours = 1;
+            Assert.True(p.Save(program));
+            ConnectTcp(CIO_CMD_COMPAT.CMDS_8800);
+            try
+            {
+                Assert.Equal("8200+ Chamber Controller", Ask("IDEN?"));
+                Assert.StartsWith("Zalverel Industries, 8200+ Chamber Controller:8200+, ", Ask("*IDN?"));
+
+                // a manual run controls to the set point given
+                Assert.Equal("0", Ask("RUNM"));
+                Assert.Equal("0", Ask("SETP1,25.0"));
+                Assert.Equal(JalreRo.RUNMODE.RM, cfg.GetRunMode());
+                WaitFor(() => cfg.GetSP(0) == 25f, 5000);
+                Assert.Equal("25.0", Ask("SETP1?"));
+                Assert.Matches(@"^-?\d+\.\d$", Ask("PVAR1?"));
+
+                // a stored program runs, and STOP stops it
+                Assert.Equal("0", Ask("STOP"));
+                Assert.Equal("0", Ask("RUNP,ciotest,1"));
+                Assert.Equal(program, cfg.m_strRunningProgName);
+                Assert.NotEqual(JalreRo.RUNMODE.STOP, cfg.GetRunMode());
+                Assert.Equal("0", Ask("STOP"));
+                Assert.Equal(JalreRo.RUNMODE.STOP, cfg.GetRunMode());
+
+                // an unknown command and a malformed one are acknowledged with their error codes
+                Assert.Equal(((int)CIO_ERROR.ILLEGAL_CMD).ToString(), Ask("FOO?"));
+                Assert.Equal(((int)CIO_ERROR.SYNTAX).ToString(), Ask("SETP1,abc"));
+                Assert.Equal(((int)CIO_ERROR.ILLEGAL_PROG).ToString(), Ask("RUNP,nosuchprog,1"));
+
+                // the same with a checksum: the reply carries one too
+                Assert.Equal(WithChecksum("8200+ Chamber Controller"), Ask(WithChecksum("IDEN?")));
+                Assert.Equal(WithChecksum("0"), Ask(WithChecksum("RUNM")));
+                Assert.Equal(WithChecksum("0"), Ask(WithChecksum("SETP1,26.0")));
+                WaitFor(() => cfg.GetSP(0) == 26f, 5000);
+                Assert.Equal(WithChecksum("26.0"), Ask(WithChecksum("SETP1?")));
+                Assert.Equal(WithChecksum("0"), Ask(WithChecksum("STOP")));
+                Assert.Equal(WithChecksum(((int)CIO_ERROR.ILLEGAL_CMD).ToString()), Ask(WithChecksum("FOO?")));
+            }
+            finally
+            {
+                cfg.Run(JalreRo.RUNMODE.STOP);
+                File.Delete(program);
+            }
+        }
+
+        [Fact]
+        public void SeveralCommandsInALineAreEachRunAndOnlyTheLastOperationIsAcknowledged()
+        {
+            ConnectTcp(CIO_CMD_COMPAT.CMDS_8800);
+            Send("IDEN?;SETP1,30.0;*IDN?;SETP2,31.0");
+            Assert.Equal("8200+ Chamber Controller", Reply());
+            Assert.StartsWith("Zalverel Industries", Reply());
+            Assert.Equal("0", Reply());
+            Assert.Null(Reply(500));
+            Assert.Equal(30f, m_F.Cfg.GetMMNewSP(0));
+            Assert.Equal(31f, m_F.Cfg.GetMMNewSP(1));
+        }
+
+        [Fact]
+        public void AnErrorInsideALineIsNotAcknowledgedButQueuedForIERR()
+        {
+            ConnectTcp(CIO_CMD_COMPAT.CMDS_8800);
+            Send("SETP9,1.0;IDEN?");
+            Assert.Equal("8200+ Chamber Controller", Reply());
+            Assert.Null(Reply(500));
+            Assert.Equal(((int)CIO_ERROR.ILLEGAL_CHAN).ToString(), Ask("IERR?"));
+            Assert.Equal("0", Ask("IERR?"));
+        }
+
+        [Fact]
+        public void ABadChecksumGetsNoReplyAndQueuesTheChecksumError()
+        {
+            ConnectTcp(CIO_CMD_COMPAT.CMDS_8800);
+            Send("!0000IDEN?");
+            Assert.Null(Reply(500));
+            Assert.Equal(((int)CIO_ERROR.CHECKSUM).ToString(), Ask("IERR?"));
+        }
+
+        [Fact]
+        public void AQueryIsAnsweredWithItsValueAndACommandWithTheErrorCode()
+        {
+            ConnectTcp(CIO_CMD_COMPAT.CMDS_8800);
+            m_F.Cfg.SetSP(0, 12.5f);
+            Assert.Equal("12.5", Ask("setp1?"));
+            Assert.Equal("0", Ask("setp1,13.5"));
+            Assert.Equal(13.5f, m_F.Cfg.GetMMNewSP(0));
+            Assert.Equal(12.5f, m_F.Cfg.GetSP(0));
+            // a set point can't be given to a channel that does not exist
+            Assert.Equal(((int)CIO_ERROR.ILLEGAL_CHAN).ToString(), Ask("SETP9,1.0"));
+        }
+
+        // each command set has its own form of command and reply
+        [Theory]
+        [InlineData(CIO_CMD_COMPAT.CMDS_8800, "SETP1?", "25.5")]
+        [InlineData(CIO_CMD_COMPAT.CMDS_7800, "IDEN?", "7800 CHAMBER CONTROLLER")]
+        [InlineData(CIO_CMD_COMPAT.CMDS_5200, "*IDN?", "8200+ Chamber Controller")]
+        [InlineData(CIO_CMD_COMPAT.CMDS_5200, "SETP1?", "2")]    // 5200 knows only *IDN and DATA: CIO_ERROR.PARSER
+        [InlineData(CIO_CMD_COMPAT.CMDS_4800, "D1S", "+025.5")]
+        [InlineData(CIO_CMD_COMPAT.CMDS_6850, "D1SP", "+025.5")]
+        public void EachCommandSetHasItsForm(CIO_CMD_COMPAT compat, string cmd, string reply)
+        {
+            ConnectTcp(compat);
+            m_F.Cfg.SetSP(0, 25.5f);
+            Assert.Equal(reply, Ask(cmd));
+        }
+
+        [Fact]
+        public void SerialAnswersA4800CommandSetThroughAPseudoTerminal()
+        {
+            // socat gives the controller a pseudo-terminal named COM4 and joins the other end to a local socket
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string com4 = Path.GetFullPath("COM4");
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + com4 + " tcp:127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port) { UseShellExecute = false });
+            try
+            {
+                m_Link = listener.AcceptSocket();
+                WaitFor(() => File.Exists(com4), 3000);
+                m_F.Cfg.m_nCmdCompat[(int)CmdCompat.CM_IO] = CIO_CMD_COMPAT.CMDS_4800;
+                m_F.Restart(COMM_INTERFACE.CM_IO);
+
+                Assert.Equal("0", Ask("L1S,24.5"));
+                Assert.Equal("+024.5", Ask("D1S"));
+                Assert.Matches(@"^[+-]\d{3}\.\d$", Ask("D1V"));
+                Assert.Equal("0", Ask("RM"));
+                Assert.Equal(JalreRo.RUNMODE.RM, m_F.Cfg.GetRunMode());
+                Assert.Equal("0", Ask("S"));
+                Assert.Equal(JalreRo.RUNMODE.STOP, m_F.Cfg.GetRunMode());
+                Assert.Equal(((int)CIO_ERROR.PARSER).ToString(), Ask("XYZ"));
+            }
+            finally
+            {
+                m_F.Cfg.m_nCmdCompat[(int)CmdCompat.CM_IO] = CIO_CMD_COMPAT.CMDS_8800;
+                m_F.Main.m_CIOManager.KillServer(COMM_INTERFACE.CM_IO);
+                listener.Stop();
+                socat.Kill();
+                socat.WaitForExit();
+                File.Delete(com4);
+            }
+        }
+
+        private static string Http(string request)
+        {
+            using (TcpClient c = new TcpClient("127.0.0.1", 80))
+            {
+                c.ReceiveTimeout = 3000;
+                NetworkStream s = c.GetStream();
+                byte[] b = Encoding.ASCII.GetBytes(request);
+                s.Write(b, 0, b.Length);
+                return new StreamReader(s, Encoding.ASCII).ReadToEnd();
+            }
+        }
+
+        [Fact]
+        public void HttpServesThePageAndAnswersAPostedCommand()
+        {
+            // the page ships in Web beside the program; xunit runs a shadow copy of GarsaRex.exe, so it goes beside that
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Web", "8200.html");
+            Directory.CreateDirectory(m_F.Cfg.WebPath);
+            if (Path.GetFullPath(shipped) != Path.GetFullPath(Path.Combine(m_F.Cfg.WebPath, "8200.html")))
+                File.Copy(shipped, Path.Combine(m_F.Cfg.WebPath, "8200.html"), true);
+
+            string page = Http("GET / HTTP/1.0\r\n\r\n");
+            Assert.StartsWith("HTTP/1.0 200 OK\r\n", page);
+            Assert.Contains("Server: Zalverel 8200\r\n", page);
+            Assert.EndsWith("\r\n\r\n" + File.ReadAllText(shipped), page);
+
+            Assert.StartsWith("HTTP/1.0 404 Not Found\r\n", Http("GET /nosuchpage.html HTTP/1.0\r\n\r\n"));
+
+            string reply = Http("POST /IDEN%3F HTTP/1.0\r\n\r\n");
+            Assert.StartsWith("HTTP/1.0 200 OK\r\n", reply);
+            Assert.EndsWith("\r\n\r\n8200+ Chamber Controller", reply);
+        }
+
+        [Fact]
+        public void DiscoveryAnswersIDENOnTheReplyPort()
+        {
+            using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Any, 7778)))
+            {
+                byte[] query = Encoding.ASCII.GetBytes("iden?\r\n");
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                // the responder waits up to 10 s before each receive
+                Stopwatch sw = Stopwatch.StartNew();
+                while (udp.Available == 0 && sw.ElapsedMilliseconds < 15000)
+                {
+                    udp.Send(query, query.Length, "127.0.0.1", 7777);
+                    Thread.Sleep(1000);
+                }
+                string answer = Encoding.ASCII.GetString(udp.Receive(ref from));
+                Assert.Equal(7777, from.Port);
+                Assert.Equal("WELTERIX,8200+,Demo " + Globalization.Lang.GetString("VERSION") + "," + m_F.Cfg.m_nSerialNum + ","
+                    + m_F.Cfg.m_CompIO.ipPort + ",8200+ Chamber Controller,0," + m_F.Cfg.m_PDAAlarmBits, answer);
+            }
+        }
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GarsaRex.Tests
+{
+    // The deep-configuration (service) screen opened from the main form as the program opens it, edited
+    // through its own input handlers and saved with the main form's Save button.
+    [Collection("TBus")]
+    public class DeepConfigTests
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        private static object Get(object o, string field)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, Any);
+                if (f != null)
+                    return f.GetValue(o);
+            }
+            return null;
+        }
+
+        private static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, Any).Invoke(o, args);
+        }
+
+        // Runs 'answer' on the first open form of type T once it is shown (the caller then opens it modally).
+        private static void Answer<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is T && f.Visible)
+                    {
+                        t.Stop();
+                        answer((T)f);
+                        return;
+                    }
+                }
+            };
+            t.Start();
+        }
+
+        private static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        private static MainForm Start()
+        {
+            GlobalMethods.SetDemo(true);
+            FieldInfo pad = typeof(UserInput.Input).GetField("m_NumericPanel", Any);
+            if (pad != null && ((Form)pad.GetValue(null)).IsDisposed)
+                pad.SetValue(null, new UserInput.NumericPanel());
+            MainForm mf = new MainForm();
+            typeof(MainForm).Assembly.GetType("GarsaRex.Program").GetField("_mainForm", Any).SetValue(null, mf);
+            mf.Show();
+            Pump(3500);
+            return mf;
+        }
+
+        private static void Stop(MainForm mf)
+        {
+            mf.Close();
+            mf.Dispose();
+            Pump(200);
+        }
+
+        private static DeepConfig Open(MainForm mf, JalreRo.ACCESSLEVEL level)
+        {
+            Call(mf, "ChangeMode", MainForm.ViewMode.Main);
+            mf.m_TickLoop.m_JalreRo.m_AccessLevel = level;
+            mf.EnterConfig();
+            Pump(200);
+            Assert.Equal(MainForm.ViewMode.DeepConfig, mf.m_CurrentMode);
+            return (DeepConfig)Get(mf, "m_DeepConfig");
+        }
+
+        [Fact]
+        public void ALimitTypedOnTheScreenIsSavedToConfigAndReadBackAfterARestart()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            float old = cfg.m_fHighTempOpLim;
+            float typed = (old == 151f) ? 152f : 151f;
+            try
+            {
+                DeepConfig dc = Open(mf, JalreRo.ACCESSLEVEL.NINE);
+                TextBox limit = (TextBox)Get(dc, "opt_textHighTempLimit");
+                Assert.Equal(old.ToString(), limit.Text);
+
+                // the limit box opens the keypad; the user types the new limit and presses Enter
+                Answer<UserInput.NumericPanel>(pad =>
+                {
+                    ((Label)Get(pad, "textInput")).Text = typed.ToString();
+                    Call(pad, "buEnter_Click", null, EventArgs.Empty);
+                });
+                Call(dc, "OPT_OnGotFocus", limit, EventArgs.Empty);
+                Assert.True(dc.ConfigChanged);
+
+                Call(mf, "buSave_Click", null, EventArgs.Empty);
+                Assert.False(dc.ConfigChanged);
+                Assert.Equal(typed, cfg.m_fHighTempOpLim);
+            }
+            finally
+            {
+                Stop(mf);
+            }
+
+            mf = Start();
+            cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                Assert.Equal(typed, cfg.m_fHighTempOpLim);
+                DeepConfig dc = Open(mf, JalreRo.ACCESSLEVEL.NINE);
+                Assert.Equal(typed.ToString(), ((TextBox)Get(dc, "opt_textHighTempLimit")).Text);
+            }
+            finally
+            {
+                cfg.m_fHighTempOpLim = old;
+                cfg.SaveConfig();
+                Stop(mf);
+            }
+        }
+
+        [Fact]
+        public void BelowTheServiceLevelTheSettingsAreShownButCannotBeEdited()
+        {
+            MainForm mf = Start();
+            try
+            {
+                DeepConfig dc = Open(mf, JalreRo.ACCESSLEVEL.FACTORY);
+                Assert.False(((TextBox)Get(dc, "opt_textHighTempLimit")).Enabled);
+                Assert.False(((Button)Get(dc, "do_btnType1")).Enabled);
+
+                dc = Open(mf, JalreRo.ACCESSLEVEL.NINE);
+                Assert.True(((TextBox)Get(dc, "opt_textHighTempLimit")).Enabled);
+                Assert.True(((Button)Get(dc, "do_btnType1")).Enabled);
+            }
+            finally
+            {
+                Stop(mf);
+            }
+        }
+    }
+}

@@ -1,0 +1,263 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GarsaRex.Tests
+{
+    // The chamber engine as MainForm starts it in demo mode: a TickLoop whose Exec runs on its own thread against
+    // the built-in control-module simulator. The program timer (TickLoop.ProgramTick, a form timer) is driven
+    // from the test thread with the messages pumped, as the form timer does on the UI thread.
+    [Collection("TBus")]
+    public class EngineTests
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        private static TickLoop StartTickLoop()
+        {
+            GlobalMethods.SetDemo(true);
+            TickLoop tick = new TickLoop();
+            new Thread(tick.Exec) { IsBackground = true }.Start();
+            Stopwatch sw = Stopwatch.StartNew();
+            while ((tick.m_ProgramExecute == null || !tick.TBus.m_bCM[0]) && sw.ElapsedMilliseconds < 20000)
+                Thread.Sleep(100);
+            Assert.True(tick.TBus.m_bCM[0], "the simulated CM 0 was not found");
+            JalreRo.Config cfg = tick.m_JalreRo;
+            cfg.Stop(JalreRo.STOPCODE.STOPKEY);
+            cfg.m_bActChannels[0] = true;
+            for (int i = 0; i < 4; i++)
+                cfg.m_ProcessAlarms[i].low = cfg.m_ProcessAlarms[i].high = 0;
+            return tick;
+        }
+
+        // Pumps messages and runs the program timer's handler (every 100 ms) until 'done' or the time is up.
+        private static bool RunUntil(TickLoop tick, int ms, Func<bool> done)
+        {
+            MethodInfo programTick = typeof(TickLoop).GetMethod("ProgramTick", Any);
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms)
+            {
+                if (done())
+                    return true;
+                Application.DoEvents();
+                programTick.Invoke(tick, new object[] { null, EventArgs.Empty });
+                Thread.Sleep(100);
+            }
+            return done();
+        }
+
+        private static void SetDemoTC(TickLoop tick, int input, float value)
+        {
+            float[] tc = (float[])typeof(TBusCom).GetField("DemoTC", Any).GetValue(tick.TBus);
+            tc[input] = value;
+        }
+
+        // A program of two intervals (1 and 2 seconds) saved where the program keeps its user programs.
+        private static string SaveProgram(JalreRo.Config cfg, string name, int loopsOfSecond)
+        {
+            Programming.Profile prog = new Programming.Profile();
+            prog.m_bChActive[0] = true;
+            prog.AppendInterval();
+            prog.CurrentInterval.m_fFinalVal[0] = 30f;
+            prog.CurrentInterval.m_nSeconds = 1;
+            prog.InsertInterval();
+            prog.CurrentInterval.m_fFinalVal[0] = 35f;
+            prog.CurrentInterval.m_nSeconds = 2;
+            if (loopsOfSecond > 0)
+            {
+                prog.CurrentInterval.m_nNextInterval = 1;
+                prog.CurrentInterval.m_nNumOfLoops = loopsOfSecond;
+            }
+            string path = cfg.UserPath + name;
+            Assert.True(prog.Save(path));
+            return path;
+        }
+
+        // As computer I/O's io_RunProgram starts a program: the running name, the start interval, then PRE_RP.
+        private static void StartProgram(TickLoop tick, string path)
+        {
+            JalreRo.Config cfg = tick.m_JalreRo;
+            cfg.m_DelayedStart.bDelay = false;
+            cfg.m_bSingleStep = false;
+            cfg.m_strRunningProgName = path;
+            tick.m_ProgramExecute.StartInterval = 1;
+            cfg.Run(JalreRo.RUNMODE.PRE_RP, JalreRo.RUNCAUSE.RC_USER);
+        }
+
+        [Fact]
+        public void ManualSetPointDrivesTheChamberTemperatureTowardIt()
+        {
+            TickLoop tick = StartTickLoop();
+            JalreRo.Config cfg = tick.m_JalreRo;
+            try
+            {
+                Assert.True(RunUntil(tick, 3000, () => cfg.GetPV(0) > 20 && cfg.GetPV(0) < 30), "PV " + cfg.GetPV(0));
+                float start = cfg.GetPV(0);
+
+                // as ManualMode.SaveParams and MainForm's Run do
+                cfg.m_ManModeParams[0].newSetPt = 60f;
+                cfg.m_ManModeParams[0].rampRate = 0;
+                cfg.Run(JalreRo.RUNMODE.RM);
+                Assert.True(cfg.GetRunMode() == JalreRo.RUNMODE.RM && cfg.GetSP(0) == 60f, cfg.GetRunMode() + " SP " + cfg.GetSP(0));
+
+                Assert.True(RunUntil(tick, 4000, () => cfg.GetPV(0) > start + 2), "PV " + start + " -> " + cfg.GetPV(0));
+                Assert.True(cfg.GetRunMode() == JalreRo.RUNMODE.RM, "mode " + cfg.GetRunMode());
+            }
+            finally
+            {
+                cfg.Stop(JalreRo.STOPCODE.STOPKEY);
+                tick.m_KillLoop.Set();
+            }
+        }
+
+        [Fact]
+        public void TheDataLoggerWritesRecordsThatReadBack()
+        {
+            TickLoop tick = StartTickLoop();
+            JalreRo.Config cfg = tick.m_JalreRo;
+            try
+            {
+                Assert.True(RunUntil(tick, 3000, () => cfg.GetPV(0) > 20 && cfg.GetPV(0) < 30));
+                float pv = cfg.GetPV(0);
+                tick.m_KillLoop.Set();
+                Thread.Sleep(300);
+                pv = cfg.GetPV(0);
+
+                // as logDataTimer calls it, every six seconds; the cache goes to the log file at 20 records
+                DateTime now = DateTime.Now;
+                DateTime first = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second - now.Second % 6).AddSeconds(-6 * 20);
+                if (first.Date != now.Date)
+                    first = now.Date;
+                CMInterface bus = tick.TBus;
+                for (int i = 0; i < 20; i++)
+                    tick.DataLog.TimerProc(ref bus, first.AddSeconds(6 * i));
+
+                Collection<DateTime> times;
+                Collection<float>[] data;
+                Collection<float> modes;
+                Assert.True(tick.DataLog.LoadPlotData(first, first.AddSeconds(6 * 19),
+                    new Collection<JalreRo.LOG_TYPE> { JalreRo.LOG_TYPE.MAINPV }, new Collection<byte> { 0 },
+                    out times, out data, out modes));
+                Assert.True(times.Count > 0, "no records read back");
+                Assert.Equal(times.Count, data[0].Count);
+                Assert.Equal(pv, data[0][data[0].Count - 1], 2);
+            }
+            finally
+            {
+                tick.m_KillLoop.Set();
+            }
+        }
+
+        [Fact]
+        public void ATwoIntervalProgramRunsFromTheFirstIntervalToTheEnd()
+        {
+            TickLoop tick = StartTickLoop();
+            JalreRo.Config cfg = tick.m_JalreRo;
+            try
+            {
+                string path = SaveProgram(cfg, "enginetest.mzp", 0);
+                Assert.Equal(2, Programming.Profile.GetNumIntervals(path));
+                StartProgram(tick, path);
+
+                Assert.True(RunUntil(tick, 3000, () => cfg.GetRunMode() == JalreRo.RUNMODE.RP), "mode " + cfg.GetRunMode());
+                Assert.Equal(1, cfg.m_CurInterval.m_nIndex);
+                Assert.Equal(30f, cfg.GetFinVal(0));
+                Assert.True(RunUntil(tick, 4000, () => cfg.m_CurInterval.m_nIndex == 2), "interval " + cfg.m_CurInterval.m_nIndex);
+                Assert.Equal(35f, cfg.GetFinVal(0));
+                Assert.True(RunUntil(tick, 6000, () => cfg.GetRunMode() == JalreRo.RUNMODE.STOP), "mode " + cfg.GetRunMode());
+                Assert.Equal(JalreRo.STOPCODE.ENDOFTEST, cfg.m_StopCode.stopCode);
+            }
+            finally
+            {
+                cfg.Stop(JalreRo.STOPCODE.STOPKEY);
+                tick.m_KillLoop.Set();
+            }
+        }
+
+        [Fact]
+        public void AnOpenThermocoupleStopsTheRunAsAnOpenInput()
+        {
+            TickLoop tick = StartTickLoop();
+            JalreRo.Config cfg = tick.m_JalreRo;
+            try
+            {
+                cfg.m_ManModeParams[0].newSetPt = 25f;
+                cfg.m_ManModeParams[0].rampRate = 0;
+                cfg.Run(JalreRo.RUNMODE.RM);
+                SetDemoTC(tick, 0, 5000f);
+
+                Assert.True(RunUntil(tick, 4000, () => cfg.GetRunMode() == JalreRo.RUNMODE.STOP), "PV " + cfg.GetPV(0));
+                Assert.Equal(JalreRo.STOPCODE.OPENINPUT, cfg.m_StopCode.stopCode);
+                Assert.Contains((JalreRo.SYSTEM_ERRORS)109, cfg.m_Error);
+            }
+            finally
+            {
+                SetDemoTC(tick, 0, 25f);
+                cfg.Stop(JalreRo.STOPCODE.STOPKEY);
+                tick.m_KillLoop.Set();
+            }
+        }
+
+        [Fact]
+        public void AProcessAlarmLimitCrossedSetsTheAlarmAndStops()
+        {
+            TickLoop tick = StartTickLoop();
+            JalreRo.Config cfg = tick.m_JalreRo;
+            try
+            {
+                cfg.m_ManModeParams[0].newSetPt = 25f;
+                cfg.m_ManModeParams[0].rampRate = 0;
+                cfg.Run(JalreRo.RUNMODE.RM);
+                // the chamber reads about 25 degrees: a high limit of 0 is crossed
+                cfg.m_ProcessAlarms[0].low = -50f;
+                cfg.m_ProcessAlarms[0].high = 0f;
+
+                Assert.True(RunUntil(tick, 4000, () => cfg.GetRunMode() == JalreRo.RUNMODE.STOP), "PV " + cfg.GetPV(0));
+                Assert.Equal(JalreRo.STOPCODE.ALARM, cfg.m_StopCode.stopCode);
+                Assert.NotEqual(0, cfg.m_AlarmStatus[0] & (int)JalreRo.ALARMSTATUS.HIGHALARM);
+            }
+            finally
+            {
+                cfg.m_ProcessAlarms[0].low = cfg.m_ProcessAlarms[0].high = 0;
+                cfg.Stop(JalreRo.STOPCODE.STOPKEY);
+                tick.m_KillLoop.Set();
+            }
+        }
+
+        [Fact]
+        public void AProgramLoopRunsItsIntervalsTheGivenNumberOfTimes()
+        {
+            TickLoop tick = StartTickLoop();
+            JalreRo.Config cfg = tick.m_JalreRo;
+            try
+            {
+                // interval 2 loops back to 1: two passes in all
+                string path = SaveProgram(cfg, "enginetestloop.mzp", 2);
+                StartProgram(tick, path);
+
+                string seen = "";
+                int last = 0;
+                Assert.True(RunUntil(tick, 12000, () =>
+                {
+                    if (cfg.GetRunMode() == JalreRo.RUNMODE.RP && cfg.m_CurInterval.m_nIndex != last)
+                    {
+                        last = cfg.m_CurInterval.m_nIndex;
+                        seen += last + " ";
+                    }
+                    return seen.Length > 0 && cfg.GetRunMode() == JalreRo.RUNMODE.STOP;
+                }), "seen " + seen);
+                Assert.True(seen.Trim() == "1 2 1 2", "seen " + seen);
+                Assert.Equal(JalreRo.STOPCODE.ENDOFTEST, cfg.m_StopCode.stopCode);
+            }
+            finally
+            {
+                cfg.Stop(JalreRo.STOPCODE.STOPKEY);
+                tick.m_KillLoop.Set();
+            }
+        }
+    }
+}

@@ -1,0 +1,252 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GarsaRex.Tests
+{
+    // The controller's main form started as the program starts it (demo mode: the built-in control-module
+    // simulator), driven through its own buttons and screens. Modal dialogs are answered from a form timer,
+    // as a user would answer them while the dialog waits.
+    [Collection("TBus")]
+    public class MainFormTests
+    {
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+
+        private static object Get(object o, string field)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(field, Any);
+                if (f != null)
+                    return f.GetValue(o);
+            }
+            return null;
+        }
+
+        private static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, Any).Invoke(o, args);
+        }
+
+        private static void Click(MainForm mf, string handler)
+        {
+            Call(mf, handler, null, EventArgs.Empty);
+        }
+
+        // Runs 'answer' on the first open form of type T once it is shown (the caller then opens it modally).
+        private static void Answer<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is T && f.Visible)
+                    {
+                        t.Stop();
+                        answer((T)f);
+                        return;
+                    }
+                }
+            };
+            t.Start();
+        }
+
+        private static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        // A test must not hang on a dialog nobody answers (a question the program asks, or a dialog
+        // the test expected and did not get): a dialog still open on two ticks of this watchdog is
+        // cancelled and closed.
+        private static System.Windows.Forms.Timer s_Watchdog;
+
+        private static void StartWatchdog(MainForm mf)
+        {
+            System.Collections.Generic.List<Form> seen = new System.Collections.Generic.List<Form>();
+            s_Watchdog = new System.Windows.Forms.Timer { Interval = 8000 };
+            s_Watchdog.Tick += (s, e) =>
+            {
+                System.Collections.Generic.List<Form> open = new System.Collections.Generic.List<Form>();
+                foreach (Form f in Application.OpenForms)
+                    if (f != mf && f.Visible && f.Modal)
+                        open.Add(f);
+                foreach (Form f in open)
+                {
+                    if (seen.Contains(f))
+                    {
+                        Console.WriteLine("watchdog: closing unanswered " + f.GetType().Name + " '" + f.Text + "'");
+                        f.DialogResult = DialogResult.Cancel;
+                        f.Close();
+                    }
+                }
+                seen = open;
+            };
+            s_Watchdog.Start();
+        }
+
+        private static MainForm Start()
+        {
+            GlobalMethods.SetDemo(true);
+            // the keypads are made once per process and disposed when a main form closes
+            FieldInfo pad = typeof(UserInput.Input).GetField("m_NumericPanel", Any);
+            if (pad != null && ((Form)pad.GetValue(null)).IsDisposed)
+                pad.SetValue(null, new UserInput.NumericPanel());
+            MainForm mf = new MainForm();
+            typeof(MainForm).Assembly.GetType("GarsaRex.Program").GetField("_mainForm", Any).SetValue(null, mf);
+            mf.Show();
+            StartWatchdog(mf);
+            Pump(3500);
+            return mf;
+        }
+
+        private static void Stop(MainForm mf)
+        {
+            s_Watchdog.Stop();
+            mf.Close();
+            mf.Dispose();
+            Pump(200);
+        }
+
+        [Fact]
+        public void StartsInDemoModeAndSwitchesThroughEveryMode()
+        {
+            MainForm mf = Start();
+            try
+            {
+                Assert.Equal(MainForm.ViewMode.Main, mf.m_CurrentMode);
+                foreach (MainForm.ViewMode mode in new[] {
+                    MainForm.ViewMode.ProgStatus, MainForm.ViewMode.ManualMode, MainForm.ViewMode.GraphMode,
+                    MainForm.ViewMode.SysInfo, MainForm.ViewMode.ProgramMode, MainForm.ViewMode.SetupMode,
+                    MainForm.ViewMode.ThermAlarm, MainForm.ViewMode.DeepConfig, MainForm.ViewMode.Main })
+                {
+                    Call(mf, "ChangeMode", mode);
+                    Pump(100);
+                    Assert.Equal(mode, mf.m_CurrentMode);
+                }
+            }
+            finally
+            {
+                Stop(mf);
+            }
+            Assert.False(mf.m_TickLoop.m_JalreRo.m_bAppRunning);
+        }
+
+        [Fact]
+        public void ManualSetPointTypedOnTheScreenIsWhatTheTickLoopControlsToAfterRun()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.LEVEL3;
+                cfg.m_bNeedStopConfirmation = false;
+                cfg.m_bNeedRefrigStop = false;
+                cfg.m_ManModeParams[0].rampRate = 0;
+                Click(mf, "buManMode_Click");
+                object manual = Get(mf, "m_ManMode");
+                TextBox setpoint = ((System.Collections.ObjectModel.Collection<TextBox>)Get(manual, "textSP"))[0];
+
+                // the set point box opens the keypad; the user types 42.5 and presses Enter
+                Answer<UserInput.NumericPanel>(pad =>
+                {
+                    ((Label)Get(pad, "textInput")).Text = "42.5";
+                    Call(pad, "buEnter_Click", null, EventArgs.Empty);
+                });
+                Call(manual, "GotFocus_SP", setpoint, EventArgs.Empty);
+
+                Click(mf, "buRun_Click");
+                Pump(3000);
+                Assert.Equal(JalreRo.RUNMODE.RM, cfg.GetRunMode());
+                Assert.Equal("42.5", setpoint.Text.Substring(0, 4));
+                Assert.Equal(42.5f, cfg.GetSP(0), 1);
+
+                Click(mf, "buStop_Click");
+                Assert.Equal(JalreRo.RUNMODE.STOP, cfg.GetRunMode());
+            }
+            finally
+            {
+                Stop(mf);
+            }
+        }
+
+        [Fact]
+        public void AnAccessCodeSetsItsLevelAndAWrongOneIsRefused()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                for (int i = 0; i < cfg.m_Passwords.Length; i++)
+                    cfg.m_Passwords[i] = "9" + i;
+                cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.LOCKED;
+
+                // m_Passwords[3] opens level 4
+                Answer<AccessLevel>(dlg =>
+                {
+                    ((TextBox)dlg.Controls["textCode"]).Text = "93";
+                    Call(dlg, "buOK_Click", null, EventArgs.Empty);
+                });
+                Click(mf, "buAccess_Click");
+                Assert.Equal(4, (int)cfg.m_AccessLevel);
+
+                // a code no level has: the refusal is shown and the level stays
+                bool refused = false;
+                Answer<AccessLevel>(dlg =>
+                {
+                    ((TextBox)dlg.Controls["textCode"]).Text = "1234";
+                    Answer<MsgBox>(msg => { refused = true; msg.Close(); Answer<AccessLevel>(d => d.DialogResult = DialogResult.Cancel); });
+                    Call(dlg, "buOK_Click", null, EventArgs.Empty);
+                });
+                Click(mf, "buAccess_Click");
+                Assert.True(refused);
+                Assert.Equal(4, (int)cfg.m_AccessLevel);
+            }
+            finally
+            {
+                Stop(mf);
+            }
+        }
+        [Fact]
+        public void AProgramRunFromTheRunButtonShowsOnProgramStatus()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                // a one-interval program: channel 1 to 20 degrees over 10 minutes
+                Programming.Profile prog = new Programming.Profile();
+                prog.AppendInterval();
+                prog.CurrentInterval.m_fFinalVal[0] = 20f;
+                prog.CurrentInterval.m_nMinutes = 10;
+                string path = cfg.UserPath + "Test.prg";
+                Assert.True(prog.Save(path));
+
+                cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.LEVEL3;
+                cfg.m_strActiveProgName = path;
+                cfg.m_DelayedStart.bDelay = false;
+                Click(mf, "buProgStatus_Click");
+                Answer<Programming.RunProgramDlg>(dlg => ((Button)dlg.Controls.Find("btnRun", true)[0]).PerformClick());
+                Click(mf, "buRun_Click");
+                Pump(4000);
+
+                Assert.Equal(JalreRo.RUNMODE.RP, cfg.GetRunMode());
+                Assert.Equal(MainForm.ViewMode.ProgStatus, mf.m_CurrentMode);
+                Assert.Equal(1, cfg.m_CurInterval.m_nIndex);
+                Click(mf, "buStop_Click");
+            }
+            finally
+            {
+                Stop(mf);
+            }
+        }
+    }
+}
