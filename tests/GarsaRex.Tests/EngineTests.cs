@@ -10,8 +10,9 @@ using Xunit;
 namespace GarsaRex.Tests
 {
     // The chamber engine as MainForm starts it in demo mode: a TickLoop whose Exec runs on its own thread against
-    // the built-in control-module simulator. The program timer (TickLoop.ProgramTick, a form timer) is driven
-    // from the test thread with the messages pumped, as the form timer does on the UI thread.
+    // the built-in control-module simulator (the program tests run under a main form, which the program engine
+    // posts to). The program timer's handler (TickLoop.ProgramTick, a static form timer owned by the thread that
+    // made the first tick loop) is called from the test thread with the messages pumped, as that timer calls it.
     [Collection("TBus")]
     public class EngineTests
     {
@@ -34,6 +35,31 @@ namespace GarsaRex.Tests
             return tick;
         }
 
+        // The program engine tells the main form of each interval change (ProgramExecute.EndOfInterval posts
+        // UPDATE_STATUS), so a program runs under a main form started as Program.Main starts it.
+        private static MainForm StartMainForm()
+        {
+            GlobalMethods.SetDemo(true);
+            FieldInfo pad = typeof(UserInput.Input).GetField("m_NumericPanel", Any);
+            if (pad != null && ((Form)pad.GetValue(null)).IsDisposed)
+                pad.SetValue(null, new UserInput.NumericPanel());
+            MainForm mf = new MainForm();
+            typeof(MainForm).Assembly.GetType("GarsaRex.Program").GetField("_mainForm", Any).SetValue(null, mf);
+            mf.Show();
+            TickLoop tick = mf.m_TickLoop;
+            Assert.True(RunUntil(tick, 20000, () => tick.m_ProgramExecute != null && tick.TBus.m_bCM[0]), "the simulated CM 0 was not found");
+            tick.m_JalreRo.Stop(JalreRo.STOPCODE.STOPKEY);
+            return mf;
+        }
+
+        private static void StopMainForm(MainForm mf)
+        {
+            mf.m_TickLoop.m_JalreRo.Stop(JalreRo.STOPCODE.STOPKEY);
+            mf.Close();
+            mf.Dispose();
+            RunUntil(null, 200, () => false);
+        }
+
         // Pumps messages and runs the program timer's handler (every 100 ms) until 'done' or the time is up.
         private static bool RunUntil(TickLoop tick, int ms, Func<bool> done)
         {
@@ -44,7 +70,8 @@ namespace GarsaRex.Tests
                 if (done())
                     return true;
                 Application.DoEvents();
-                programTick.Invoke(tick, new object[] { null, EventArgs.Empty });
+                if (tick != null && tick.m_ProgramExecute != null)
+                    programTick.Invoke(tick, new object[] { null, EventArgs.Empty });
                 Thread.Sleep(100);
             }
             return done();
@@ -102,7 +129,8 @@ namespace GarsaRex.Tests
                 cfg.m_ManModeParams[0].newSetPt = 60f;
                 cfg.m_ManModeParams[0].rampRate = 0;
                 cfg.Run(JalreRo.RUNMODE.RM);
-                Assert.True(cfg.GetRunMode() == JalreRo.RUNMODE.RM && cfg.GetSP(0) == 60f, cfg.GetRunMode() + " SP " + cfg.GetSP(0));
+                // the set point is taken up by the next second's CalcSetPoint (ramp rate from the run-time parameters)
+                Assert.True(RunUntil(tick, 3000, () => cfg.GetSP(0) == 60f), "mode " + cfg.GetRunMode() + " SP " + cfg.GetSP(0));
 
                 Assert.True(RunUntil(tick, 4000, () => cfg.GetPV(0) > start + 2), "PV " + start + " -> " + cfg.GetPV(0));
                 Assert.True(cfg.GetRunMode() == JalreRo.RUNMODE.RM, "mode " + cfg.GetRunMode());
@@ -122,10 +150,9 @@ namespace GarsaRex.Tests
             try
             {
                 Assert.True(RunUntil(tick, 3000, () => cfg.GetPV(0) > 20 && cfg.GetPV(0) < 30));
-                float pv = cfg.GetPV(0);
                 tick.m_KillLoop.Set();
                 Thread.Sleep(300);
-                pv = cfg.GetPV(0);
+                float pv = cfg.GetPV(0);
 
                 // as logDataTimer calls it, every six seconds; the cache goes to the log file at 20 records
                 DateTime now = DateTime.Now;
@@ -155,7 +182,8 @@ namespace GarsaRex.Tests
         [Fact]
         public void ATwoIntervalProgramRunsFromTheFirstIntervalToTheEnd()
         {
-            TickLoop tick = StartTickLoop();
+            MainForm mf = StartMainForm();
+            TickLoop tick = mf.m_TickLoop;
             JalreRo.Config cfg = tick.m_JalreRo;
             try
             {
@@ -173,8 +201,7 @@ namespace GarsaRex.Tests
             }
             finally
             {
-                cfg.Stop(JalreRo.STOPCODE.STOPKEY);
-                tick.m_KillLoop.Set();
+                StopMainForm(mf);
             }
         }
 
@@ -231,7 +258,8 @@ namespace GarsaRex.Tests
         [Fact]
         public void AProgramLoopRunsItsIntervalsTheGivenNumberOfTimes()
         {
-            TickLoop tick = StartTickLoop();
+            MainForm mf = StartMainForm();
+            TickLoop tick = mf.m_TickLoop;
             JalreRo.Config cfg = tick.m_JalreRo;
             try
             {
@@ -250,13 +278,12 @@ namespace GarsaRex.Tests
                     }
                     return seen.Length > 0 && cfg.GetRunMode() == JalreRo.RUNMODE.STOP;
                 }), "seen " + seen);
-                Assert.True(seen.Trim() == "1 2 1 2", "seen " + seen);
+                Assert.Equal("1 2 1 2", seen.Trim());
                 Assert.Equal(JalreRo.STOPCODE.ENDOFTEST, cfg.m_StopCode.stopCode);
             }
             finally
             {
-                cfg.Stop(JalreRo.STOPCODE.STOPKEY);
-                tick.m_KillLoop.Set();
+                StopMainForm(mf);
             }
         }
     }

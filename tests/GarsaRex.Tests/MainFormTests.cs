@@ -220,6 +220,7 @@ namespace GarsaRex.Tests
         {
             MainForm mf = Start();
             JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            System.Windows.Forms.Timer yes = null;
             try
             {
                 // a one-interval program: channel 1 to 20 degrees over 10 minutes
@@ -233,8 +234,17 @@ namespace GarsaRex.Tests
                 cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.LEVEL3;
                 cfg.m_strActiveProgName = path;
                 cfg.m_DelayedStart.bDelay = false;
+                cfg.m_bNeedStopConfirmation = false;
                 Click(mf, "buProgStatus_Click");
                 Answer<Programming.RunProgramDlg>(dlg => ((Button)dlg.Controls.Find("btnRun", true)[0]).PerformClick());
+                // the demo's thermal alarm module reports limits 0..0: the program's warning is answered Yes
+                yes = new System.Windows.Forms.Timer { Interval = 300 };
+                yes.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is MsgBox && f.Visible) { ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick(); break; }
+                };
+                yes.Start();
                 Click(mf, "buRun_Click");
                 Pump(4000);
 
@@ -242,9 +252,12 @@ namespace GarsaRex.Tests
                 Assert.Equal(MainForm.ViewMode.ProgStatus, mf.m_CurrentMode);
                 Assert.Equal(1, cfg.m_CurInterval.m_nIndex);
                 Click(mf, "buStop_Click");
+                Assert.Equal(JalreRo.RUNMODE.STOP, cfg.GetRunMode());
             }
             finally
             {
+                if (yes != null)
+                    yes.Stop();
                 Stop(mf);
             }
         }

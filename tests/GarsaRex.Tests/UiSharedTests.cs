@@ -118,6 +118,8 @@ namespace GarsaRex.Tests
             object saved = main.GetValue(null);
             MainForm form = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
             form.m_TickLoop = new TickLoop();
+            // screens left by an earlier main form still tick and read the running program
+            form.m_TickLoop.m_ProgramExecute = new GarsaRex.Programming.ProgramExecute(form.m_TickLoop.m_JalreRo, form.m_TickLoop.TBus);
             main.SetValue(null, form);
             UserInput.Input.Init();
             TextBox box = new TextBox { Text = "ab" };
@@ -144,6 +146,36 @@ namespace GarsaRex.Tests
             {
                 main.SetValue(null, saved);
                 box.Dispose();
+            }
+        }
+
+        [Fact]
+        public void TheBoxPressedToOpenTheKeyboardLetsTheMouseGo()
+        {
+            FieldInfo main = typeof(Program).GetField("_mainForm", Any);
+            object saved = main.GetValue(null);
+            MainForm form = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            form.m_TickLoop = new TickLoop();
+            // screens left by an earlier main form still tick and read the running program
+            form.m_TickLoop.m_ProgramExecute = new GarsaRex.Programming.ProgramExecute(form.m_TickLoop.m_JalreRo, form.m_TickLoop.TBus);
+            main.SetValue(null, form);
+            UserInput.Input.Init();
+            Form owner = new Form();
+            TextBox box = new TextBox();
+            owner.Controls.Add(box);
+            owner.Show();
+            try
+            {
+                Answer<UserInput.EnglishInputPanel>(pad => ((Button)Find(pad, "key_enter")).PerformClick());
+                Assert.True(UserInput.Input.GetTextInput(box));
+                box.Capture = true;     // as Mono does for the pressed box once the press that opened the keyboard is handled
+                Application.DoEvents();
+                Assert.False(box.Capture);
+            }
+            finally
+            {
+                main.SetValue(null, saved);
+                owner.Dispose();
             }
         }
 

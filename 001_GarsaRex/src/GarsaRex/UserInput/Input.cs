@@ -77,8 +77,17 @@ namespace GarsaRex.UserInput
 		private static bool GetTextInput()
 		{
 			bool ok = m_TextPanel.ShowDialog() == DialogResult.OK;
-			Application.DoEvents();
+			ReleaseMouse(m_TextPanel.TextControl);
 			return ok;
+		}
+
+		// Under Mono a pressed control takes the mouse capture only after its press handlers return, so the press that
+		// opened a panel leaves it holding the mouse (the release went to the panel): the next click elsewhere would go
+		// to that control and reopen the panel. Let it go once that press is done.
+		private static void ReleaseMouse(Control c)
+		{
+			if (c.IsHandleCreated)		// a control with no window holds no mouse
+				c.BeginInvoke((MethodInvoker)delegate { c.Capture = false; });
 		}
 
 		// ** numeric entry panel **
@@ -110,7 +119,7 @@ namespace GarsaRex.UserInput
 				return false;
 			
 			bool ok = m_NumericPanel.ShowDialog() == DialogResult.OK;
-			Application.DoEvents();
+			ReleaseMouse(m_NumericPanel.TextControl);
 			return ok;
 		}
 	}
