@@ -15,7 +15,7 @@ namespace GarsaRex.FileBrowser
 	{
 		public string m_strFolderName = "";
 
-		private System.Windows.Forms.Label lblName;
+		protected System.Windows.Forms.Label lblName;
 		private System.Windows.Forms.TextBox textName;
 		private System.Windows.Forms.Button btnOK;
 		private System.Windows.Forms.Button btnCancel;
