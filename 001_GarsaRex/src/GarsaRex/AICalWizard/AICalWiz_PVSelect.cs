@@ -21,11 +21,11 @@ namespace GarsaRex.AICalWizard
 		/// <summary>
 		/// Index into m_AIConfig of the group's first channel, and the number of channels.
 		/// </summary>
-		private const int FIRST_CHAN = 0;
-		private const int NUM_CHANS = 12;
+		protected int FIRST_CHAN = 0;
+		protected int NUM_CHANS = 12;
 
 		private System.ComponentModel.IContainer components = null;
-		private System.Windows.Forms.Label lblProcessVariables;
+		protected System.Windows.Forms.Label lblProcessVariables;
 		private GarsaRex.Controls.EtchedLine etchedLine1;
 		/// <summary>
 		/// Each row holds the channel name and, in Data, the channel's position in the group, which
