@@ -19,6 +19,8 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 
 namespace TBusDevice
@@ -93,6 +95,10 @@ namespace TBusDevice
 			}
 			if (b == -1)
 				return 1;
+			// a module answers within the controller's 50 ms: compile each method now, not on its first request
+			foreach (Type t in new[] { typeof(Program), typeof(Module) })
+				foreach (MethodInfo mi in t.GetMethods(BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					RuntimeHelpers.PrepareMethod(mi.MethodHandle);
 			Console.WriteLine("TBusDevice: modules " + string.Join(" ", s_Modules.Keys) + " on " + args[0]);
 			Send(new byte[] { (byte)'*' });	// a module announces itself as it starts
 

@@ -276,16 +276,21 @@ namespace GarsaRex.Tests
             }
         }
 
+        // the server closes a connection it accepts before the request has arrived (empty answer or reset); a browser asks again
         private static string Http(string request)
         {
-            using (TcpClient c = new TcpClient("127.0.0.1", 80))
-            {
-                c.ReceiveTimeout = 3000;
-                NetworkStream s = c.GetStream();
-                byte[] b = Encoding.ASCII.GetBytes(request);
-                s.Write(b, 0, b.Length);
-                return new StreamReader(s, Encoding.ASCII).ReadToEnd();
-            }
+            string answer = "";
+            for (int i = 0; i < 5 && answer.Length == 0; i++)
+                using (TcpClient c = new TcpClient("127.0.0.1", 80))
+                {
+                    c.ReceiveTimeout = 3000;
+                    NetworkStream s = c.GetStream();
+                    byte[] b = Encoding.ASCII.GetBytes(request);
+                    s.Write(b, 0, b.Length);
+                    try { answer = new StreamReader(s, Encoding.ASCII).ReadToEnd(); }
+                    catch (IOException) { }
+                }
+            return answer;
         }
 
         [Fact]

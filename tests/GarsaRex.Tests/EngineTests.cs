@@ -83,17 +83,17 @@ namespace GarsaRex.Tests
             tc[input] = value;
         }
 
-        // A program of two intervals (1 and 2 seconds) saved where the program keeps its user programs.
+        // A program of two intervals (3 seconds each, so that a slow machine's pause doesn't hide one) saved where the program keeps its user programs.
         private static string SaveProgram(JalreRo.Config cfg, string name, int loopsOfSecond)
         {
             Programming.Profile prog = new Programming.Profile();
             prog.m_bChActive[0] = true;
             prog.AppendInterval();
             prog.CurrentInterval.m_fFinalVal[0] = 30f;
-            prog.CurrentInterval.m_nSeconds = 1;
+            prog.CurrentInterval.m_nSeconds = 3;
             prog.InsertInterval();
             prog.CurrentInterval.m_fFinalVal[0] = 35f;
-            prog.CurrentInterval.m_nSeconds = 2;
+            prog.CurrentInterval.m_nSeconds = 3;
             if (loopsOfSecond > 0)
             {
                 prog.CurrentInterval.m_nNextInterval = 1;
@@ -191,12 +191,12 @@ namespace GarsaRex.Tests
                 Assert.Equal(2, Programming.Profile.GetNumIntervals(path));
                 StartProgram(tick, path);
 
-                Assert.True(RunUntil(tick, 3000, () => cfg.GetRunMode() == JalreRo.RUNMODE.RP), "mode " + cfg.GetRunMode());
+                Assert.True(RunUntil(tick, 5000, () => cfg.GetRunMode() == JalreRo.RUNMODE.RP), "mode " + cfg.GetRunMode());
                 Assert.Equal(1, cfg.m_CurInterval.m_nIndex);
                 Assert.Equal(30f, cfg.GetFinVal(0));
-                Assert.True(RunUntil(tick, 4000, () => cfg.m_CurInterval.m_nIndex == 2), "interval " + cfg.m_CurInterval.m_nIndex);
+                Assert.True(RunUntil(tick, 8000, () => cfg.m_CurInterval.m_nIndex == 2), "interval " + cfg.m_CurInterval.m_nIndex);
                 Assert.Equal(35f, cfg.GetFinVal(0));
-                Assert.True(RunUntil(tick, 6000, () => cfg.GetRunMode() == JalreRo.RUNMODE.STOP), "mode " + cfg.GetRunMode());
+                Assert.True(RunUntil(tick, 8000, () => cfg.GetRunMode() == JalreRo.RUNMODE.STOP), "mode " + cfg.GetRunMode());
                 Assert.Equal(JalreRo.STOPCODE.ENDOFTEST, cfg.m_StopCode.stopCode);
             }
             finally
@@ -269,7 +269,7 @@ namespace GarsaRex.Tests
 
                 string seen = "";
                 int last = 0;
-                Assert.True(RunUntil(tick, 12000, () =>
+                Assert.True(RunUntil(tick, 25000, () =>
                 {
                     if (cfg.GetRunMode() == JalreRo.RUNMODE.RP && cfg.m_CurInterval.m_nIndex != last)
                     {

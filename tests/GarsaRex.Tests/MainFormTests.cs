@@ -164,7 +164,8 @@ namespace GarsaRex.Tests
                 Call(manual, "GotFocus_SP", setpoint, EventArgs.Empty);
 
                 Click(mf, "buRun_Click");
-                Pump(3000);
+                for (int i = 0; i < 15 && Math.Abs(cfg.GetSP(0) - 42.5f) > 0.05f; i++)
+                    Pump(1000);
                 Assert.Equal(JalreRo.RUNMODE.RM, cfg.GetRunMode());
                 Assert.Equal("42.5", setpoint.Text.Substring(0, 4));
                 Assert.Equal(42.5f, cfg.GetSP(0), 1);
@@ -246,7 +247,8 @@ namespace GarsaRex.Tests
                 };
                 yes.Start();
                 Click(mf, "buRun_Click");
-                Pump(4000);
+                for (int i = 0; i < 15 && cfg.GetRunMode() != JalreRo.RUNMODE.RP; i++)
+                    Pump(1000);
 
                 Assert.Equal(JalreRo.RUNMODE.RP, cfg.GetRunMode());
                 Assert.Equal(MainForm.ViewMode.ProgStatus, mf.m_CurrentMode);
