@@ -249,9 +249,11 @@ namespace GarsaRex.Tests
             }
             finally
             {
+                // the alarm stop saved the limits to Config.dat, which the next program start reads
                 cfg.m_ProcessAlarms[0].low = cfg.m_ProcessAlarms[0].high = 0;
                 cfg.Stop(JalreRo.STOPCODE.STOPKEY);
                 tick.m_KillLoop.Set();
+                cfg.SaveConfig();
             }
         }
 
