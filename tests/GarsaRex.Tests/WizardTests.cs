@@ -43,7 +43,10 @@ namespace GarsaRex.Tests
 
         private static object Call(object o, string method, params object[] args)
         {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            Type t = o.GetType();
+            while (t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                t = t.BaseType;
+            return t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
         // Shows the wizard and presses Next until Finish, letting 'user' act on each step first; returns the steps seen.

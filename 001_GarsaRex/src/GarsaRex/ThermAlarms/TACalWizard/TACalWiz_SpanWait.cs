@@ -1,154 +1,22 @@
 /*
- * Runs a 30-second countdown each time the step is shown, keeping the forward target empty until
- * the count reaches zero and then pointing it at TACalWiz_Finish. On Next the wizard sends the span
- * calibration (SendSpanCal) to the therm alarm through the tick loop before the base class advances.
+ * The span calibration's wait: the zero wait's 30-second countdown, between TACalWiz_Span and
+ * TACalWiz_Finish. On Next the wizard sends the span calibration (SendSpanCal) to the therm alarm.
  */
-using System;
-using System.Drawing;
-using System.ComponentModel;
-using System.Windows.Forms;
-using GarsaRex.Globalization;
-
 namespace GarsaRex.ThermAlarms.TACalWizard
 {
-    public class TACalWiz_SpanWait : WizardBase.BaseInteriorStep
+    public class TACalWiz_SpanWait : TACalWiz_ZeroWait
     {
-        private IContainer components;
-        private Label lblWait;
-        private System.Windows.Forms.Timer WaitTimer;
-        /// <summary>
-        /// Seconds left in the countdown; OnShowStep sets it to 30 and OnWaitTimer decrements it.
-        /// </summary>
-        private int m_nTime;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        //
-        // Initialization
-        //
-        private void InitializeComponent()
-        {
-            this.lblWait = new System.Windows.Forms.Label();
-            this.WaitTimer = new System.Windows.Forms.Timer();
-            this.SuspendLayout();
-
-            // 
-            // lblWait
-            // 
-            this.lblWait.Location = new System.Drawing.Point(51, 46);
-            this.lblWait.Name = "lblWait";
-            this.lblWait.Size = new System.Drawing.Size(371, 20);
-            this.lblWait.Text = "Please Wait...";
-            this.lblWait.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            // 
-            // WaitTimer
-            // 
-            this.WaitTimer.Interval = 1000;
-            this.WaitTimer.Tick += new System.EventHandler(this.OnWaitTimer);
-            // 
-            // TACalWiz_SpanWait
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.Controls.Add(this.lblWait);
-            this.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Regular);
-            this.Name = "TACalWiz_SpanWait";
-            this.NextStep = "TACalWiz_Finish";
-            this.NumLinesToDraw = 0;
-            this.PreviousStep = "TACalWiz_Span";
-            this.StepDescription = "Please wait while a precise input reading is obtained.";
-            this.StepTitle = "Span Calibration";
-            this.ShowStep += new WizardBase.ShowStepEventHandler(this.OnShowStep);
-            this.ResumeLayout(false);
-        }
-
-        //
-        // Constructors
-        //
-        public TACalWiz_SpanWait()
-        {
-            InitializeComponent();
-        }
-
         public TACalWiz_SpanWait(string title, string desc)
+            : base(title, desc)
         {
-            InitializeComponent();
-            this.StepTitle = title;
-            this.StepDescription = desc;
+            this.Name = "TACalWiz_SpanWait";
+            this.NextStep = m_strNext = "TACalWiz_Finish";
+            this.PreviousStep = m_strPrev = "TACalWiz_Span";
         }
 
-        //
-        // Methods
-        //
-        private void UpdateMessage()
+        protected override void SendCal(TACalWizard wiz)
         {
-            if (m_nTime > 0)
-            {
-                lblWait.Text = string.Format(Lang.GetString("PLEASE_WAIT"), m_nTime);
-            }
-            else
-            {
-                lblWait.Text = Lang.GetString("FINISHED_READING");
-            }
-        }
-
-        private void UpdateNavButtons()
-        {
-            if (m_nTime > 0)
-            {
-                NextStep = "";
-            }
-            else
-            {
-                NextStep = "TACalWiz_Finish";
-            }
-
-            PreviousStep = "TACalWiz_Span";
-        }
-
-        //
-        // Event Handlers
-        //
-        private void OnWaitTimer(object sender, System.EventArgs e)
-        {
-            try
-            {
-                m_nTime--;
-                if (m_nTime == 0)
-                {
-                    WaitTimer.Enabled = false;
-                }
-                UpdateMessage();
-                UpdateNavButtons();
-            }
-            catch
-            {
-                WaitTimer.Enabled = false;
-            }
-        }
-
-        private void OnShowStep(object sender, WizardBase.ShowStepEventArgs e)
-        {
-            m_nTime = 30;
-            UpdateMessage();
-            UpdateNavButtons();
-
-            WaitTimer.Enabled = true;
-        }
-
-        protected override void OnNext()
-        {
-            // send the span calibration point; blocks up to five seconds before the wizard moves on
-            TACalWizard wiz = (TACalWizard)Wizard;
             wiz.SendSpanCal();
-            base.OnNext();
         }
     }
 }

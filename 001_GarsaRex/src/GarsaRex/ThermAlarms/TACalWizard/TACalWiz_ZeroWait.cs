@@ -2,6 +2,7 @@
  * Runs a 30-second countdown each time the step is shown, keeping the forward target empty until
  * the count reaches zero and then pointing it at TACalWiz_Span. On Next the wizard sends the zero
  * calibration (SendZeroCal) to the therm alarm through the tick loop before the base class advances.
+ * TACalWiz_SpanWait is the same step between TACalWiz_Span and TACalWiz_Finish.
  */
 using System;
 using System.Drawing;
@@ -20,6 +21,8 @@ namespace GarsaRex.ThermAlarms.TACalWizard
         /// Seconds left in the countdown; OnShowStep sets it to 30 and OnWaitTimer decrements it.
         /// </summary>
         private int m_nTime;
+        protected string m_strNext = "TACalWiz_Span";
+        protected string m_strPrev = "TACalWiz_Zero";
 
         protected override void Dispose(bool disposing)
         {
@@ -107,10 +110,10 @@ namespace GarsaRex.ThermAlarms.TACalWizard
             }
             else
             {
-                NextStep = "TACalWiz_Span";
+                NextStep = m_strNext;
             }
 
-            PreviousStep = "TACalWiz_Zero";
+            PreviousStep = m_strPrev;
         }
 
         //
@@ -147,8 +150,13 @@ namespace GarsaRex.ThermAlarms.TACalWizard
         {
             // send the zero calibration point; blocks up to five seconds before the wizard moves on
             TACalWizard wiz = (TACalWizard)Wizard;
-            wiz.SendZeroCal();
+            SendCal(wiz);
             base.OnNext();
+        }
+
+        protected virtual void SendCal(TACalWizard wiz)
+        {
+            wiz.SendZeroCal();
         }
     }
 }
