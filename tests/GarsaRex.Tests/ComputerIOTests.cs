@@ -23,10 +23,7 @@ namespace GarsaRex.Tests
 
         public ComputerIOFixture()
         {
-            GlobalMethods.SetDemo(true);
-            Main = new MainForm();
-            typeof(Program).GetField("_mainForm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Main);
-            Main.Show();
+            Main = Ui.ShowMainForm();
             Application.DoEvents();
         }
 

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static GarsaRex.Tests.Ui;
 
 namespace GarsaRex.Tests
 {
@@ -16,8 +17,6 @@ namespace GarsaRex.Tests
     [Collection("TBus")]
     public class EngineTests
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-
         private static TickLoop StartTickLoop()
         {
             GlobalMethods.SetDemo(true);
@@ -39,13 +38,7 @@ namespace GarsaRex.Tests
         // UPDATE_STATUS), so a program runs under a main form started as Program.Main starts it.
         private static MainForm StartMainForm()
         {
-            GlobalMethods.SetDemo(true);
-            FieldInfo pad = typeof(UserInput.Input).GetField("m_NumericPanel", Any);
-            if (pad != null && ((Form)pad.GetValue(null)).IsDisposed)
-                pad.SetValue(null, new UserInput.NumericPanel());
-            MainForm mf = new MainForm();
-            typeof(MainForm).Assembly.GetType("GarsaRex.Program").GetField("_mainForm", Any).SetValue(null, mf);
-            mf.Show();
+            MainForm mf = ShowMainForm();
             TickLoop tick = mf.m_TickLoop;
             Assert.True(RunUntil(tick, 20000, () => tick.m_ProgramExecute != null && tick.TBus.m_bCM[0]), "the simulated CM 0 was not found");
             tick.m_JalreRo.Stop(JalreRo.STOPCODE.STOPKEY);

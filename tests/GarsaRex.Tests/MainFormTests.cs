@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static GarsaRex.Tests.Ui;
 
 namespace GarsaRex.Tests
 {
@@ -12,56 +13,9 @@ namespace GarsaRex.Tests
     [Collection("TBus")]
     public class MainFormTests
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-
-        private static object Get(object o, string field)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(field, Any);
-                if (f != null)
-                    return f.GetValue(o);
-            }
-            return null;
-        }
-
-        private static void Call(object o, string method, params object[] args)
-        {
-            o.GetType().GetMethod(method, Any).Invoke(o, args);
-        }
-
         private static void Click(MainForm mf, string handler)
         {
             Call(mf, handler, null, EventArgs.Empty);
-        }
-
-        // Runs 'answer' on the first open form of type T once it is shown (the caller then opens it modally).
-        private static void Answer<T>(Action<T> answer) where T : Form
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 300 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f is T && f.Visible)
-                    {
-                        t.Stop();
-                        answer((T)f);
-                        return;
-                    }
-                }
-            };
-            t.Start();
-        }
-
-        private static void Pump(int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         // A test must not hang on a dialog nobody answers (a question the program asks, or a dialog
@@ -95,14 +49,7 @@ namespace GarsaRex.Tests
 
         private static MainForm Start()
         {
-            GlobalMethods.SetDemo(true);
-            // the keypads are made once per process and disposed when a main form closes
-            FieldInfo pad = typeof(UserInput.Input).GetField("m_NumericPanel", Any);
-            if (pad != null && ((Form)pad.GetValue(null)).IsDisposed)
-                pad.SetValue(null, new UserInput.NumericPanel());
-            MainForm mf = new MainForm();
-            typeof(MainForm).Assembly.GetType("GarsaRex.Program").GetField("_mainForm", Any).SetValue(null, mf);
-            mf.Show();
+            MainForm mf = ShowMainForm();
             StartWatchdog(mf);
             Pump(3500);
             return mf;

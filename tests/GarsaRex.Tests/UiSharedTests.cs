@@ -10,6 +10,7 @@ using GarsaRex.FileBrowser;
 using GarsaRex.Globalization;
 using WizardBase;
 using Xunit;
+using static GarsaRex.Tests.Ui;
 
 namespace GarsaRex.Tests
 {
@@ -19,26 +20,6 @@ namespace GarsaRex.Tests
     [Collection("TBus")]
     public class UiSharedTests
     {
-        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-
-        private static Control Find(Control parent, string name)
-        {
-            return parent.Controls.Find(name, true)[0];
-        }
-
-        private static BaseStep Current(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is BaseStep && c.Visible)
-                    return (BaseStep)c;
-                BaseStep r = Current(c);
-                if (r != null)
-                    return r;
-            }
-            return null;
-        }
-
         private static void Click(Control c)
         {
             c.GetType().GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });

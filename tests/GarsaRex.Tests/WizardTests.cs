@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using WizardBase;
 using Xunit;
+using static GarsaRex.Tests.Ui;
 
 namespace GarsaRex.Tests
 {
@@ -15,40 +16,6 @@ namespace GarsaRex.Tests
     [Collection("TBus")]
     public class WizardTests
     {
-        private static Control Find(Control parent, string name)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c.Name == name)
-                    return c;
-                Control r = Find(c, name);
-                if (r != null)
-                    return r;
-            }
-            return null;
-        }
-
-        private static BaseStep Current(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                if (c is BaseStep && c.Visible)
-                    return (BaseStep)c;
-                BaseStep r = Current(c);
-                if (r != null)
-                    return r;
-            }
-            return null;
-        }
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            Type t = o.GetType();
-            while (t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance) == null)
-                t = t.BaseType;
-            return t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
         // Shows the wizard and presses Next until Finish, letting 'user' act on each step first; returns the steps seen.
         private static string Run(BaseWizard w, Action<BaseStep> user)
         {
