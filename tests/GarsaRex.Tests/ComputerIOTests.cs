@@ -293,7 +293,7 @@ namespace GarsaRex.Tests
         [Fact]
         public void HttpServesThePageAndAnswersAPostedCommand()
         {
-            // the page ships in Web beside the program; xunit runs a shadow copy of GarsaRex.exe, so it goes beside that
+            // the page ships in Web beside the program; xunit runs a shadow copy of 8200+.exe, so it goes beside that
             string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Web", "8200.html");
             Directory.CreateDirectory(m_F.Cfg.WebPath);
             if (Path.GetFullPath(shipped) != Path.GetFullPath(Path.Combine(m_F.Cfg.WebPath, "8200.html")))
