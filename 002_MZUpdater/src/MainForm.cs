@@ -56,6 +56,7 @@ namespace MZUpdater
 				if(args[0].ToUpper() == "BOOTUP")
 				{
 					m_bBootup = true;
+					m_strGarsaRexPath = StartupProgramPath();
 				}
 			}
 
@@ -315,7 +316,7 @@ namespace MZUpdater
 		
 		private void PreCopy()
 		{			
-			string strPath = m_strTempFolderLocation + OSPath("\\Support Files\\PreCopy.cmd");
+			string strPath = Path.Combine(m_strUpdatePath, OSPath("Support Files\\PreCopy.cmd"));
 			if(File.Exists(strPath))
 			{
 				UpdateStatus("Executing PreCopy.cmd...");
@@ -333,7 +334,7 @@ namespace MZUpdater
 
 		private void PostCopy()
 		{			
-			string strPath = m_strTempFolderLocation + OSPath("\\Support Files\\PostCopy.cmd");
+			string strPath = Path.Combine(m_strUpdatePath, OSPath("Support Files\\PostCopy.cmd"));
 			if(File.Exists(strPath))
 			{
 				UpdateStatus("Executing PostCopy.cmd...");
@@ -538,6 +539,13 @@ namespace MZUpdater
 			return path.Replace('\\', Path.DirectorySeparatorChar);
 		}
 
+		//the controller in the device's startup folder; on this OS the device's folders lie in the folder the updater runs in
+		private static string StartupProgramPath()
+		{
+			string path = "\\Storage Card\\Startup\\8200+.exe";
+			return (Environment.OSVersion.Platform == PlatformID.Unix) ? OSPath(path.TrimStart('\\')) : path;
+		}
+
 		private void errorUpdating()
 		{
 			if(!closing)
@@ -557,7 +565,7 @@ namespace MZUpdater
 
 				}
 
-				m_strGarsaRexPath = OSPath("\\Storage Card\\Startup\\8200+.exe");
+				m_strGarsaRexPath = StartupProgramPath();
 				
 				Process.Start(m_strGarsaRexPath, "");
 				Close();

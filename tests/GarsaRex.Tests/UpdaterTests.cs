@@ -56,6 +56,9 @@ namespace MZUpdater.Tests
             Process.Start("chmod", "+x '" + program + "'").WaitForExit();
             Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Zalverel\\8200+", "UpdatedSoftware", 0, RegistryValueKind.DWord);
             Process running = Process.Start(new ProcessStartInfo("sleep", "60") { UseShellExecute = false });
+            Directory.CreateDirectory(Path.Combine(m_Update, "Support Files"));
+            File.WriteAllText(Path.Combine(m_Update, "Support Files", "PreCopy.cmd"), "echo pre > pre.txt");
+            File.WriteAllText(Path.Combine(m_Update, "Support Files", "PostCopy.cmd"), "echo post > post.txt");
 
             Application.Run(new MainForm(new[] { m_Update, running.Id.ToString(), program }));
 
@@ -64,6 +67,28 @@ namespace MZUpdater.Tests
             Assert.Equal("b", File.ReadAllText(Path.Combine(progDir, "sub", "b.txt")));
             Assert.False(Directory.Exists(Path.Combine(progDir, "TempUpdate")));
             Assert.Equal(1, Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Zalverel\\8200+", "UpdatedSoftware", 0));
+            Assert.True(File.Exists(Path.Combine(m_Root, "pre.txt")) && File.Exists(Path.Combine(m_Root, "post.txt")));
+            Assert.False(Directory.Exists(Path.Combine(progDir, "Support Files")));
+            for (int i = 0; i < 50 && !File.Exists(started); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.True(File.Exists(started));
+        }
+
+        // BOOTUP: the device's folders lie in the current folder; the controller is Storage Card/Startup/8200+.exe
+        [Fact]
+        public void BootupUpdatesFromHardDiskThenStartsTheProgram()
+        {
+            string progDir = Path.Combine(m_Root, "Storage Card", "Startup");
+            string started = Path.Combine(m_Root, "started.txt");
+            Directory.CreateDirectory(progDir);
+            File.WriteAllText(Path.Combine(progDir, "8200+.exe"), "#!/bin/sh\necho started > '" + started + "'\n");
+            Process.Start("chmod", "+x '" + Path.Combine(progDir, "8200+.exe") + "'").WaitForExit();
+            Directory.CreateDirectory(Path.Combine(m_Root, "Hard Disk"));
+            Directory.Move(m_Update, Path.Combine(m_Root, "Hard Disk", "8200+ Update"));
+
+            Application.Run(new MainForm(new[] { "BOOTUP" }));
+
+            Assert.Equal("b", File.ReadAllText(Path.Combine(progDir, "sub", "b.txt")));
             for (int i = 0; i < 50 && !File.Exists(started); i++)
                 System.Threading.Thread.Sleep(100);
             Assert.True(File.Exists(started));
