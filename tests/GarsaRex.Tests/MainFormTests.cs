@@ -163,6 +163,48 @@ namespace GarsaRex.Tests
                 Stop(mf);
             }
         }
+        private static void EnterCode(MainForm mf, string code, string button)
+        {
+            Answer<AccessLevel>(dlg =>
+            {
+                ((TextBox)dlg.Controls["textCode"]).Text = code;
+                Call(dlg, button, null, EventArgs.Empty);
+            });
+            Click(mf, "buAccess_Click");
+        }
+
+        [Fact]
+        public void ACodeStoredAtALevelOpensItAfterARestartAndTheEmptyCodeOpensTheNextLevelDown()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            for (int i = 0; i < cfg.m_Passwords.Length; i++)
+                cfg.m_Passwords[i] = "";
+            EnterCode(mf, "", "buOK_Click");
+            Assert.Equal(JalreRo.ACCESSLEVEL.FACTORY, cfg.m_AccessLevel);
+            EnterCode(mf, "4321", "buSetCode_Click");
+            EnterCode(mf, "", "buLock_Click");
+            Stop(mf);
+
+            mf = Start();
+            cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                Assert.Equal(JalreRo.ACCESSLEVEL.LOCKED, cfg.m_AccessLevel);
+                EnterCode(mf, "", "buOK_Click");
+                Assert.Equal(JalreRo.ACCESSLEVEL.MANUFACTURING, cfg.m_AccessLevel);
+                EnterCode(mf, "4321", "buOK_Click");
+                Assert.Equal(JalreRo.ACCESSLEVEL.FACTORY, cfg.m_AccessLevel);
+            }
+            finally
+            {
+                for (int i = 0; i < cfg.m_Passwords.Length; i++)
+                    cfg.m_Passwords[i] = "";
+                cfg.SaveConfig();
+                Stop(mf);
+            }
+        }
+
         [Fact]
         public void AProgramRunFromTheRunButtonShowsOnProgramStatus()
         {

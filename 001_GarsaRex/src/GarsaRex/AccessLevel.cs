@@ -3,7 +3,8 @@
  * codes are the six Config keeps in m_Passwords, m_Passwords[i] opening access level i + 1 (on
  * CDS5 chambers the CDS5 level). The highest level whose code matches is set and saved; a code
  * that matches none is refused and the level stays. A level with no code stored opens with an
- * empty entry. Lock sets the lowest level without a code.
+ * empty entry. Lock sets the lowest level without a code. Set Code stores the code typed as the
+ * code of the current level (an empty one leaves the level open without a code).
  * UpdateSoftware (computer I/O "update" command) hands the program over to the updater.
  */
 using System;
@@ -25,6 +26,7 @@ namespace GarsaRex
 		private Button buOK;
 		private Button buLock;
 		private Button buCancel;
+		private Button buSetCode;
 		private MainForm m_MainForm;
 		private JalreRo.Config m_JalreRo;
 		private object m_LastFocusControl;
@@ -54,6 +56,7 @@ namespace GarsaRex
 			this.buOK = new Button();
 			this.buLock = new Button();
 			this.buCancel = new Button();
+			this.buSetCode = new Button();
 			this.SuspendLayout();
 			// 
 			// lblCurrent
@@ -114,14 +117,25 @@ namespace GarsaRex
 			this.buCancel.TabIndex = 3;
 			this.buCancel.Text = Lang.GetString("CANCEL");
 			// 
+			// buSetCode
+			// 
+			this.buSetCode.BackColor = Color.WhiteSmoke;
+			this.buSetCode.Location = new Point(10, 152);
+			this.buSetCode.Name = "buSetCode";
+			this.buSetCode.Size = new Size(320, 46);
+			this.buSetCode.TabIndex = 4;
+			this.buSetCode.Text = Lang.GetString("IDS_SET_CODE");
+			this.buSetCode.Click += new EventHandler(this.buSetCode_Click);
+			// 
 			// AccessLevel
 			// 
 			this.AutoScaleDimensions = new SizeF(96F, 96F);
 			this.AutoScaleMode = AutoScaleMode.Dpi;
 			this.BackColor = Color.SteelBlue;
 			this.CancelButton = this.buCancel;
-			this.ClientSize = new Size(340, 152);
+			this.ClientSize = new Size(340, 208);
 			this.ControlBox = false;
+			this.Controls.Add(this.buSetCode);
 			this.Controls.Add(this.buCancel);
 			this.Controls.Add(this.buLock);
 			this.Controls.Add(this.buOK);
@@ -192,6 +206,17 @@ namespace GarsaRex
 		private void buLock_Click(object sender, EventArgs e)
 		{
 			SetLevel(0);
+		}
+
+		private void buSetCode_Click(object sender, EventArgs e)
+		{
+			int level = IsCDS5 ? (int)m_JalreRo.m_CDS5AccessLevel : (int)m_JalreRo.m_AccessLevel;
+			if (level > 0 && level <= m_JalreRo.m_Passwords.Length)
+			{
+				m_JalreRo.m_Passwords[level - 1] = textCode.Text;
+				m_JalreRo.SaveConfig();
+			}
+			DialogResult = DialogResult.OK;
 		}
 
 		// Looks for an update folder on the removable disks, the same places the updater looks
