@@ -58,7 +58,7 @@ namespace GarsaRex
 			this.opt_btnCMDefs.BackColor = Color.WhiteSmoke;
 			this.opt_btnCMDefs.Location = new System.Drawing.Point(537, 29);
 			this.opt_btnCMDefs.Name = "opt_btnCMDefs";
-			this.opt_btnCMDefs.Size = new System.Drawing.Size(156, 20);
+			this.opt_btnCMDefs.Size = new System.Drawing.Size(156, 24);
 			this.opt_btnCMDefs.TabIndex = 32;
 			this.opt_btnCMDefs.Text = "Load CM Defaults...";
 			this.opt_btnCMDefs.Click += new EventHandler(this.OPT_LoadCMDefs);
@@ -66,7 +66,7 @@ namespace GarsaRex
 			this.opt_btnDispDefs.BackColor = Color.WhiteSmoke;
 			this.opt_btnDispDefs.Location = new System.Drawing.Point(537, 3);
 			this.opt_btnDispDefs.Name = "opt_btnDispDefs";
-			this.opt_btnDispDefs.Size = new System.Drawing.Size(156, 20);
+			this.opt_btnDispDefs.Size = new System.Drawing.Size(156, 24);
 			this.opt_btnDispDefs.TabIndex = 31;
 			this.opt_btnDispDefs.Text = "Load Display Defaults...";
 			this.opt_btnDispDefs.Click += new EventHandler(this.OPT_LoadDisplayDefs);
@@ -74,7 +74,7 @@ namespace GarsaRex
 			this.opt_btnPrepareToShip.BackColor = Color.WhiteSmoke;
 			this.opt_btnPrepareToShip.Location = new System.Drawing.Point(537, 107);
 			this.opt_btnPrepareToShip.Name = "opt_btnPrepareToShip";
-			this.opt_btnPrepareToShip.Size = new System.Drawing.Size(156, 20);
+			this.opt_btnPrepareToShip.Size = new System.Drawing.Size(156, 24);
 			this.opt_btnPrepareToShip.TabIndex = 44;
 			this.opt_btnPrepareToShip.Text = "Prepare To Ship...";
 			this.opt_btnPrepareToShip.Click += new EventHandler(this.OPT_PrepareToShip);

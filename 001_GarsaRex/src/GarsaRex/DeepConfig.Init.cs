@@ -951,7 +951,7 @@ namespace GarsaRex
 			this.opt_btnCheckTBus.BackColor = Color.WhiteSmoke;
 			this.opt_btnCheckTBus.Location = new System.Drawing.Point(537, 133);
 			this.opt_btnCheckTBus.Name = "opt_btnCheckTBus";
-			this.opt_btnCheckTBus.Size = new System.Drawing.Size(156, 20);
+			this.opt_btnCheckTBus.Size = new System.Drawing.Size(156, 24);
 			this.opt_btnCheckTBus.TabIndex = 43;
 			this.opt_btnCheckTBus.Text = "Check TBus...";
 			this.opt_btnCheckTBus.Click += new EventHandler(this.opt_btnCheckTBus_Click);
