@@ -437,7 +437,7 @@ namespace GarsaRex.Setup
 			// label13
 			//
 			label13.Location = new System.Drawing.Point(182, 27);
-			label13.Name = "label13";
+			label13.Name = "lblColon3";
 			label13.Size = new System.Drawing.Size(8, 20);
 			label13.Text = ":";
 			label13.TextAlign = System.Drawing.ContentAlignment.TopCenter;
