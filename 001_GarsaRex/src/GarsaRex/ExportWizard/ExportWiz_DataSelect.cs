@@ -438,7 +438,6 @@ namespace GarsaRex.ExportWizard
 			this.lblCh1.Location = new System.Drawing.Point(3, 3);
 			this.lblCh1.Name = "lblCh1";
 			this.lblCh1.Size = new System.Drawing.Size(80, 20);
-			this.lblCh1.Text = "Channel 1";
 			// 
 			// panelCh2
 			// 
@@ -483,7 +482,6 @@ namespace GarsaRex.ExportWizard
 			this.lblCh2.Location = new System.Drawing.Point(3, 3);
 			this.lblCh2.Name = "lblCh2";
 			this.lblCh2.Size = new System.Drawing.Size(80, 20);
-			this.lblCh2.Text = "Channel 1";
 			// 
 			// panelCh3
 			// 
@@ -528,7 +526,6 @@ namespace GarsaRex.ExportWizard
 			this.lblCh3.Location = new System.Drawing.Point(3, 3);
 			this.lblCh3.Name = "lblCh3";
 			this.lblCh3.Size = new System.Drawing.Size(80, 20);
-			this.lblCh3.Text = "Channel 1";
 			// 
 			// panelCh4
 			// 
@@ -573,7 +570,6 @@ namespace GarsaRex.ExportWizard
 			this.lblCh4.Location = new System.Drawing.Point(3, 3);
 			this.lblCh4.Name = "lblCh4";
 			this.lblCh4.Size = new System.Drawing.Size(80, 20);
-			this.lblCh4.Text = "Channel 1";
 			// 
 			// panel1
 			// 

@@ -2730,7 +2730,6 @@ namespace GarsaRex.Programming
             this.lblChannel1.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.lblChannel1.Location = new System.Drawing.Point(2, 4);
             this.lblChannel1.Name = "lblChannel1";
-            this.lblChannel1.Text = "label4";
             this.lblChannel1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.lblChannel1.Size = new System.Drawing.Size(65, 20);
             //
@@ -2788,7 +2787,6 @@ namespace GarsaRex.Programming
             this.lblChannel2.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.lblChannel2.Location = new System.Drawing.Point(2, 4);
             this.lblChannel2.Name = "lblChannel2";
-            this.lblChannel2.Text = "label3";
             this.lblChannel2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.lblChannel2.Size = new System.Drawing.Size(65, 20);
             //
@@ -2846,7 +2844,6 @@ namespace GarsaRex.Programming
             this.lblChannel3.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.lblChannel3.Location = new System.Drawing.Point(2, 4);
             this.lblChannel3.Name = "lblChannel3";
-            this.lblChannel3.Text = "label2";
             this.lblChannel3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.lblChannel3.Size = new System.Drawing.Size(65, 20);
             //
@@ -2904,7 +2901,6 @@ namespace GarsaRex.Programming
 			this.lblChannel4.ForeColor = System.Drawing.Color.WhiteSmoke;
 			this.lblChannel4.Location = new System.Drawing.Point(2, 4);
 			this.lblChannel4.Name = "lblChannel4";
-			this.lblChannel4.Text = "label1";
 			this.lblChannel4.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			this.lblChannel4.Size = new System.Drawing.Size(65, 20);
 			//

@@ -662,7 +662,6 @@ namespace GarsaRex.Setup
 			this.btnVariable4.Name = "btnVariable4";
 			this.btnVariable4.Size = new Size(149, 26);
 			this.btnVariable4.TabIndex = 74;
-			this.btnVariable4.Text = "Variable4";
 			this.btnVariable4.Click += new EventHandler(SysEvent_OnVariableSelChange);
 			// 
 			// btnVariable3
@@ -671,7 +670,6 @@ namespace GarsaRex.Setup
 			this.btnVariable3.Name = "btnVariable3";
 			this.btnVariable3.Size = new Size(149, 26);
 			this.btnVariable3.TabIndex = 73;
-			this.btnVariable3.Text = "Variable3";
 			this.btnVariable3.Click += new EventHandler(SysEvent_OnVariableSelChange);
 			// 
 			// btnVariable2
@@ -680,7 +678,6 @@ namespace GarsaRex.Setup
 			this.btnVariable2.Name = "btnVariable2";
 			this.btnVariable2.Size = new Size(149, 26);
 			this.btnVariable2.TabIndex = 72;
-			this.btnVariable2.Text = "Variable2";
 			this.btnVariable2.Click += new EventHandler(SysEvent_OnVariableSelChange);
 			// 
 			// btnVariable1
@@ -689,7 +686,6 @@ namespace GarsaRex.Setup
 			this.btnVariable1.Name = "btnVariable1";
 			this.btnVariable1.Size = new Size(149, 26);
 			this.btnVariable1.TabIndex = 71;
-			this.btnVariable1.Text = "Variable1";
 			this.btnVariable1.Click += new EventHandler(SysEvent_OnVariableSelChange);
 			// 
 			// btnChannel1
@@ -698,7 +694,6 @@ namespace GarsaRex.Setup
 			this.btnChannel1.Name = "btnChannel1";
 			this.btnChannel1.Size = new Size(130, 26);
 			this.btnChannel1.TabIndex = 84;
-			this.btnChannel1.Text = "Channel1";
 			this.btnChannel1.Click += new EventHandler(Setup_OnChangeChannelClick);
 			// 
 			// btnChannel2
@@ -707,7 +702,6 @@ namespace GarsaRex.Setup
 			this.btnChannel2.Name = "btnChannel2";
 			this.btnChannel2.Size = new Size(130, 26);
 			this.btnChannel2.TabIndex = 85;
-			this.btnChannel2.Text = "Channel2";
 			this.btnChannel2.Click += new EventHandler(Setup_OnChangeChannelClick);
 			// 
 			// btnChannel3
@@ -716,7 +710,6 @@ namespace GarsaRex.Setup
 			this.btnChannel3.Name = "btnChannel3";
 			this.btnChannel3.Size = new Size(130, 26);
 			this.btnChannel3.TabIndex = 86;
-			this.btnChannel3.Text = "Channel3";
 			this.btnChannel3.Click += new EventHandler(Setup_OnChangeChannelClick);
 			// 
 			// btnChannel4
@@ -725,7 +718,6 @@ namespace GarsaRex.Setup
 			this.btnChannel4.Name = "btnChannel4";
 			this.btnChannel4.Size = new Size(130, 26);
 			this.btnChannel4.TabIndex = 87;
-			this.btnChannel4.Text = "Channel4";
 			this.btnChannel4.Click += new EventHandler(Setup_OnChangeChannelClick);
 			// 
 			// btnLogic1
@@ -734,7 +726,6 @@ namespace GarsaRex.Setup
 			this.btnLogic1.Name = "btnLogic1";
 			this.btnLogic1.Size = new Size(100, 26);
 			this.btnLogic1.TabIndex = 97;
-			this.btnLogic1.Text = "Logic1";
 			this.btnLogic1.Click += new EventHandler(SysEvent_OnLogicSelChange);
 			// 
 			// btnLogic2
@@ -743,7 +734,6 @@ namespace GarsaRex.Setup
 			this.btnLogic2.Name = "btnLogic2";
 			this.btnLogic2.Size = new Size(100, 26);
 			this.btnLogic2.TabIndex = 98;
-			this.btnLogic2.Text = "Logic2";
 			this.btnLogic2.Click += new EventHandler(SysEvent_OnLogicSelChange);
 			// 
 			// btnLogic3
@@ -752,7 +742,6 @@ namespace GarsaRex.Setup
 			this.btnLogic3.Name = "btnLogic3";
 			this.btnLogic3.Size = new Size(100, 26);
 			this.btnLogic3.TabIndex = 99;
-			this.btnLogic3.Text = "Logic3";
 			this.btnLogic3.Click += new EventHandler(SysEvent_OnLogicSelChange);
 			// 
 			// btnLogic4
@@ -761,7 +750,6 @@ namespace GarsaRex.Setup
 			this.btnLogic4.Name = "btnLogic4";
 			this.btnLogic4.Size = new Size(100, 26);
 			this.btnLogic4.TabIndex = 100;
-			this.btnLogic4.Text = "Logic4";
 			this.btnLogic4.Click += new EventHandler(SysEvent_OnLogicSelChange);
 			// 
 			// SystemEventsPage

@@ -629,7 +629,6 @@ namespace GarsaRex.Setup
 			btnPFRMode.Name = "btnPFRMode";
 			btnPFRMode.Size = new System.Drawing.Size(96, 26);
 			btnPFRMode.TabIndex = 45;
-			btnPFRMode.Text = "Recover Mode";
 			btnPFRMode.Click += new System.EventHandler(this.OnChange_PFRMode);
 			//
 			// panelHumTempRange
@@ -704,7 +703,6 @@ namespace GarsaRex.Setup
 			btnLanguage.Name = "btnLanguage";
 			btnLanguage.Size = new System.Drawing.Size(90, 26);
 			btnLanguage.TabIndex = 101;
-			btnLanguage.Text = "Language";
 			btnLanguage.Click += new System.EventHandler(this.OnClick_Language);
 			//
 			// btnTempScale
@@ -714,7 +712,6 @@ namespace GarsaRex.Setup
 			btnTempScale.Name = "btnTempScale";
 			btnTempScale.Size = new System.Drawing.Size(90, 26);
 			btnTempScale.TabIndex = 93;
-			btnTempScale.Text = "Temp Scale";
 			btnTempScale.Click += new System.EventHandler(this.OnChange_TempScaleRecover);
 			//
 			// lblLanguage

@@ -519,7 +519,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel1.Location = new System.Drawing.Point(3, 70);
             this.lblChannel1.Name = "lblChannel1";
             this.lblChannel1.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel1.Text = "Monitor Channel 1:";
             this.lblChannel1.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel1.Visible = false;
             // 
@@ -641,7 +640,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel2.Location = new System.Drawing.Point(3, 99);
             this.lblChannel2.Name = "lblChannel2";
             this.lblChannel2.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel2.Text = "Monitor Channel 1:";
             this.lblChannel2.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel2.Visible = false;
             // 
@@ -681,7 +679,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel3.Location = new System.Drawing.Point(3, 128);
             this.lblChannel3.Name = "lblChannel3";
             this.lblChannel3.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel3.Text = "Monitor Channel 1:";
             this.lblChannel3.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel3.Visible = false;
             // 
@@ -721,7 +718,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel4.Location = new System.Drawing.Point(3, 157);
             this.lblChannel4.Name = "lblChannel4";
             this.lblChannel4.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel4.Text = "Monitor Channel 1:";
             this.lblChannel4.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel4.Visible = false;
             // 
@@ -761,7 +757,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel5.Location = new System.Drawing.Point(3, 186);
             this.lblChannel5.Name = "lblChannel5";
             this.lblChannel5.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel5.Text = "Monitor Channel 1:";
             this.lblChannel5.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel5.Visible = false;
             // 
@@ -801,7 +796,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel6.Location = new System.Drawing.Point(3, 215);
             this.lblChannel6.Name = "lblChannel6";
             this.lblChannel6.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel6.Text = "Monitor Channel 1:";
             this.lblChannel6.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel6.Visible = false;
             // 
@@ -841,7 +835,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel7.Location = new System.Drawing.Point(3, 244);
             this.lblChannel7.Name = "lblChannel7";
             this.lblChannel7.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel7.Text = "Monitor Channel 1:";
             this.lblChannel7.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel7.Visible = false;
             // 
@@ -881,7 +874,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel8.Location = new System.Drawing.Point(3, 273);
             this.lblChannel8.Name = "lblChannel8";
             this.lblChannel8.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel8.Text = "Monitor Channel 1:";
             this.lblChannel8.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel8.Visible = false;
             // 
@@ -921,7 +913,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel16.Location = new System.Drawing.Point(359, 273);
             this.lblChannel16.Name = "lblChannel16";
             this.lblChannel16.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel16.Text = "Monitor Channel 1:";
             this.lblChannel16.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel16.Visible = false;
             // 
@@ -961,7 +952,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel15.Location = new System.Drawing.Point(359, 244);
             this.lblChannel15.Name = "lblChannel15";
             this.lblChannel15.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel15.Text = "Monitor Channel 1:";
             this.lblChannel15.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel15.Visible = false;
             // 
@@ -1001,7 +991,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel14.Location = new System.Drawing.Point(359, 215);
             this.lblChannel14.Name = "lblChannel14";
             this.lblChannel14.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel14.Text = "Monitor Channel 1:";
             this.lblChannel14.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel14.Visible = false;
             // 
@@ -1041,7 +1030,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel13.Location = new System.Drawing.Point(359, 186);
             this.lblChannel13.Name = "lblChannel13";
             this.lblChannel13.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel13.Text = "Monitor Channel 1:";
             this.lblChannel13.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel13.Visible = false;
             // 
@@ -1081,7 +1069,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel12.Location = new System.Drawing.Point(359, 157);
             this.lblChannel12.Name = "lblChannel12";
             this.lblChannel12.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel12.Text = "Monitor Channel 1:";
             this.lblChannel12.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel12.Visible = false;
             // 
@@ -1121,7 +1108,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel11.Location = new System.Drawing.Point(359, 128);
             this.lblChannel11.Name = "lblChannel11";
             this.lblChannel11.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel11.Text = "Monitor Channel 1:";
             this.lblChannel11.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel11.Visible = false;
             // 
@@ -1161,7 +1147,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel10.Location = new System.Drawing.Point(359, 99);
             this.lblChannel10.Name = "lblChannel10";
             this.lblChannel10.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel10.Text = "Monitor Channel 1:";
             this.lblChannel10.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel10.Visible = false;
             // 
@@ -1250,7 +1235,6 @@ namespace GarsaRex.SysInfo {
             this.lblChannel9.Location = new System.Drawing.Point(359, 70);
             this.lblChannel9.Name = "lblChannel9";
             this.lblChannel9.Size = new System.Drawing.Size(110, 20);
-            this.lblChannel9.Text = "Monitor Channel 1:";
             this.lblChannel9.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblChannel9.Visible = false;
             // 

@@ -470,9 +470,8 @@ namespace GarsaRex.SysInfo
             // 
             this.lblVersion.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.lblVersion.Location = new System.Drawing.Point(4, 24);
-            this.lblVersion.Name = "lblVersion";
+            this.lblVersion.Name = "lblVersionDate";
             this.lblVersion.Size = new System.Drawing.Size(220, 20);
-            this.lblVersion.Text = "Vx.xx November 08, 2007, 10:04";
             // 
             // lblSoftwareVersion
             // 
@@ -497,7 +496,6 @@ namespace GarsaRex.SysInfo
             this.lblConfiguration.Location = new System.Drawing.Point(4, 24);
             this.lblConfiguration.Name = "lblConfiguration";
             this.lblConfiguration.Size = new System.Drawing.Size(220, 20);
-            this.lblConfiguration.Text = "S-Series Chamber";
             // 
             // lblChamberConfig
             // 
@@ -522,7 +520,6 @@ namespace GarsaRex.SysInfo
             this.lblInputCalDate.Location = new System.Drawing.Point(4, 24);
             this.lblInputCalDate.Name = "lblInputCalDate";
             this.lblInputCalDate.Size = new System.Drawing.Size(220, 20);
-            this.lblInputCalDate.Text = "November 08, 2007, 11:43";
             // 
             // lblLastInputCal
             // 
@@ -547,7 +544,6 @@ namespace GarsaRex.SysInfo
             this.lblOutputCalDate.Location = new System.Drawing.Point(4, 24);
             this.lblOutputCalDate.Name = "lblOutputCalDate";
             this.lblOutputCalDate.Size = new System.Drawing.Size(220, 20);
-            this.lblOutputCalDate.Text = "November 08, 2007, 11:43";
             // 
             // lblLastOutCal
             // 
@@ -613,7 +609,6 @@ namespace GarsaRex.SysInfo
             this.lblCh4.Location = new System.Drawing.Point(3, 117);
             this.lblCh4.Name = "lblCh4";
             this.lblCh4.Size = new System.Drawing.Size(92, 20);
-            this.lblCh4.Text = "Channel 1:";
             this.lblCh4.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // textChRunTime3
@@ -631,7 +626,6 @@ namespace GarsaRex.SysInfo
             this.lblCh3.Location = new System.Drawing.Point(3, 88);
             this.lblCh3.Name = "lblCh3";
             this.lblCh3.Size = new System.Drawing.Size(92, 20);
-            this.lblCh3.Text = "Channel 1:";
             this.lblCh3.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // textChRunTime2
@@ -649,7 +643,6 @@ namespace GarsaRex.SysInfo
             this.lblCh2.Location = new System.Drawing.Point(3, 59);
             this.lblCh2.Name = "lblCh2";
             this.lblCh2.Size = new System.Drawing.Size(92, 20);
-            this.lblCh2.Text = "Channel 1:";
             this.lblCh2.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // textChRunTime1
@@ -675,7 +668,6 @@ namespace GarsaRex.SysInfo
             this.lblCh1.Location = new System.Drawing.Point(3, 30);
             this.lblCh1.Name = "lblCh1";
             this.lblCh1.Size = new System.Drawing.Size(92, 20);
-            this.lblCh1.Text = "Channel 1:";
             this.lblCh1.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // tmr_Update
@@ -751,7 +743,6 @@ namespace GarsaRex.SysInfo
             this.lblRevision.Location = new System.Drawing.Point(4, 24);
             this.lblRevision.Name = "lblRevision";
             this.lblRevision.Size = new System.Drawing.Size(220, 20);
-            this.lblRevision.Text = "Rev A.";
             // 
             // lblImageRevision
             // 

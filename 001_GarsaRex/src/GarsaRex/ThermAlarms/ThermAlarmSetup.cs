@@ -980,10 +980,9 @@ namespace GarsaRex.ThermAlarms
 			// btnReset1
 			// 
 			this.btnReset1.Location=new System.Drawing.Point(75, 162);
-			this.btnReset1.Name="btnReset1";
+			this.btnReset1.Name="btnTAReset1";
 			this.btnReset1.Size=new System.Drawing.Size(64, 24);
 			this.btnReset1.TabIndex=24;
-			this.btnReset1.Text="Reset1";
 			this.btnReset1.Click+=new System.EventHandler(this.Therm_OnTypeSelChange);
 			// 
 			// btnCalibrate1
@@ -1171,7 +1170,6 @@ namespace GarsaRex.ThermAlarms
 			this.btnMaxFreq1.Name="btnMaxFreq1";
 			this.btnMaxFreq1.Size=new System.Drawing.Size(75, 24);
 			this.btnMaxFreq1.TabIndex=20;
-			this.btnMaxFreq1.Text="Max Freq1";
 			this.btnMaxFreq1.Click+=new System.EventHandler(this.Therm_OnMaxFreqSelChange);
 			// 
 			// lblVibConfig1
@@ -1221,10 +1219,9 @@ namespace GarsaRex.ThermAlarms
 			// btnReset2
 			// 
 			this.btnReset2.Location=new System.Drawing.Point(75, 162);
-			this.btnReset2.Name="btnReset2";
+			this.btnReset2.Name="btnTAReset2";
 			this.btnReset2.Size=new System.Drawing.Size(64, 24);
 			this.btnReset2.TabIndex=25;
-			this.btnReset2.Text="Reset2";
 			this.btnReset2.Click+=new System.EventHandler(this.Therm_OnTypeSelChange);
 			// 
 			// btnCalibrate2
@@ -1426,7 +1423,6 @@ namespace GarsaRex.ThermAlarms
 			this.btnReset3.Name="btnReset3";
 			this.btnReset3.Size=new System.Drawing.Size(64, 24);
 			this.btnReset3.TabIndex=26;
-			this.btnReset3.Text="Reset3";
 			this.btnReset3.Click+=new System.EventHandler(this.Therm_OnTypeSelChange);
 			// 
 			// btnCalibrate3
@@ -1628,7 +1624,6 @@ namespace GarsaRex.ThermAlarms
 			this.btnReset4.Name="btnReset4";
 			this.btnReset4.Size=new System.Drawing.Size(64, 24);
 			this.btnReset4.TabIndex=27;
-			this.btnReset4.Text="Reset4";
 			this.btnReset4.Click+=new System.EventHandler(this.Therm_OnTypeSelChange);
 			// 
 			// btnCalibrate4
@@ -1816,7 +1811,6 @@ namespace GarsaRex.ThermAlarms
 			this.btnMaxFreq2.Name="btnMaxFreq2";
 			this.btnMaxFreq2.Size=new System.Drawing.Size(75, 24);
 			this.btnMaxFreq2.TabIndex=21;
-			this.btnMaxFreq2.Text="Max Freq2";
 			this.btnMaxFreq2.Click+=new System.EventHandler(this.Therm_OnMaxFreqSelChange);
 			// 
 			// lblVibConfig2
@@ -1855,7 +1849,6 @@ namespace GarsaRex.ThermAlarms
 			this.btnMaxFreq3.Name="btnMaxFreq3";
 			this.btnMaxFreq3.Size=new System.Drawing.Size(75, 24);
 			this.btnMaxFreq3.TabIndex=22;
-			this.btnMaxFreq3.Text="Max Freq3";
 			this.btnMaxFreq3.Click+=new System.EventHandler(this.Therm_OnMaxFreqSelChange);
 			// 
 			// lblVibConfig3
@@ -1894,7 +1887,6 @@ namespace GarsaRex.ThermAlarms
 			this.btnMaxFreq4.Name="btnMaxFreq4";
 			this.btnMaxFreq4.Size=new System.Drawing.Size(75, 24);
 			this.btnMaxFreq4.TabIndex=23;
-			this.btnMaxFreq4.Text="Max Freq4";
 			this.btnMaxFreq4.Click+=new System.EventHandler(this.Therm_OnMaxFreqSelChange);
 			// 
 			// lblVibConfig4
