@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
@@ -249,6 +250,61 @@ namespace GarsaRex.Tests
             {
                 Lang.Language = LANG.ENGLISH;
                 Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        // Every screen that translates itself through Lang.LoadStrings (its code, or a base class's, calls it), made
+        // as the program makes it: each control LoadStrings walks that has a name and a text finds its entry in each
+        // language, so switching language leaves no label in the language before.
+        [Fact]
+        public void EveryControlThatAScreenTranslatesHasItsTextInEachLanguage()
+        {
+            byte[] call = BitConverter.GetBytes(typeof(Lang).GetMethod("LoadStrings").MetadataToken);
+            Func<Type, bool> translates = t =>
+            {
+                for (; t != typeof(Control); t = t.BaseType)
+                    foreach (MethodBase m in t.GetMethods(Any | BindingFlags.DeclaredOnly).Cast<MethodBase>().Concat(t.GetConstructors(Any)))
+                    {
+                        byte[] il = m.GetMethodBody()?.GetILAsByteArray() ?? new byte[0];
+                        for (int i = 0; i + 4 < il.Length; i++)
+                            if ((il[i] == 0x28 || il[i] == 0x6F) && il.Skip(i + 1).Take(4).SequenceEqual(call))
+                                return true;
+                    }
+                return false;
+            };
+            MainForm mf = ShowMainForm();
+            List<string> missing = new List<string>();
+            try
+            {
+                foreach (Type t in typeof(MainForm).Assembly.GetTypes())
+                {
+                    if (!typeof(Control).IsAssignableFrom(t) || t.IsAbstract || !translates(t))
+                        continue;
+                    ConstructorInfo ctor = t.GetConstructors(Any).OrderBy(c => c.GetParameters().Length).First();
+                    Control screen = (Control)ctor.Invoke(ctor.GetParameters().Select(p =>
+                        p.ParameterType == typeof(JalreRo.Config) ? mf.m_TickLoop.m_JalreRo :
+                        p.ParameterType == typeof(TickLoop) ? mf.m_TickLoop :
+                        p.ParameterType == typeof(MainForm) ? mf :
+                        p.ParameterType.IsArray ? Array.CreateInstance(p.ParameterType.GetElementType(), 64) :
+                        p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
+                    List<Control> walked = new List<Control> { screen };
+                    walked.AddRange((Control[])typeof(Lang).GetMethod("GetChildControls", Any).Invoke(null, new object[] { screen }));
+                    foreach (LANG lang in new[] { LANG.ENGLISH, LANG.FRENCH, LANG.RUSSIAN })
+                    {
+                        Lang.Language = lang;
+                        foreach (Control c in walked)
+                            if (c.Name != "" && c.Text != "" && Lang.GetString(c.Name) == "")
+                                missing.Add(lang + " " + t.Name + "." + c.Name);
+                    }
+                    Lang.Language = LANG.ENGLISH;
+                }
+                Assert.Empty(missing);
+            }
+            finally
+            {
+                Lang.Language = LANG.ENGLISH;
+                mf.Close();
+                mf.Dispose();
             }
         }
     }
