@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -163,6 +164,50 @@ namespace GarsaRex.Tests
                 Stop(mf);
             }
         }
+        [Fact]
+        public void GraphOptionsSavedToAFileOpenAgain()
+        {
+            MainForm mf = Start();
+            string path = mf.m_TickLoop.m_JalreRo.UserPath + "graphtest.gvs";
+            File.Delete(path);
+            try
+            {
+                Click(mf, "buGraphMode_Click");
+                Controls.Graph graph = (Controls.Graph)Get(Get(mf, "m_GraphMode"), "Graph");
+                int span = graph.XIndex;
+
+                // Save: the name typed on the keyboard, in the User folder the browser opens in
+                Answer<FileBrowser.FileBrowser>(dlg =>
+                {
+                    Answer<UserInput.EnglishInputPanel>(pad =>
+                    {
+                        foreach (string key in new[] { "key_g", "key_r", "key_a", "key_p", "key_h", "key_t", "key_e", "key_s", "key_t", "key_enter" })
+                            ((Button)Find(pad, key)).PerformClick();
+                    });
+                    Call(dlg, "GotFocus_FileName", Find(dlg, "textFileName"), EventArgs.Empty);
+                    ((Button)Find(dlg, "btnOpenSave")).PerformClick();
+                });
+                Click(mf, "buSave_Click");
+                Assert.True(File.Exists(path), "not saved");
+
+                // another span shown, then the saved file opened
+                graph.XIndex = span + 1;
+                Answer<FileBrowser.FileBrowser>(dlg =>
+                {
+                    foreach (ListViewItem item in ((ListView)Find(dlg, "listFiles")).Items)
+                        item.Selected = item.Text == "graphtest.gvs";
+                    ((Button)Find(dlg, "btnOpenSave")).PerformClick();
+                });
+                Click(mf, "buOpen_Click");
+                Assert.Equal(span, graph.XIndex);
+            }
+            finally
+            {
+                File.Delete(path);
+                Stop(mf);
+            }
+        }
+
         [Fact]
         public void AProgramRunFromTheRunButtonShowsOnProgramStatus()
         {

@@ -1613,12 +1613,12 @@ namespace GarsaRex
 					// Sets the update interval based on the current visibility
 					UpdateTimer.Interval = 6000 * Graph.XSpan; 
 
-					// re-enable plotting now that the dialog window is closed
-					Graph.Enabled = true;
-
 				}
 				catch {}
 			}
+
+			// re-enable plotting now that the dialog window is closed
+			Graph.Enabled = true;
 		}
 
 		private void buPrev_Click(object sender, System.EventArgs e)
@@ -1944,7 +1944,7 @@ namespace GarsaRex
 			if(Explorer.Save(BROWSER_ACCESS.All, fileExts, m_TickLoop.m_JalreRo, ref path))
 			{
                 string strtmp = path;
-				string [] SplitStr = strtmp.Split ('\\');
+				string [] SplitStr = strtmp.Split (System.IO.Path.DirectorySeparatorChar);
 
 				try
 				{
