@@ -173,6 +173,39 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void TheTwoHourGraphReadsEveryOtherRecordOfTheLog()
+        {
+            TickLoop tick = StartTickLoop();
+            try
+            {
+                tick.m_KillLoop.Set();
+                Thread.Sleep(300);
+
+                // two hours of yesterday's records, stamped as logDataTimer stamps them: every six seconds, with
+                // the milliseconds of the moment this machine's clock gives
+                DateTime first = DateTime.Today.AddDays(-1).AddHours(10);
+                File.Delete(tick.m_JalreRo.LogPath + first.ToString("yyyyMMdd") + ".log");
+                CMInterface bus = tick.TBus;
+                for (int i = 0; i < 1200; i++)
+                    tick.DataLog.TimerProc(ref bus, first.AddSeconds(6 * i).AddMilliseconds(i * 37 % 100));
+
+                // the 2 h span takes every second record
+                Collection<DateTime> times;
+                Collection<float>[] data;
+                Collection<float> modes;
+                Assert.True(tick.DataLog.LoadPlotData(first, first.AddHours(2),
+                    new Collection<JalreRo.LOG_TYPE> { JalreRo.LOG_TYPE.MAINPV }, new Collection<byte> { 0 },
+                    out times, out data, out modes));
+                Assert.InRange(times.Count, 590, 600);
+                Assert.True(times[times.Count - 1] > first.AddMinutes(119), "last point " + times[times.Count - 1]);
+            }
+            finally
+            {
+                tick.m_KillLoop.Set();
+            }
+        }
+
+        [Fact]
         public void ATwoIntervalProgramRunsFromTheFirstIntervalToTheEnd()
         {
             MainForm mf = StartMainForm();

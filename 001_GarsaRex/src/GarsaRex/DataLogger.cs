@@ -373,7 +373,7 @@ namespace GarsaRex
                                 {
                                     if ( diff != 0.0 )
                                     {
-                                        for ( int i=0; i<Math.Abs(diff)/Defines.LOG_INTERVAL; i++)
+                                        for ( int i=0; i<Math.Round(Math.Abs(diff)/Defines.LOG_INTERVAL); i++)
                                         {
                                             if (timestamp >= start && timestamp <= end)
                                                 stampindex++;
