@@ -304,11 +304,11 @@ namespace GarsaRex.SysInfo
 
             // Storage: usage / storage
             int availUS = 0, totalUS = 0;
-            MemoryStatus.GetStorageInfo(@"\storage card\", out availUS, out totalUS);
+            MemoryStatus.GetStorageInfo(@"\storage card\", out totalUS, out availUS);
             if (GlobalMethods.IsDemo())
             {
-                availUS = 4096 * 1024;
-                totalUS = 1843 * 1024;
+                availUS = 1843 * 1024;
+                totalUS = 4096 * 1024;
             }
 
             // cf
@@ -316,7 +316,7 @@ namespace GarsaRex.SysInfo
             {
                 availUS = availUS / 1024;
                 totalUS = totalUS / 1024;
-                int used = (int)Math.Round(((double)(availUS - totalUS) / (double)availUS * 100));
+                int used = (int)Math.Round(((double)(totalUS - availUS) / (double)totalUS * 100));
                 lblStorageInfo.Text = string.Format(Lang.GetString("MEMORY_USED"), totalUS, availUS, used);
             }
             else
