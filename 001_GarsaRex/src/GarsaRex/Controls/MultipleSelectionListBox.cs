@@ -88,10 +88,11 @@ namespace GarsaRex.Controls
 
             if (m_LastSize != this.Size || m_LastItemCount != items.Count)
             {
-                LayoutControl(viewableItemCount);
-
+                // noted first: the scroll bar's new range may move its value, whose handler paints again
                 m_LastSize = this.Size;
                 m_LastItemCount = items.Count;
+
+                LayoutControl(viewableItemCount);
             }
 
             Bitmap bmp;
