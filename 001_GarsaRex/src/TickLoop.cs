@@ -260,6 +260,7 @@ public partial class TickLoop
 
         // sanity
         m_TBus.InitCM(m_JalreRo.m_strTBusPort);
+        m_HUD.Init();
 
         m_KillLoop = new ManualResetEvent(false);
 

@@ -13,8 +13,12 @@
 //   thermocouples;
 // - the processor type is the 586, the version "V2.24.01"; two seconds after RESET_CM the module sends '*' as it
 //   starts again.
+// - a thermal-alarm module leaves the factory with alarm config 1 (a temperature alarm).
 // A module not named on the command line doesn't answer; when this program stops, nothing answers.
 // Usage: mono TBusDevice.exe DEVICE [MODULE...]   (0-3 control modules, 16-19 thermal alarms; default: 0 16)
+// With HUD in place of the modules it stands in for the heads-up display on COM4 (HeadsUpDisplay) instead: it
+// answers the probe (254, 55) with 9, and prints the brightness, contrast and each value drawn in large digits.
+// Usage: mono TBusDevice.exe DEVICE HUD
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -79,13 +83,17 @@ namespace TBusDevice
 				Console.Error.WriteLine("usage: mono TBusDevice.exe DEVICE [MODULE...]");
 				return 2;
 			}
-			for (int i = 1; i < args.Length; i++)
+			bool hud = args.Length > 1 && args[1] == "HUD";
+			for (int i = 1; i < args.Length && !hud; i++)
 				s_Modules[int.Parse(args[i])] = new Module();
 			if (args.Length == 1)
 			{
 				s_Modules[0] = new Module();
 				s_Modules[16] = new Module();
 			}
+			foreach (int ta in s_Modules.Keys)
+				if (ta >= 16)
+					s_Modules[ta].Config[20 << 8] = new byte[] { 1 };	// TA_GET_ALARM_CONFIG: temperature alarm
 			s_Port = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
 			new Thread(ReadBytes) { IsBackground = true }.Start();
 			Thread.Sleep(200);	// what the controller sent while no module was there is gone when one starts
@@ -99,6 +107,8 @@ namespace TBusDevice
 			foreach (Type t in new[] { typeof(Program), typeof(Module) })
 				foreach (MethodInfo mi in t.GetMethods(BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					RuntimeHelpers.PrepareMethod(mi.MethodHandle);
+			if (hud)
+				return HeadsUpDisplay(args[0]);
 			Console.WriteLine("TBusDevice: modules " + string.Join(" ", s_Modules.Keys) + " on " + args[0]);
 			Send(new byte[] { (byte)'*' });	// a module announces itself as it starts
 
@@ -110,6 +120,63 @@ namespace TBusDevice
 					Send(Answer(m, req));
 			}
 			return 0;
+		}
+
+		// The heads-up display: 254 and a command byte with its data, any other byte a character at the cursor. A value
+		// is drawn as large digits (254, 35, column, digit) and a minus sign as three character-0 cells on row 2; it is
+		// printed once the display has been idle for 200 ms.
+		static int HeadsUpDisplay(string device)
+		{
+			Console.WriteLine("TBusDevice: heads-up display on " + device);
+			SortedDictionary<int, char> shown = new SortedDictionary<int, char>();	// column -> digit or '-'
+			int x = 0, y = 0, zeros = 0, b;
+			bool drawn = false;
+			while ((b = Next(drawn ? 200 : -1)) != -1)
+			{
+				if (b == -2)
+				{
+					Console.WriteLine("HUD: " + string.Concat(shown.Values));
+					drawn = false;
+				}
+				else if (b != 254)
+				{
+					zeros = b == 0 && y == 2 ? zeros + 1 : 0;
+					if (zeros == 3)
+					{
+						shown[x - 2] = '-';
+						drawn = true;
+					}
+					x++;
+				}
+				else
+				{
+					switch (Next(100))
+					{
+					case 55:	// anybody home
+						Send(new byte[] { 9 });
+						break;
+					case 88:	// clear screen
+						shown.Clear();
+						break;
+					case 152:
+						Console.WriteLine("HUD: brightness " + Next(100));
+						break;
+					case 145:
+						Console.WriteLine("HUD: contrast " + Next(100));
+						break;
+					case 71:	// cursor to column, row (1-based)
+						x = Next(100);
+						y = Next(100);
+						zeros = 0;
+						break;
+					case 35:	// large digit at column
+						shown[Next(100)] = (char)('0' + Next(100));
+						drawn = true;
+						break;
+					}
+				}
+			}
+			return 1;
 		}
 
 		static void ReadBytes()

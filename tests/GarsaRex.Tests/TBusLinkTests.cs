@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace GarsaRex.Tests
@@ -144,6 +146,50 @@ namespace GarsaRex.Tests
             failed = m_TBus.GetFailedCommand(0);
             Assert.True(failed.ta);
             Assert.Equal(52u, failed.command);
+        }
+
+        // The heads-up display stand-in on "COM4" (a link in the working directory), with the computer-I/O serial
+        // server, which uses COM4 too, turned off: the tick loop finds the display and shows a channel's value on it.
+        [Fact]
+        public void TheTickLoopFindsTheHeadsUpDisplayAndShowsAChannelOnIt()
+        {
+            string com4 = Path.GetFullPath("COM4");
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Dev + "4 pty,raw,echo=0,link=" + com4) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists(Dev + "4") && File.Exists(com4)); i++)
+                Thread.Sleep(100);
+            Process hud = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TBusDevice.exe") + "\" " + Dev + "4 HUD") { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.StartsWith("TBusDevice: heads-up display", hud.StandardOutput.ReadLine());
+            JalreRo.Config cfg = new JalreRo.Config();
+            cfg.EnableCMCompIO(false);
+            cfg.SaveConfig();
+            MainForm mf = Ui.ShowMainForm();
+            try
+            {
+                string line = "";
+                while (line != null && !Regex.IsMatch(line, @"^HUD: -?\d+$"))
+                {
+                    Task<string> next = hud.StandardOutput.ReadLineAsync();
+                    line = next.Wait(20000) ? next.Result : null;
+                }
+                Assert.NotNull(line);
+                Assert.True(mf.m_TickLoop.m_HUD.DisplayAttached);
+                cfg = mf.m_TickLoop.m_JalreRo;
+                Assert.InRange(int.Parse(line.Substring(5)), cfg.GetPV(TickLoop.m_HUDChan) - 1, cfg.GetPV(TickLoop.m_HUDChan) + 1);
+            }
+            finally
+            {
+                mf.m_TickLoop.m_JalreRo.EnableCMCompIO(true);
+                mf.m_TickLoop.m_JalreRo.SaveConfig();
+                mf.Close();
+                mf.Dispose();
+                foreach (Process p in new[] { hud, socat })
+                {
+                    if (!p.HasExited)
+                        p.Kill();
+                    p.WaitForExit();
+                }
+                File.Delete(com4);
+            }
         }
     }
 }
