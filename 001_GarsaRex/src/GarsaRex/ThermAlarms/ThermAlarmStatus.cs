@@ -648,7 +648,7 @@ namespace GarsaRex.ThermAlarms
             this.lblTA1TempValue.ForeColor = System.Drawing.Color.White;
             this.lblTA1TempValue.Location = new System.Drawing.Point( 1, 19 );
             this.lblTA1TempValue.Name = "lblTA1TempValue";
-            this.lblTA1TempValue.Size = new System.Drawing.Size( 223, 50 );
+            this.lblTA1TempValue.Size = new System.Drawing.Size( 223, 52 );
             this.lblTA1TempValue.Text = "31.0";
             this.lblTA1TempValue.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 
@@ -744,7 +744,7 @@ namespace GarsaRex.ThermAlarms
             this.lblTA1LinearValue.ForeColor = System.Drawing.Color.White;
             this.lblTA1LinearValue.Location = new System.Drawing.Point( 1, 19 );
             this.lblTA1LinearValue.Name = "lblTA1LinearValue";
-            this.lblTA1LinearValue.Size = new System.Drawing.Size( 223, 50 );
+            this.lblTA1LinearValue.Size = new System.Drawing.Size( 223, 52 );
             this.lblTA1LinearValue.Text = "31.0";
             this.lblTA1LinearValue.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
@@ -901,7 +901,7 @@ namespace GarsaRex.ThermAlarms
             this.lblTA2TempValue.ForeColor = System.Drawing.Color.White;
             this.lblTA2TempValue.Location = new System.Drawing.Point( 1, 19 );
             this.lblTA2TempValue.Name = "lblTA2TempValue";
-            this.lblTA2TempValue.Size = new System.Drawing.Size( 223, 50 );
+            this.lblTA2TempValue.Size = new System.Drawing.Size( 223, 52 );
             this.lblTA2TempValue.Text = "31.0";
             this.lblTA2TempValue.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
@@ -996,7 +996,7 @@ namespace GarsaRex.ThermAlarms
             this.lblTA2LinearValue.ForeColor = System.Drawing.Color.White;
             this.lblTA2LinearValue.Location = new System.Drawing.Point( 1, 19 );
             this.lblTA2LinearValue.Name = "lblTA2LinearValue";
-            this.lblTA2LinearValue.Size = new System.Drawing.Size( 223, 50 );
+            this.lblTA2LinearValue.Size = new System.Drawing.Size( 223, 52 );
             this.lblTA2LinearValue.Text = "31.0";
             this.lblTA2LinearValue.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
