@@ -165,16 +165,16 @@ namespace GarsaRex.Tests
             MainForm mf = Ui.ShowMainForm();
             try
             {
+                // the display shows 0 until the first reading; then the value of the channel the tick loop shows
+                cfg = mf.m_TickLoop.m_JalreRo;
                 string line = "";
-                while (line != null && !Regex.IsMatch(line, @"^HUD: -?\d+$"))
+                while (line != null && !(Regex.IsMatch(line, @"^HUD: -?\d+$") && Math.Abs(int.Parse(line.Substring(5)) - cfg.GetPV(TickLoop.m_HUDChan)) <= 1))
                 {
                     Task<string> next = hud.StandardOutput.ReadLineAsync();
                     line = next.Wait(20000) ? next.Result : null;
                 }
                 Assert.NotNull(line);
                 Assert.True(mf.m_TickLoop.m_HUD.DisplayAttached);
-                cfg = mf.m_TickLoop.m_JalreRo;
-                Assert.InRange(int.Parse(line.Substring(5)), cfg.GetPV(TickLoop.m_HUDChan) - 1, cfg.GetPV(TickLoop.m_HUDChan) + 1);
             }
             finally
             {
