@@ -223,17 +223,18 @@ namespace GarsaRex.Tests
             Assert.Equal(((int)CIO_ERROR.ILLEGAL_CHAN).ToString(), Ask("SETP9,1.0"));
         }
 
-        // each command set has its own form of command and reply
+        // each command set has its own form of command and reply (the command sets as numbers: Mono reads the '+' of
+        // the program's assembly name, 8200+, in an attribute's enum type as a nested type's)
         [Theory]
-        [InlineData(CIO_CMD_COMPAT.CMDS_8800, "SETP1?", "25.5")]
-        [InlineData(CIO_CMD_COMPAT.CMDS_7800, "IDEN?", "7800 CHAMBER CONTROLLER")]
-        [InlineData(CIO_CMD_COMPAT.CMDS_5200, "*IDN?", "8200+ Chamber Controller")]
-        [InlineData(CIO_CMD_COMPAT.CMDS_5200, "SETP1?", "2")]    // 5200 knows only *IDN and DATA: CIO_ERROR.PARSER
-        [InlineData(CIO_CMD_COMPAT.CMDS_4800, "D1S", "+025.5")]
-        [InlineData(CIO_CMD_COMPAT.CMDS_6850, "D1SP", "+025.5")]
-        public void EachCommandSetHasItsForm(CIO_CMD_COMPAT compat, string cmd, string reply)
+        [InlineData((int)CIO_CMD_COMPAT.CMDS_8800, "SETP1?", "25.5")]
+        [InlineData((int)CIO_CMD_COMPAT.CMDS_7800, "IDEN?", "7800 CHAMBER CONTROLLER")]
+        [InlineData((int)CIO_CMD_COMPAT.CMDS_5200, "*IDN?", "8200+ Chamber Controller")]
+        [InlineData((int)CIO_CMD_COMPAT.CMDS_5200, "SETP1?", "2")]    // 5200 knows only *IDN and DATA: CIO_ERROR.PARSER
+        [InlineData((int)CIO_CMD_COMPAT.CMDS_4800, "D1S", "+025.5")]
+        [InlineData((int)CIO_CMD_COMPAT.CMDS_6850, "D1SP", "+025.5")]
+        public void EachCommandSetHasItsForm(int compat, string cmd, string reply)
         {
-            ConnectTcp(compat);
+            ConnectTcp((CIO_CMD_COMPAT)compat);
             m_F.Cfg.SetSP(0, 25.5f);
             Assert.Equal(reply, Ask(cmd));
         }
