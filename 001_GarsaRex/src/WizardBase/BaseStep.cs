@@ -137,6 +137,14 @@ namespace WizardBase
 			OnFinish();
 		}
 
+		// A step keeps the focus it is given (Mono's UserControl hands it straight back to its active
+		// control), so a value box that moves the focus to its step gets it again at the next touch.
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg != 0x0007)	// WM_SETFOCUS
+				base.WndProc(ref m);
+		}
+
 		internal void RaiseShowStep()
 		{
 			if (ShowStep != null)

@@ -173,10 +173,9 @@ namespace GarsaRex.AICalWizard
 			// 
 			this.HideMe.Location = new System.Drawing.Point(7, 199);
 			this.HideMe.Name = "HideMe";
-			this.HideMe.Size = new System.Drawing.Size(82, 30);
+			this.HideMe.Size = new System.Drawing.Size(0, 0);
 			this.HideMe.TabIndex = 53;
 			this.HideMe.Text = "HideMe";
-			this.HideMe.Visible = false;
 			this.HideMe.GotFocus += new System.EventHandler(this.HideMe_OnFocus);
 			// 
 			// AICalWiz_Span

@@ -182,10 +182,9 @@ namespace GarsaRex.AOCalWizard
             // 
             HideMe.Location = new System.Drawing.Point(4, 213);
             HideMe.Name = "HideMe";
-            HideMe.Size = new System.Drawing.Size(82, 30);
+            HideMe.Size = new System.Drawing.Size(0, 0);
             HideMe.TabIndex = 26;
             HideMe.Text = "HideMe";
-            HideMe.Visible = false;
             HideMe.GotFocus += new System.EventHandler(HideMe_Focus);
             // 
             // btnDown

@@ -142,7 +142,7 @@ namespace GarsaRex.Programming
 			if(m_LastFocusControl != sender)
 			{
 				m_LastFocusControl = sender;
-				tb.Parent.Focus();
+				btnOK.Focus();
 				UserInput.Input.GetTextInput((Control)sender);
 				m_LastFocusControl = null;
 			}

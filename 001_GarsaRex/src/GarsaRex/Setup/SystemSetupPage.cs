@@ -1190,6 +1190,7 @@ namespace GarsaRex.Setup
 				ctrl.Parent.Focus();
 				if(sdtd.ShowDialog() == DialogResult.OK)
 					UpdateTime();
+				UserInput.Input.ReleaseMouse(ctrl);
 				sdtd.Dispose();
 				m_LastFocusControl = null;
 			}

@@ -84,7 +84,7 @@ namespace GarsaRex.UserInput
 		// Under Mono a pressed control takes the mouse capture only after its press handlers return, so the press that
 		// opened a panel leaves it holding the mouse (the release went to the panel): the next click elsewhere would go
 		// to that control and reopen the panel. Let it go once that press is done.
-		private static void ReleaseMouse(Control c)
+		internal static void ReleaseMouse(Control c)
 		{
 			if (c.IsHandleCreated)		// a control with no window holds no mouse
 				c.BeginInvoke((MethodInvoker)delegate { c.Capture = false; });

@@ -1303,7 +1303,7 @@ namespace GarsaRex.UserInput
 			// num7
 			// 
 			num7.BackColor = System.Drawing.Color.WhiteSmoke;
-			num7.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num7.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num7.Location = new System.Drawing.Point(6, 91);
 			num7.Name = "num7";
 			num7.Size = new System.Drawing.Size(50, 50);
@@ -1315,7 +1315,7 @@ namespace GarsaRex.UserInput
 			// num8
 			// 
 			num8.BackColor = System.Drawing.Color.WhiteSmoke;
-			num8.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num8.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num8.Location = new System.Drawing.Point(59, 91);
 			num8.Name = "num8";
 			num8.Size = new System.Drawing.Size(50, 50);
@@ -1327,7 +1327,7 @@ namespace GarsaRex.UserInput
 			// num9
 			// 
 			num9.BackColor = System.Drawing.Color.WhiteSmoke;
-			num9.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num9.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num9.Location = new System.Drawing.Point(112, 91);
 			num9.Name = "num9";
 			num9.Size = new System.Drawing.Size(50, 50);
@@ -1339,7 +1339,7 @@ namespace GarsaRex.UserInput
 			// num4
 			// 
 			num4.BackColor = System.Drawing.Color.WhiteSmoke;
-			num4.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num4.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num4.Location = new System.Drawing.Point(6, 143);
 			num4.Name = "num4";
 			num4.Size = new System.Drawing.Size(50, 50);
@@ -1351,7 +1351,7 @@ namespace GarsaRex.UserInput
 			// num5
 			// 
 			num5.BackColor = System.Drawing.Color.WhiteSmoke;
-			num5.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num5.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num5.Location = new System.Drawing.Point(59, 143);
 			num5.Name = "num5";
 			num5.Size = new System.Drawing.Size(50, 50);
@@ -1363,7 +1363,7 @@ namespace GarsaRex.UserInput
 			// num6
 			// 
 			num6.BackColor = System.Drawing.Color.WhiteSmoke;
-			num6.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num6.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num6.Location = new System.Drawing.Point(112, 143);
 			num6.Name = "num6";
 			num6.Size = new System.Drawing.Size(50, 50);
@@ -1375,7 +1375,7 @@ namespace GarsaRex.UserInput
 			// num1
 			// 
 			num1.BackColor = System.Drawing.Color.WhiteSmoke;
-			num1.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num1.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num1.Location = new System.Drawing.Point(6, 195);
 			num1.Name = "num1";
 			num1.Size = new System.Drawing.Size(50, 50);
@@ -1387,7 +1387,7 @@ namespace GarsaRex.UserInput
 			// num2
 			// 
 			num2.BackColor = System.Drawing.Color.WhiteSmoke;
-			num2.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num2.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num2.Location = new System.Drawing.Point(59, 195);
 			num2.Name = "num2";
 			num2.Size = new System.Drawing.Size(50, 50);
@@ -1399,7 +1399,7 @@ namespace GarsaRex.UserInput
 			// num3
 			// 
 			num3.BackColor = System.Drawing.Color.WhiteSmoke;
-			num3.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num3.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num3.Location = new System.Drawing.Point(112, 195);
 			num3.Name = "num3";
 			num3.Size = new System.Drawing.Size(50, 50);
@@ -1411,7 +1411,7 @@ namespace GarsaRex.UserInput
 			// buDot
 			// 
 			buDot.BackColor = System.Drawing.Color.WhiteSmoke;
-			buDot.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			buDot.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			buDot.Location = new System.Drawing.Point(112, 247);
 			buDot.Name = "buDot";
 			buDot.Size = new System.Drawing.Size(50, 50);
@@ -1423,7 +1423,7 @@ namespace GarsaRex.UserInput
 			// num0
 			// 
 			num0.BackColor = System.Drawing.Color.WhiteSmoke;
-			num0.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			num0.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			num0.Location = new System.Drawing.Point(5, 247);
 			num0.Name = "num0";
 			num0.Size = new System.Drawing.Size(104, 50);
@@ -1435,7 +1435,7 @@ namespace GarsaRex.UserInput
 			// buDash
 			// 
 			buDash.BackColor = System.Drawing.Color.WhiteSmoke;
-			buDash.Font = new System.Drawing.Font("Tahoma", 32F, System.Drawing.FontStyle.Regular);
+			buDash.Font = new System.Drawing.Font("Tahoma", 28F, System.Drawing.FontStyle.Regular);
 			buDash.Location = new System.Drawing.Point(165, 91);
 			buDash.Name = "buDash";
 			buDash.Size = new System.Drawing.Size(51, 102);

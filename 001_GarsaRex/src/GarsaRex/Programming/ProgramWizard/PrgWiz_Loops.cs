@@ -139,10 +139,9 @@ namespace GarsaRex.Programming.ProgramWizard
 			// 
 			this.HideMe.Location = new System.Drawing.Point(4, 213);
 			this.HideMe.Name = "HideMe";
-			this.HideMe.Size = new System.Drawing.Size(82, 30);
+			this.HideMe.Size = new System.Drawing.Size(0, 0);
 			this.HideMe.TabIndex = 4;
 			this.HideMe.Text = "HideMe";
-			this.HideMe.Visible = false;
 			this.HideMe.GotFocus += new System.EventHandler(this.HideMe_Focus);
 			// 
 			// PrgWiz_Loops
