@@ -101,6 +101,9 @@ namespace GarsaRex.Setup
 			this.checkCMAck = NewCheck("checkCMAck", "Send Acknowledge", 484, 8);
 			this.textGPIBAddress = NewText("textGPIBAddress", "GPIB Address:", 484, 9);
 			this.textRS485Address = NewText("textRS485Address", "RS485 Address:", 484, 10);
+			// network shares, the remote places that Export, Backup and Open/Save offer
+			NewButton("btnAddShare", "Add Share", 4, 9).Click += new EventHandler(this.OnClick_AddShare);
+			NewButton("btnRemoveShare", "Remove Share", 122, 9).Click += new EventHandler(this.OnClick_RemoveShare);
 
 			this.textTCPPort.GotFocus += new EventHandler(this.GotFocus_Number);
 			this.textGPIBAddress.GotFocus += new EventHandler(this.GotFocus_Number);
@@ -160,6 +163,17 @@ namespace GarsaRex.Setup
 			text.TabStop = false;
 			this.Controls.Add(text);
 			return text;
+		}
+
+		private Button NewButton(string name, string text, int x, int row)
+		{
+			Button button = new Button();
+			button.Name = name;
+			button.Text = text;
+			button.Location = new Point(x, 30 + row * 28);
+			button.Size = new Size(110, 40);
+			this.Controls.Add(button);
+			return button;
 		}
 
 		private ComboBox NewCombo(string name, string label, int x, int row)
@@ -329,6 +343,17 @@ namespace GarsaRex.Setup
 			ConfigChanged = true;
 		}
 
+		// the dialogs map or drop the share and keep the list in m_strMappedDriveFile, mapped again at start
+		private void OnClick_AddShare(object sender, EventArgs e)
+		{
+			new FileBrowser.AddNetShareDlg(m_JalreRo).ShowDialog();
+		}
+
+		private void OnClick_RemoveShare(object sender, EventArgs e)
+		{
+			new FileBrowser.RemoveNetShareDlg(m_JalreRo).ShowDialog();
+		}
+
 		private void GotFocus_Number(object sender, EventArgs e)
 		{
 			if (m_LastFocusControl != sender)
@@ -336,7 +361,9 @@ namespace GarsaRex.Setup
 				m_LastFocusControl = sender;
 				checkTCPEnable.Focus();
 				string old = ((Control)sender).Text;
-				if (Input.GetNumericInput((Control)sender, m_JalreRo) && ((Control)sender).Text != old)
+				// whole numbers: a TCP port (0 starts no server), a GPIB primary address, the RS485 address byte
+				float high = (sender == textTCPPort) ? 65535 : (sender == textGPIBAddress) ? 30 : 255;
+				if (Input.GetNumericInput(sender == textTCPPort ? 1 : 0, high, 0, (Control)sender, m_JalreRo) && ((Control)sender).Text != old)
 				{
 					int value;
 					if (!int.TryParse(((Control)sender).Text, out value) || value < 0)

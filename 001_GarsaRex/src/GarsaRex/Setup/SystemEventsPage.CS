@@ -102,14 +102,7 @@ namespace GarsaRex.Setup
 				tempMsgSysEventLogic[i] = (int)m_JalreRo.m_SysEvents[i].logic;
 				tempMsgSysEventVar[i] = (int)m_JalreRo.m_SysEvents[i].variable;
 
-				if (tempMsgSysEventChannel[i] == 0)
-				{
-					btnMsgSysEventChannel[i].Text = Lang.GetString("UNUSED");
-				}
-				else
-				{
-					btnMsgSysEventChannel[i].Text = m_JalreRo.m_AIConfig[tempMsgSysEventChannel[i]-1].name;
-				}
+				TranslateToComboIdx(tempMsgSysEventChannel[i], i);
 
 				switch (m_JalreRo.m_SysEvents[i].variable)
 				{
