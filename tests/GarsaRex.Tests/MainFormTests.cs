@@ -210,5 +210,54 @@ namespace GarsaRex.Tests
                 Stop(mf);
             }
         }
+
+        [Fact]
+        public void ASavedRunModeEventIsNamedWhenSetupOpens()
+        {
+            MainForm mf = Start();
+            try
+            {
+                mf.m_TickLoop.m_JalreRo.m_SysEvents[1].channel = 54;
+                Call(mf, "ChangeMode", MainForm.ViewMode.SetupMode);
+                Assert.Equal(MainForm.ViewMode.SetupMode, mf.m_CurrentMode);
+                Assert.Equal(Globalization.Lang.GetString("RUN_MODE"), Find(mf, "btnChannel2").Text);
+            }
+            finally
+            {
+                mf.m_TickLoop.m_JalreRo.m_SysEvents[1].channel = 0;
+                Stop(mf);
+            }
+        }
+
+        [Fact]
+        public void TheTcpPortTypedOnTheKeypadIsSavedAndListenedOn()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.ENGINEERING;
+                Call(mf, "ChangeMode", MainForm.ViewMode.SetupMode);
+                Control page = Find(mf, "ComputerIOPage");
+                Control port = Find(page, "textTCPPort");
+                Answer<UserInput.NumericPanel>(pad =>
+                {
+                    ((Label)Get(pad, "textInput")).Text = "9159";
+                    Call(pad, "buEnter_Click", null, EventArgs.Empty);
+                });
+                Call(page, "GotFocus_Number", port, EventArgs.Empty);
+                Assert.Equal("9159", port.Text);
+                Assert.True(((TabControlExtremePage)page).ConfigChanged);
+                Call(page, "SaveData");
+                Assert.Equal(9159, cfg.m_CompIO.ipPort);
+                using (System.Net.Sockets.TcpClient c = new System.Net.Sockets.TcpClient("127.0.0.1", 9159))
+                    Assert.True(c.Connected);
+            }
+            finally
+            {
+                cfg.m_CompIO.ipPort = 8888;
+                Stop(mf);
+            }
+        }
     }
 }
