@@ -108,7 +108,7 @@ public partial class TickLoop
 						{
 							m_JalreRo.m_VNCLastClientDiscon = DateTime.Now;
 							m_JalreRo.m_bHasAnyoneDisconnected = true;
-							foreach (string remoteAddr in m_JalreRo.m_sVNCRemoteAddrs)
+							foreach (string remoteAddr in m_JalreRo.m_sVNCRemoteAddrs.ToArray())
 							{
 								if (remoteAddr == null)
 								{
@@ -344,7 +344,7 @@ public partial class TickLoop
 					{
 						m_JalreRo.m_VNCLastClientDiscon = DateTime.Now;
 						m_JalreRo.m_bHasAnyoneDisconnected = true;
-						foreach (string remoteAddr in m_JalreRo.m_sVNCRemoteAddrs)
+						foreach (string remoteAddr in m_JalreRo.m_sVNCRemoteAddrs.ToArray())
 						{
 							if (remoteAddr == null)
 							{

@@ -225,6 +225,10 @@ namespace GarsaRex
             }
 
             EnableVNCButton(false);
+            if (m_TickLoop.m_JalreRo.m_bVNC_ON && !m_TickLoop.m_JalreRo.m_bSuppressWarning)
+                new VNCWarningDialog(this).ShowDialog();
+            if (m_TickLoop.m_JalreRo.m_bVNC_ON)
+                StartVNC();
             m_TickLoopThread = new Thread(new ThreadStart(m_TickLoop.Exec));
 			m_TickLoopThread.Priority = ThreadPriority.AboveNormal;
 			m_TickLoopThread.Start();
@@ -2088,6 +2092,16 @@ namespace GarsaRex
             buVNC.Enabled = enable;
             buVNC.Visible = enable;
 			buVNC.Invalidate();
+		}
+
+		// The VNC server of this display on port 5900: x11vnc, or on Windows CE RealVNC's WinVNC4 with the config's settings
+		public void StartVNC()
+		{
+			if (GlobalMethods.IsWinCE())
+				SetVNCSettings();
+			m_TickLoop.m_JalreRo.m_pVNCHND = (GlobalMethods.IsWinCE() ? Process.Start("winvnc4.exe") : Process.Start("x11vnc", "-rfbport 5900 -forever -nopw -quiet")).Id;
+			m_TickLoop.m_JalreRo.SaveConfig();
+			EnableVNCButton(true);
 		}
 
 		public void EnableOpenButton(bool enable)

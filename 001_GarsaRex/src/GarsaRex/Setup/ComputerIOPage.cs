@@ -2,7 +2,7 @@
  * Setup page for the computer I/O interfaces held in jalreRo.m_CompIO: the TCP port, the
  * first serial port (RS232), the CM I/O port (RS232, GPIB or RS485 on the second serial line)
  * and the web server. SaveData writes the settings back and restarts the servers, which copy
- * their settings when they start (CIOManager.StartServer).
+ * their settings when they start (CIOManager.StartServer). The VNC check turns VNC on and off at once.
  */
 using System;
 using System.Drawing;
@@ -48,6 +48,7 @@ namespace GarsaRex.Setup
 		private CheckBox checkCMAck;
 		private TextBox textGPIBAddress;
 		private TextBox textRS485Address;
+		private CheckBox checkVNC;
 
 		public ComputerIOPage(JalreRo.Config jalrero, MainForm main)
 			: base(jalrero)
@@ -101,6 +102,10 @@ namespace GarsaRex.Setup
 			this.checkCMAck = NewCheck("checkCMAck", "Send Acknowledge", 484, 8);
 			this.textGPIBAddress = NewText("textGPIBAddress", "GPIB Address:", 484, 9);
 			this.textRS485Address = NewText("textRS485Address", "RS485 Address:", 484, 10);
+			// VNC remote access: turned on and off at once by its own dialogs (checkVNC_Click)
+			this.checkVNC = NewCheck("checkVNC", "VNC", 4, 8);
+			this.checkVNC.AutoCheck = false;
+			this.checkVNC.Click += new EventHandler(this.checkVNC_Click);
 
 			this.textTCPPort.GotFocus += new EventHandler(this.GotFocus_Number);
 			this.textGPIBAddress.GotFocus += new EventHandler(this.GotFocus_Number);
@@ -226,6 +231,7 @@ namespace GarsaRex.Setup
 			checkCMAck.Checked = cio.b232SendAck2;
 			textGPIBAddress.Text = cio.gpibAddress.ToString();
 			textRS485Address.Text = cio.nAddress.ToString();
+			checkVNC.Checked = m_JalreRo.m_bVNC_ON;
 
 			bLoading = false;
 			base.LoadData();
@@ -327,6 +333,43 @@ namespace GarsaRex.Setup
 			if (sender == comboInterface)
 				UpdateControls();
 			ConfigChanged = true;
+		}
+
+		// On: the agreement and its time period, then the server; off: the countdown, then the server ends.
+		private void checkVNC_Click(object sender, EventArgs e)
+		{
+			if (!m_JalreRo.m_bVNC_ON)
+			{
+				if (VNCAgreement.Show("", "", false, m_JalreRo, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.OK)
+				{
+					m_JalreRo.m_bVNCRunningOnTimer = m_JalreRo.m_VNCTimeSelected != 4;
+					m_JalreRo.m_VNCTimeout = DateTime.Now.AddHours(new int[] { 1, 8, 24, 168, 0 }[m_JalreRo.m_VNCTimeSelected]);
+					m_JalreRo.m_bVNC_ON = true;
+					m_MainForm.StartVNC();
+				}
+			}
+			else
+			{
+				new VNCBootoffCountdown(m_JalreRo).ShowDialog();
+				if (m_JalreRo.CountdownComplete)
+				{
+					try
+					{
+						System.Diagnostics.Process.GetProcessById(m_JalreRo.m_pVNCHND).Kill();
+					}
+					catch (Exception)
+					{
+					}
+					m_JalreRo.m_pVNCHND = -1;
+					m_JalreRo.m_bVNC_ON = false;
+					m_JalreRo.m_bVNCRunningOnTimer = false;
+					m_MainForm.EnableVNCButton(false);
+					m_JalreRo.SaveConfig();
+				}
+			}
+			bLoading = true;
+			checkVNC.Checked = m_JalreRo.m_bVNC_ON;
+			bLoading = false;
 		}
 
 		private void GotFocus_Number(object sender, EventArgs e)
