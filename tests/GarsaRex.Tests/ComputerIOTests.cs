@@ -311,6 +311,45 @@ namespace GarsaRex.Tests
             Assert.EndsWith("\r\n\r\n8200+ Chamber Controller", reply);
         }
 
+        // Setup -> Computer I/O -> VNC: the agreement (1 hour) starts x11vnc on 5900, whose client the tick loop counts;
+        // VNC off: the countdown ends the server
+        [Fact]
+        public void TheVNCCheckStartsTheServerAndTheCountdownEndsIt()
+        {
+            JalreRo.Config cfg = m_F.Cfg;
+            JalreRo.ACCESSLEVEL level = cfg.m_AccessLevel;
+            cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.FACTORY;
+            Ui.Call(m_F.Main, "ChangeMode", MainForm.ViewMode.SetupMode);
+            CheckBox check = (CheckBox)Ui.Find(m_F.Main, "checkVNC");
+            Control button = Ui.Find(m_F.Main, "buVNC");
+            TcpClient client = null;
+            try
+            {
+                Ui.Answer<VNCAgreement>(dlg => { ((CheckBox)Ui.Find(dlg, "chbAgree")).Checked = true; Ui.Call(dlg, "btnStart_Click", dlg, EventArgs.Empty); });
+                Ui.Call(check, "OnClick", EventArgs.Empty);
+                Assert.True(cfg.m_bVNC_ON && cfg.m_bVNCRunningOnTimer && check.Checked && button.Visible);
+                Assert.InRange(cfg.m_VNCTimeout, DateTime.Now.AddMinutes(59), DateTime.Now.AddHours(1));
+                Process server = Process.GetProcessById(cfg.m_pVNCHND);
+                Assert.Equal("x11vnc", server.ProcessName);
+
+                WaitFor(() => { try { client = new TcpClient("127.0.0.1", 5900); } catch (SocketException) { } return client != null; }, 10000);
+                WaitFor(() => cfg.m_iNumOfVNCClients == 1, 5000);
+                Assert.True(cfg.m_bVNCHasClients);
+
+                Ui.Answer<VNCBootoffCountdown>(dlg => Ui.Call(dlg, "btnStopImm_Click", dlg, EventArgs.Empty));
+                Ui.Call(check, "OnClick", EventArgs.Empty);
+                Assert.True(server.WaitForExit(5000));
+                Assert.False(cfg.m_bVNC_ON || check.Checked || button.Visible);
+            }
+            finally
+            {
+                if (client != null)
+                    client.Close();
+                cfg.m_AccessLevel = level;
+                Ui.Call(m_F.Main, "ChangeMode", MainForm.ViewMode.Main);
+            }
+        }
+
         [Fact]
         public void DiscoveryAnswersIDENOnTheReplyPort()
         {
