@@ -127,6 +127,36 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AManualSetPointAboveTheChannelsUpperLimitIsRefusedByTheKeypad()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.LEVEL3;
+                Click(mf, "buManMode_Click");
+                object manual = Get(mf, "m_ManMode");
+                TextBox setpoint = ((System.Collections.ObjectModel.Collection<TextBox>)Get(manual, "textSP"))[0];
+
+                // the user types 250 on channel 1 (limits -87..191): the keypad says it is above the limit and keeps the limit
+                bool refused = false;
+                Answer<UserInput.NumericPanel>(pad =>
+                {
+                    ((Label)Get(pad, "textInput")).Text = "250";
+                    Answer<MsgBox>(msg => { refused = true; msg.Close(); });
+                    Call(pad, "buEnter_Click", null, EventArgs.Empty);
+                });
+                Call(manual, "GotFocus_SP", setpoint, EventArgs.Empty);
+                Assert.True(refused);
+                Assert.Equal(cfg.GetAIProgLimitHigh(0), ((float[])Get(manual, "m_fNewSP"))[0], 1);
+            }
+            finally
+            {
+                Stop(mf);
+            }
+        }
+
+        [Fact]
         public void AnAccessCodeSetsItsLevelAndAWrongOneIsRefused()
         {
             MainForm mf = Start();

@@ -951,6 +951,7 @@ namespace GarsaRex
 			JalreRo.RUNMODE mode = m_TickLoop.m_JalreRo.GetRunMode();
 		
 			m_TickLoop.m_JalreRo.ModeButtonStatus = mode;
+			UpdateStatusBar_Mode();
 			if( m_TickLoop.m_JalreRo.IsRunning() )
 			{
 				//Turn Run Button On
@@ -1109,7 +1110,6 @@ namespace GarsaRex
 			if( mode != m_TickLoop.m_JalreRo.ModeButtonStatus )
 			{
 				UpdateModeButtons();
-				UpdateStatusBar_Mode();
 			}
 			
 			bool bLit = m_TickLoop.m_JalreRo.IsSysEnabled( JalreRo.SYSENABLE.LIGHT );

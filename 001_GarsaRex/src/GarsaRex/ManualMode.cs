@@ -314,8 +314,8 @@ namespace GarsaRex
 				Label dv = NewLabel("lblDV" + (i + 1), 3, 208, 168, 20, font);
 				dv.Text = "Deviation:";
 
-				TextBox spText = NewTextBox("textSP" + (i + 1), 3, 133, new EventHandler(this.GotFocus_SP));
-				TextBox rrText = NewTextBox("textRR" + (i + 1), 3, 181, new EventHandler(this.GotFocus_RR));
+				TextBox spText = NewTextBox("textNewSP" + (i + 1), 3, 133, new EventHandler(this.GotFocus_SP));
+				TextBox rrText = NewTextBox("textRampRate" + (i + 1), 3, 181, new EventHandler(this.GotFocus_RR));
 				TextBox dvText = NewTextBox("textDV" + (i + 1), 3, 229, new EventHandler(this.GotFocus_DV));
 
 				panel.Controls.Add(chan);
