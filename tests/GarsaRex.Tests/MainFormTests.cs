@@ -157,6 +157,31 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AnOutputSavedInDeepConfigAsAnAuxEventListsItsAuxiliaryInManualMode()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                // CM 0's output 17 drives AUX 1 (as in the SM 1.0 defaults); deep configuration is opened and saved
+                cfg.m_nDigOutConfig[0][16] = 0x10010000;
+                cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.NINE;
+                mf.EnterConfig();
+                Click(mf, "buSave_Click");
+                Click(mf, "buManMode_Click");
+                Controls.ListItems aux = ((Controls.MultipleSelectionListBox)Get(Get(mf, "m_ManMode"), "listAux")).Items;
+                Assert.Equal(1, aux.Count);
+                Assert.Equal(0, aux[0].Data);
+            }
+            finally
+            {
+                cfg.m_AuxConfig[0].enabled = false;
+                cfg.SaveConfig();
+                Stop(mf);
+            }
+        }
+
+        [Fact]
         public void AnAccessCodeSetsItsLevelAndAWrongOneIsRefused()
         {
             MainForm mf = Start();

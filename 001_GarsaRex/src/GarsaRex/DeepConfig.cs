@@ -792,6 +792,7 @@ namespace GarsaRex
 			{
 				MsgBox.Show("SaveDOConfig() Error!");
 			}
+			m_JalreRo.FindAuxOutputs();
 
 			// transmit new config to CM?
 			m_MainForm.m_TickLoop.SendDigitalOut = true;

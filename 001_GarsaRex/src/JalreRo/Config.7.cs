@@ -452,6 +452,19 @@ namespace JalreRo
             m_CircDemandConfig = ( byte )( iCircDemCount > 0 ? 1 : 0 );
         }
 
+        // an auxiliary is enabled when a digital output is its aux event (type 0x10; aux 1-8 in bits 16-23, 9-16 in bits 8-15)
+        public void FindAuxOutputs()
+        {
+            for( int aux = 0; aux < m_AuxConfig.Length; aux++ )
+            {
+                m_AuxConfig[aux].enabled = false;
+                for( int cm = 0; cm < 4; cm++ )
+                    for( int i = 0; i < 40; i++ )
+                        if( ( ( m_nDigOutConfig[cm][i] >> 24 ) & 0x7F ) == ( uint )DO_TYPE_CODE.AUX_EVENT && ( m_nDigOutConfig[cm][i] & ( aux < 8 ? 0x10000u << aux : 0x100u << ( aux - 8 ) ) ) != 0 )
+                            m_AuxConfig[aux].enabled = true;
+            }
+        }
+
         private void LoadDefaults_SE( DISPLAY_DEFS cfg )
         {
             for( int i = 0; i < 16; i++ )

@@ -152,6 +152,7 @@ namespace JalreRo {
 							    m_nDigOutConfig[ j ][ i ] = binReader.ReadUInt32();
 						    }
 					    }
+					    FindAuxOutputs();
 
 					    for( int j = 0; j < 4; ++j )
 					    {
