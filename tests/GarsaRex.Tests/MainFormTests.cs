@@ -128,6 +128,61 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AManualSetPointAboveTheChannelsUpperLimitIsRefusedByTheKeypad()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.LEVEL3;
+                Click(mf, "buManMode_Click");
+                object manual = Get(mf, "m_ManMode");
+                TextBox setpoint = ((System.Collections.ObjectModel.Collection<TextBox>)Get(manual, "textSP"))[0];
+
+                // the user types 250 on channel 1 (limits -87..191): the keypad says it is above the limit and keeps the limit
+                bool refused = false;
+                Answer<UserInput.NumericPanel>(pad =>
+                {
+                    ((Label)Get(pad, "textInput")).Text = "250";
+                    Answer<MsgBox>(msg => { refused = true; msg.Close(); });
+                    Call(pad, "buEnter_Click", null, EventArgs.Empty);
+                });
+                Call(manual, "GotFocus_SP", setpoint, EventArgs.Empty);
+                Assert.True(refused);
+                Assert.Equal(cfg.GetAIProgLimitHigh(0), ((float[])Get(manual, "m_fNewSP"))[0], 1);
+            }
+            finally
+            {
+                Stop(mf);
+            }
+        }
+
+        [Fact]
+        public void AnOutputSavedInDeepConfigAsAnAuxEventListsItsAuxiliaryInManualMode()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                // CM 0's output 17 drives AUX 1 (as in the SM 1.0 defaults); deep configuration is opened and saved
+                cfg.m_nDigOutConfig[0][16] = 0x10010000;
+                cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.NINE;
+                mf.EnterConfig();
+                Click(mf, "buSave_Click");
+                Click(mf, "buManMode_Click");
+                Controls.ListItems aux = ((Controls.MultipleSelectionListBox)Get(Get(mf, "m_ManMode"), "listAux")).Items;
+                Assert.Equal(1, aux.Count);
+                Assert.Equal(0, aux[0].Data);
+            }
+            finally
+            {
+                cfg.m_AuxConfig[0].enabled = false;
+                cfg.SaveConfig();
+                Stop(mf);
+            }
+        }
+
+        [Fact]
         public void AnAccessCodeSetsItsLevelAndAWrongOneIsRefused()
         {
             MainForm mf = Start();
