@@ -132,7 +132,7 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
-        public void TheBoxPressedToOpenTheKeyboardLetsTheMouseGo()
+        public void TheBoxPressedToOpenTheKeyboardLetsTheMouseGoAndTheSamePressDoesNotReopenIt()
         {
             FieldInfo main = typeof(Program).GetField("_mainForm", Any);
             object saved = main.GetValue(null);
@@ -150,9 +150,13 @@ namespace GarsaRex.Tests
             {
                 Answer<UserInput.EnglishInputPanel>(pad => ((Button)Find(pad, "key_enter")).PerformClick());
                 Assert.True(UserInput.Input.GetTextInput(box));
+                // Mono focuses the pressed box again within the same press: the keyboard stays closed
+                Answer<UserInput.EnglishInputPanel>(pad => ((Button)Find(pad, "key_enter")).PerformClick());
+                Assert.False(UserInput.Input.GetTextInput(box));
                 box.Capture = true;     // as Mono does for the pressed box once the press that opened the keyboard is handled
                 Application.DoEvents();
                 Assert.False(box.Capture);
+                Assert.True(UserInput.Input.GetTextInput(box));     // the next touch opens it
             }
             finally
             {

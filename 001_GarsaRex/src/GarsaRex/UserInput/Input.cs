@@ -76,6 +76,8 @@ namespace GarsaRex.UserInput
 
 		private static bool GetTextInput()
 		{
+			if (m_TextPanel.TextControl == m_JustClosed)
+				return false;
 			bool ok = m_TextPanel.ShowDialog() == DialogResult.OK;
 			ReleaseMouse(m_TextPanel.TextControl);
 			return ok;
@@ -83,11 +85,16 @@ namespace GarsaRex.UserInput
 
 		// Under Mono a pressed control takes the mouse capture only after its press handlers return, so the press that
 		// opened a panel leaves it holding the mouse (the release went to the panel): the next click elsewhere would go
-		// to that control and reopen the panel. Let it go once that press is done.
+		// to that control and reopen the panel. Let it go once that press is done. Mono also focuses a pressed box a
+		// second time once its focus handler has returned, so until then its panel is not opened again.
+		private static Control m_JustClosed;
 		internal static void ReleaseMouse(Control c)
 		{
 			if (c.IsHandleCreated)		// a control with no window holds no mouse
-				c.BeginInvoke((MethodInvoker)delegate { c.Capture = false; });
+			{
+				m_JustClosed = c;
+				c.BeginInvoke((MethodInvoker)delegate { c.Capture = false; m_JustClosed = null; });
+			}
 		}
 
 		// ** numeric entry panel **
@@ -115,7 +122,7 @@ namespace GarsaRex.UserInput
 
 		private static bool GetNumericInput()
 		{
-			if(m_NumericPanel.JalreRo == null || m_NumericPanel.TextControl == null)
+			if(m_NumericPanel.JalreRo == null || m_NumericPanel.TextControl == null || m_NumericPanel.TextControl == m_JustClosed)
 				return false;
 			
 			bool ok = m_NumericPanel.ShowDialog() == DialogResult.OK;
