@@ -118,6 +118,7 @@ namespace GarsaRex.Tests
         {
             m_Cfg.LoadDefaults(DISPLAY_DEFS.SE);
             m_Cfg.SaveConfig();
+            m_Cfg.m_nDigOutConfig[0][4] = 0x10040000u;     // output 5: the aux event of auxiliary 3
             Assert.True(Backup(true, false, false).Ended);
             m_Cfg.LoadDefaults(DISPLAY_DEFS.SL);
             m_Cfg.SaveConfig();
@@ -133,6 +134,8 @@ namespace GarsaRex.Tests
             Assert.True(cb.Ended, cb.Error);
             Assert.Equal(CHAMBER_MODEL.SE, m_Cfg.m_ChamberModel);
             Assert.True(m_Cfg.m_SPDConfig.waterLev);
+            Assert.True(m_Cfg.m_AuxConfig[2].enabled);
+            Assert.False(m_Cfg.m_AuxConfig[3].enabled);
             Assert.True(File.Exists(m_Cfg.DataPath + "Config.dat"));
             Assert.False(File.Exists(m_Cfg.DataPath + "TempCMConfig.cfg"));
         }
