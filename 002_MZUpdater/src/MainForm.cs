@@ -198,6 +198,7 @@ namespace MZUpdater
 							Close();
 						}
 
+						UpdateExists(ref m_strUpdatePath);
 						UpdateSoftware();
 					}
 					else if(UpdateExists(ref biosUpdateFolder) == true)

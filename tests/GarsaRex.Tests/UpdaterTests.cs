@@ -74,24 +74,30 @@ namespace MZUpdater.Tests
             Assert.True(File.Exists(started));
         }
 
-        // BOOTUP: the device's folders lie in the current folder; the controller is Storage Card/Startup/8200+.exe
-        [Fact]
-        public void BootupUpdatesFromHardDiskThenStartsTheProgram()
+        // BOOTUP: the device's folders lie in the current folder; the controller is Storage Card/Startup/8200+.exe,
+        // installed already or only in the update
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void BootupUpdatesFromHardDiskThenStartsTheProgram(bool installed)
         {
             string progDir = Path.Combine(m_Root, "Storage Card", "Startup");
             string started = Path.Combine(m_Root, "started.txt");
-            Directory.CreateDirectory(progDir);
-            File.WriteAllText(Path.Combine(progDir, "8200+.exe"), "#!/bin/sh\necho started > '" + started + "'\n");
-            Process.Start("chmod", "+x '" + Path.Combine(progDir, "8200+.exe") + "'").WaitForExit();
+            string program = Path.Combine(installed ? progDir : m_Update, "8200+.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(program));
+            Directory.CreateDirectory(Path.Combine(m_Update, "Data"));
+            File.WriteAllText(program, "#!/bin/sh\necho \"$0\" > '" + started + "'\n");
+            Process.Start("chmod", "+x '" + program + "'").WaitForExit();
             Directory.CreateDirectory(Path.Combine(m_Root, "Hard Disk"));
             Directory.Move(m_Update, Path.Combine(m_Root, "Hard Disk", "8200+ Update"));
 
             Application.Run(new MainForm(new[] { "BOOTUP" }));
 
             Assert.Equal("b", File.ReadAllText(Path.Combine(progDir, "sub", "b.txt")));
+            Assert.False(Directory.Exists(Path.Combine(progDir, "Data")));
             for (int i = 0; i < 50 && !File.Exists(started); i++)
                 System.Threading.Thread.Sleep(100);
-            Assert.True(File.Exists(started));
+            Assert.Equal(Path.Combine(progDir, "8200+.exe"), File.ReadAllText(started).Trim());
         }
 
         [Fact]
