@@ -109,6 +109,7 @@ namespace GarsaRex.FileBrowser
             // btnOK
             // 
             this.btnOK.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.btnOK.ForeColor = System.Drawing.Color.Black;
             this.btnOK.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Regular);
             this.btnOK.Location = new System.Drawing.Point(108, 188);
             this.btnOK.Name = "btnOK";
@@ -120,6 +121,7 @@ namespace GarsaRex.FileBrowser
             // btnCancel
             // 
             this.btnCancel.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.btnCancel.ForeColor = System.Drawing.Color.Black;
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Regular);
             this.btnCancel.Location = new System.Drawing.Point(235, 188);
@@ -182,9 +184,10 @@ namespace GarsaRex.FileBrowser
             // 
             this.lblNetLocationExample.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Italic);
             this.lblNetLocationExample.ForeColor = System.Drawing.Color.LightGray;
-            this.lblNetLocationExample.Location = new System.Drawing.Point(164, 89);
+            this.lblNetLocationExample.Location = new System.Drawing.Point(4, 89);
             this.lblNetLocationExample.Name = "lblNetLocationExample";
-            this.lblNetLocationExample.Size = new System.Drawing.Size(255, 20);
+            this.lblNetLocationExample.Size = new System.Drawing.Size(415, 20);
+            this.lblNetLocationExample.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblNetLocationExample.Text = "Shares have the format: //Server/Folder";
             // 
             // AddNetShareDlg

@@ -60,14 +60,15 @@ namespace GarsaRex.FileBrowser
             // 
             this.lblSelectNetShare.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular);
             this.lblSelectNetShare.ForeColor = System.Drawing.Color.WhiteSmoke;
-            this.lblSelectNetShare.Location = new System.Drawing.Point(53, 53);
+            this.lblSelectNetShare.Location = new System.Drawing.Point(53, 36);
             this.lblSelectNetShare.Name = "lblSelectNetShare";
-            this.lblSelectNetShare.Size = new System.Drawing.Size(345, 20);
+            this.lblSelectNetShare.Size = new System.Drawing.Size(345, 40);
             this.lblSelectNetShare.Text = "Select the network share you wish to remove.";
             // 
             // btnOK
             // 
             this.btnOK.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.btnOK.ForeColor = System.Drawing.Color.Black;
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular);
             this.btnOK.Location = new System.Drawing.Point(100, 134);
@@ -80,6 +81,7 @@ namespace GarsaRex.FileBrowser
             // btnCancel
             // 
             this.btnCancel.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.btnCancel.ForeColor = System.Drawing.Color.Black;
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular);
             this.btnCancel.Location = new System.Drawing.Point(226, 134);
