@@ -3188,7 +3188,7 @@ public class CMInterface
 		byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
 		for(int i = 0; i < data.Length; i++)
 			commandBuf[i + 2] = data[i];
 
@@ -3341,7 +3341,7 @@ public class CMInterface
                             m_b3200ToCM2 = true;
 							byte mod = 0;
 							// could be a comm problem, retry up to three times
-							for(int i = 0; !UpdateCMSoftware(mod, PrepareSRecord(Encoding.UTF8.GetBytes(line))) && i < 3; i++)
+							for(int i = 0; !(b = UpdateCMSoftware(mod, PrepareSRecord(Encoding.UTF8.GetBytes(line)))) && i < 3; i++)
 								System.Threading.Thread.Sleep(100);
 						}
 						// The first S0 record will reboot the CM, waiting for a while before continuing helps this
