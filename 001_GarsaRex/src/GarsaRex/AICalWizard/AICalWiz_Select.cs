@@ -36,13 +36,18 @@ namespace GarsaRex.AICalWizard {
 			InitializeComponent();
 			GarsaRex.Globalization.Lang.LoadStrings(this);
 			// A null array throws here; one shorter than four leaves all module buttons enabled,
-			// and entries past index 3 are ignored. CM0 keeps its designer check even when bCM[0]
-			// is false.
+			// and entries past index 3 are ignored. When bCM[0] is false, the first enabled later
+			// module is checked in place of CM0.
 			if (bCM.Length >= 4) {
 				radioCM0.Enabled = bCM[0];
 				radioCM1.Enabled = bCM[1];
 				radioCM2.Enabled = bCM[2];
 				radioCM3.Enabled = bCM[3];
+				if (!bCM[0]) {
+					if (bCM[1]) radioCM1.Checked = true;
+					else if (bCM[2]) radioCM2.Checked = true;
+					else radioCM3.Checked = true;
+				}
 			}
 		}
 
@@ -61,6 +66,11 @@ namespace GarsaRex.AICalWizard {
 				radioCM1.Enabled = bCM[1];
 				radioCM2.Enabled = bCM[2];
 				radioCM3.Enabled = bCM[3];
+				if (!bCM[0]) {
+					if (bCM[1]) radioCM1.Checked = true;
+					else if (bCM[2]) radioCM2.Checked = true;
+					else radioCM3.Checked = true;
+				}
 			}
 		}
 
