@@ -186,26 +186,29 @@ namespace GarsaRex.AICalWizard
 				wizard.m_JalreRo.m_CalData.temp = wizard.m_fSpanPoint;
 				// The event is reset before the send flag is raised, so a signal left over from an
 				// earlier send cannot end the wait at once. WaitOne blocks the UI thread for up to
-				// 5000 ms, and its result is ignored.
+				// 5000 ms, and a timeout counts as a calibration error.
 				wizard.m_TickLoop.SendAICalDataEvent.Reset();
 				wizard.m_TickLoop.SendAICalData = true;
-				wizard.m_TickLoop.SendAICalDataEvent.WaitOne(5000, false);
+				if (!wizard.m_TickLoop.SendAICalDataEvent.WaitOne(5000, false))
+					wizard.m_bCalError = true;
 			}
 			else if (wizard.m_JalreRo.m_CalData.type == AI_CAL_TYPES.ANALOG_INPUT)
 			{
 				wizard.m_TickLoop.SendAICalDataEvent.Reset();
 				wizard.m_TickLoop.SendAICalData = true;
-				wizard.m_TickLoop.SendAICalDataEvent.WaitOne(5000, false);
+				if (!wizard.m_TickLoop.SendAICalDataEvent.WaitOne(5000, false))
+					wizard.m_bCalError = true;
 			}
 			else if (wizard.m_JalreRo.m_CalData.type == AI_CAL_TYPES.RTD)
 			{
 				wizard.m_JalreRo.m_CalData.temp = 157.188f;
 				wizard.m_TickLoop.SendAICalDataEvent.Reset();
 				wizard.m_TickLoop.SendAICalData = true;
-				wizard.m_TickLoop.SendAICalDataEvent.WaitOne(5000, false);
+				if (!wizard.m_TickLoop.SendAICalDataEvent.WaitOne(5000, false))
+					wizard.m_bCalError = true;
 			}
 
-			// The result is judged only by the shared success flag. If no branch matched, nothing
+			// Apart from a timeout, the result is judged by the shared success flag. If no branch matched, nothing
 			// was sent and the flag keeps its earlier value. The error flag is never cleared here.
 			if (!wizard.m_JalreRo.m_CalData.success)
 				wizard.m_bCalError = true;
