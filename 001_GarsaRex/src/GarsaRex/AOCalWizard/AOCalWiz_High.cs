@@ -133,9 +133,9 @@ namespace GarsaRex.AOCalWizard
 			// send the calibration data over to the processor and save it to flash
             wiz.m_TickLoop.SendAOCalDataEvent.Reset();                    //reset this event handle for sending analog mux
             wiz.m_TickLoop.SendAOCalData = true;                          //set a flag to send the mux 
-            wiz.m_TickLoop.SendAOCalDataEvent.WaitOne(5000,false);        // and wait until it has been sent
+            bool sent = wiz.m_TickLoop.SendAOCalDataEvent.WaitOne(5000,false);        // and wait until it has been sent
 
-            bool success = wiz.m_JalreRo.m_CalData.success;
+            bool success = sent && wiz.m_JalreRo.m_CalData.success;
             if (!success)             
 			{
                 wiz.m_bCalError = true;     // check for error
