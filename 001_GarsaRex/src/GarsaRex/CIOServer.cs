@@ -322,7 +322,7 @@ namespace GarsaRex
                     // Get IEEE-488 ID Version
                     else if (CmdBuffer.StartsWith("*IDN"))
                     {
-                        if (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800)
+                        if ((m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800) || (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F))
                         {
                             resp = "4800-V9.00.00";
                         }
@@ -854,7 +854,14 @@ namespace GarsaRex
                             CmdBuffer = CmdBuffer.Remove(0, 1);
                         }
 
-                        cmd_type = io_SetSetPoint(2, float.Parse(CmdBuffer));
+                        float val = float.Parse(CmdBuffer);
+
+                        if ((m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F) || (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F))
+                        {
+                            val = m_JalreRo.FarToCel(val, (byte)1, true, true);
+                        }
+
+                        cmd_type = io_SetSetPoint(2, val);
                     }
                     // Set SRQ Mask
                     else if (CmdBuffer.StartsWith("LSM"))
@@ -1064,17 +1071,19 @@ namespace GarsaRex
                                 }
 
                                 fFinalVal[1] = FloatParam(interval_num, iParams[1]);
+                                bool bCh2Cel = false;
                                 // Dead channel mode?
                                 if ((m_JalreRo.m_bDCM) && (fFinalVal[1] == 32768))
                                 {
                                     fFinalVal[1] = nTemp2;
+                                    bCh2Cel = (FloatParam(interval_num, iParams[0]) == 32768);
                                 }
 
                                 if (fFinalVal[1] == 32768)
                                 {
                                     fFinalVal[1] = m_IOProgram.CurrentInterval.m_fFinalVal[1];
                                 }
-                                else if ((m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F) || (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F))
+                                else if (!bCh2Cel && ((m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F) || (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F)))
                                 {
                                     fFinalVal[1] = m_JalreRo.FarToCel(float.Parse(fFinalVal[1].ToString()), (byte)1, true, true);
                                 }
@@ -1082,7 +1091,7 @@ namespace GarsaRex
                                 fFinalVal[2] = FloatParam(interval_num, iParams[2]);
                                 if (fFinalVal[2] == 32768)
                                 {
-                                    fFinalVal[2] = m_IOProgram.CurrentInterval.m_fFinalVal[1];
+                                    fFinalVal[2] = m_IOProgram.CurrentInterval.m_fFinalVal[2];
                                 }
                                 else if ((m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F) || (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F))
                                 {
@@ -1325,7 +1334,7 @@ namespace GarsaRex
                                 {
                                     for (int i = 0; i < fTemp.Length; i++)
                                     {
-                                        fTemp[i] = Convert.ToUInt32(m_JalreRo.FarToCel(float.Parse(fTemp[i].ToString()), (byte)i, false, true));
+                                        fTemp[i] = unchecked((uint)Convert.ToInt32(m_JalreRo.FarToCel(float.Parse(unchecked((int)fTemp[i]).ToString()), (byte)i, false, true)));
                                     }
                                 }
 
@@ -1388,16 +1397,16 @@ namespace GarsaRex
                                 uint time2end = uint.Parse(data.Substring(24, 2), System.Globalization.NumberStyles.HexNumber);
                                 uint dwell = uint.Parse(data.Substring(26, 2), System.Globalization.NumberStyles.HexNumber);
 
-                                cmd_type = io_Set_LPI_Interval(interval_num, rate, tVal, fDeviation, auxout1, hb, particle, auxout2, auxout3, next, time2end, dwell, 1);
-
                                 if ((m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F) || (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F))
                                 {
                                     for (int i = 0; i < tVal.Length; i++)
                                     {
                                         fDeviation[i] = Convert.ToUInt32(m_JalreRo.FarToCel(float.Parse(fDeviation[i].ToString()), (byte)i, false, true));
-                                        tVal[i] = Convert.ToUInt32(m_JalreRo.FarToCel(float.Parse(tVal[i].ToString()), (byte)i, false, true));
+                                        tVal[i] = unchecked((uint)Convert.ToInt32(m_JalreRo.FarToCel(float.Parse(unchecked((int)tVal[i]).ToString()), (byte)i, false, true)));
                                     }
                                 }
+
+                                cmd_type = io_Set_LPI_Interval(interval_num, rate, tVal, fDeviation, auxout1, hb, particle, auxout2, auxout3, next, time2end, dwell, 1);
                             }
                         }
                     }
@@ -1424,6 +1433,10 @@ namespace GarsaRex
 
                             case COMM_INTERFACE.TCP:
                                 m_JalreRo.m_CompIO.ipTerm = (TERMINATOR)retTerm;
+                                break;
+
+                            case COMM_INTERFACE.CM_IO:
+                                m_JalreRo.m_CompIO.st232Term2 = (TERMINATOR)retTerm;
                                 break;
                         }
 
