@@ -789,7 +789,7 @@ namespace GarsaRex.ComputerIO
                                                            lps, filter, 0, traffic,
                                                            axcmd1, axcmd2);
 
-                            if( m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F || m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F)
+                            if( (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F || m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F) && resp != null && resp.Length > 0)
                                 resp = (((float.Parse(resp) * 1.8) + 32f).ToString());
                         }
                     }
@@ -802,7 +802,7 @@ namespace GarsaRex.ComputerIO
                     if( nterm > 0)
                         nterm--;
                     else
-                        nterm = (int) TERMINATOR.CR_LF;
+                        nterm = (int) TERMINATOR.LAST_INPUT;
                     
                     switch( m_Interface.Interface)
                     {
