@@ -575,9 +575,9 @@ namespace GarsaRex.ComputerIO
 			if (m_Interface.CmdCompatibility == default(CIO_CMD_COMPAT))
 				resp = m_JalreRo.m_AIConfig[ch - 1].name;
 			else if ((ch >= 1) && (ch <= 8))
-				resp = m_JalreRo.m_AIConfig[ch - 1].name.Substring(0, 8);
+				resp = m_JalreRo.m_AIConfig[ch - 1].name.Substring(0, Math.Min(8, m_JalreRo.m_AIConfig[ch - 1].name.Length));
 			else if ((ch >= 9) && (ch <= 16))
-				resp = m_JalreRo.m_AIConfig[ch + 3].name.Substring(0, 8);
+				resp = m_JalreRo.m_AIConfig[ch + 3].name.Substring(0, Math.Min(8, m_JalreRo.m_AIConfig[ch + 3].name.Length));
 			// finish
 			return CIO_CMD_TYPE.QUERY;
 		}
