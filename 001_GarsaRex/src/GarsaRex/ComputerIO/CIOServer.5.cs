@@ -167,16 +167,16 @@ namespace GarsaRex.ComputerIO
             int ax1_on, ax2_on, swbits;
 
             if (index == 0) {
-                if (m_IOProgram.CurrentInterval == null) {
+                if (m_IOProgram.Intervals.First == null) {
                     SetError(CIO_ERROR.ILLEGAL_PROG);
                     return CIO_CMD_TYPE.ILLEGAL;
                 }
 
                 index_ = numIntervals;
 
-                I_Ch1 = (ushort)(m_IOProgram.CurrentInterval.m_fInitVal[0] * 16.0f);
-                I_Ch2 = (ushort)(m_IOProgram.CurrentInterval.m_fInitVal[1] * 16.0f);
-                I_Ch3 = (ushort)(m_IOProgram.CurrentInterval.m_fInitVal[2] * 16.0f);
+                I_Ch1 = (ushort)(m_IOProgram.Intervals.First.Value.m_fInitVal[0] * 16.0f);
+                I_Ch2 = (ushort)(m_IOProgram.Intervals.First.Value.m_fInitVal[1] * 16.0f);
+                I_Ch3 = (ushort)(m_IOProgram.Intervals.First.Value.m_fInitVal[2] * 16.0f);
 
                 min_ = hr_ = 0;
                 next_int = num_loops = act_ch_ = 0;
@@ -292,6 +292,11 @@ namespace GarsaRex.ComputerIO
             }
 
             if (index == 0) {
+                if (m_IOProgram.Intervals.First == null) {
+                    SetError(CIO_ERROR.ILLEGAL_PROG);
+                    return CIO_CMD_TYPE.ILLEGAL;
+                }
+
                 int active_ch = 0;
                 for (int i = 0; i < 4; ++i)
                     if (m_IOProgram.m_bChActive[i] == true)
@@ -411,7 +416,7 @@ namespace GarsaRex.ComputerIO
             }
 
             if (index == 1)
-                ;
+                m_IOProgram.GotoInterval(1);
             else if (index == m_IOProgram.CurrentInterval.m_nIndex + 1) {
                 m_IOProgram.AppendInterval();
                 m_IOProgram.CurrentInterval.m_nIndex = index;
@@ -570,7 +575,7 @@ namespace GarsaRex.ComputerIO
                 cmdParam = "32768";
             }
 
-            return float.Parse(cmdParam);
+            return float.Parse(cmdParam, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion // Methods
