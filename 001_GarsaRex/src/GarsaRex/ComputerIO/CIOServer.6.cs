@@ -505,7 +505,7 @@ namespace GarsaRex.ComputerIO
 				sb.Append(',');
 				sb.Append(m_JalreRo.GetDEV(tempIndex).ToString("F1"));
 				sb.Append(',');
-				sb.Append(m_JalreRo.m_chTempChar);
+				sb.Append(tempChar[tempIndex]);
 				sb.Append(',');
 			}
 			sb.Append(inputs);
