@@ -286,7 +286,7 @@ namespace GarsaRex.ComputerIO
             {
                 if (m_JalreRo.m_chTempChar == 'F')
                     val = m_JalreRo.CelToFar(val, (byte)(ch-1), true);
-                resp = val.ToString("+######0.0;#######0.0");
+                resp = val.ToString("+######0.0;-######0.0");
             }
             else
             {
@@ -318,7 +318,7 @@ namespace GarsaRex.ComputerIO
             {
                 if (m_JalreRo.m_chTempChar == 'F')
                     val = m_JalreRo.CelToFar(val, (byte)(ch - 1), true);
-                resp = val.ToString("+######0.0;#######0.0");
+                resp = val.ToString("+######0.0;-######0.0");
             }
             else
             {
@@ -766,7 +766,7 @@ namespace GarsaRex.ComputerIO
                 if (m_JalreRo.m_chTempChar == 'F')
                     val = m_JalreRo.CelToFar(val, (byte)(channel - 1), true);
 
-                resp = val.ToString("+######0.0;#######0.0");
+                resp = val.ToString("+######0.0;-######0.0");
             }
             else
             {                
@@ -917,7 +917,12 @@ namespace GarsaRex.ComputerIO
 
             // extract path, strip off the path to root
             // everything passed to io_RunProgram is rel to root
-            int nPos = path.IndexOf("User\\");
+            int nPos = path.IndexOf("User" + System.IO.Path.DirectorySeparatorChar);
+            if (nPos == -1)
+            {
+                SetError(CIO_ERROR.ILLEGAL_PROG);
+                return CIO_CMD_TYPE.ILLEGAL;
+            }
             path = path.Substring(nPos + 5);
 
             // fall through
