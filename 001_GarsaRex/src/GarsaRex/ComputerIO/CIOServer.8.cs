@@ -143,7 +143,7 @@ namespace GarsaRex.ComputerIO
                     }
 
                     // Positive values get a leading plus and no padding, so 25 becomes "+25.0".
-                    resp = fnum.ToString("+######0.0;#######0.0");
+                    resp = fnum.ToString("+######0.0;-#######0.0");
                 }
                 else
                 {
@@ -902,8 +902,10 @@ namespace GarsaRex.ComputerIO
             using (Bitmap image = new Bitmap(graph.Width, graph.Height))
             using (Graphics imGraphics = Graphics.FromImage(image))
             {
-                SolidBrush backgroundColor = new SolidBrush(Color.White);
-                imGraphics.FillRectangle(backgroundColor, 0, 0, image.Size.Width, image.Size.Height);
+                using (SolidBrush backgroundColor = new SolidBrush(Color.White))
+                {
+                    imGraphics.FillRectangle(backgroundColor, 0, 0, image.Size.Width, image.Size.Height);
+                }
 
                 Rectangle rectSrce = graph.ClientRectangle;
                 using (Bitmap BitmapGraph = new Bitmap(rectSrce.Width, graph.ClientRectangle.Height))
