@@ -141,7 +141,7 @@ namespace GarsaRex.ComputerIO
 									}
 									catch
 									{
-										return;
+										break;
 									}
 								}
 								else if (result == CIO_CMD_TYPE.ILLEGAL)
