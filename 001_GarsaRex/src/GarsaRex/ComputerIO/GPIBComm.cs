@@ -66,9 +66,13 @@ namespace GarsaRex.ComputerIO
 					{
 						numRead = m_SerialPort.Read(m_chRecvBuff, gpib_in, 1);						
 					}
-					catch
+					catch (TimeoutException)
 					{
 						numRead = 0;
+					}
+					catch
+					{
+						return -1;
 					}
 				}
 				else
@@ -227,7 +231,7 @@ namespace GarsaRex.ComputerIO
 			}
 			while ( (rcv_count < 4) && (timeout_count < 5) );
 
-			if (rcv_count > 0)
+			if (rcv_count >= 4)
 			{
 				recv = rcv;
 				return;
