@@ -88,7 +88,7 @@ namespace GarsaRex.ComputerIO
                             {
                                 try
                                 {
-                                    received = m_Socket[0].Receive(m_chRecvBuff, total_received, COMM_BUFF_SIZE, SocketFlags.None);
+                                    received = m_Socket[0].Receive(m_chRecvBuff, total_received, COMM_BUFF_SIZE - total_received, SocketFlags.None);
                                 }
                                 catch (ArgumentOutOfRangeException)
                                 {
@@ -306,7 +306,7 @@ namespace GarsaRex.ComputerIO
                         break;
                     case RState.BODY:
                         Array.Copy(m_chRecvBuff, index, HTTPRequest.BodyData, HTTPResponse.BodyIndex,
-                            (numReceived - index));
+                            Math.Min(numReceived - index, HTTPRequest.BodySize - HTTPResponse.BodyIndex));
                         HTTPResponse.BodyIndex += (numReceived - index);
                         index = numReceived;
                         if (HTTPRequest.BodySize <= HTTPResponse.BodyIndex)
@@ -367,7 +367,7 @@ namespace GarsaRex.ComputerIO
                 if (HTTPResponse.path != "")
                 {
                     FileInfo info = new FileInfo(HTTPResponse.path);
-                    Int64 len = info.Length;
+                    Int64 len = Math.Min(info.Length, 100L * m_chSendBuff.Length);
                     HTTPResponse.Headers.Add("Content-Length", len.ToString());
                 }
 
@@ -384,7 +384,7 @@ namespace GarsaRex.ComputerIO
                     if (HTTPResponse.path != "")
                     {
                         #region Sending File
-                        using (FileStream fsRead = new FileStream(HTTPResponse.path, FileMode.Open))
+                        using (FileStream fsRead = new FileStream(HTTPResponse.path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                         {
                             int total_sent = 0;
                             while ((result = fsRead.Read(m_chSendBuff, 0, m_chSendBuff.Length)) > 0)
@@ -405,6 +405,10 @@ namespace GarsaRex.ComputerIO
                                 {
                                     break; // break to prevent stream locking the program
                                 }
+                            }
+                            if (total_sent == 0)
+                            {
+                                m_Socket[0].Send(outBuf, 0, outBuf.Length, SocketFlags.None);
                             }
                             fsRead.Close();
                         }
@@ -463,7 +467,7 @@ namespace GarsaRex.ComputerIO
                 if (File.Exists(fullname))
                 {
                     string content_type = (string)respContent[Path.GetExtension(fullname)];
-                    if (content_type != "")
+                    if (!string.IsNullOrEmpty(content_type))
                     {
                         HTTPResponse.Headers["Content-type"] = content_type;
                     }
@@ -562,7 +566,6 @@ namespace GarsaRex.ComputerIO
             result = result.Replace("%22", "\"");
             result = result.Replace("%23", "#");
             result = result.Replace("%24", "$");
-            result = result.Replace("%25", "%");
             result = result.Replace("%26", "&");
             result = result.Replace("%27", "\'");
             result = result.Replace("%28", "(");
@@ -588,6 +591,7 @@ namespace GarsaRex.ComputerIO
             result = result.Replace("%3E", ">");
             result = result.Replace("%3F", "?");
             result = result.Replace("%40", "@");
+            result = result.Replace("%25", "%");
             return result;
         } // UrlDecode
 
