@@ -38,7 +38,7 @@ namespace GarsaRex.ComputerIO
                     }
                     catch (TimeoutException)
                     {
-                        bread = 0;
+                        continue;
                     }
                     catch (Exception e)
                     {
@@ -54,7 +54,7 @@ namespace GarsaRex.ComputerIO
                 }
 
                 if (bread <= 0)
-                    continue;
+                    break;
 
                 if (IsTerminator(m_chRecvBuff[loops]))
                 {
