@@ -74,7 +74,7 @@ namespace GarsaRex.ComputerIO
                 retVal = false;
             }
 
-            m_bListening = true;
+            m_bListening = retVal;
             return retVal;
         }
 
@@ -91,6 +91,10 @@ namespace GarsaRex.ComputerIO
                 if ((m_Socket[index] != null) && (m_Socket[index].Connected == true))
                 {
                     this.RemoveSocket(m_Socket[index]);
+                }
+                else if (m_Socket[index] != null)
+                {
+                    m_Socket[index].Close();
                 }
             }
 
@@ -110,6 +114,10 @@ namespace GarsaRex.ComputerIO
                 }
             }
             catch (SocketException)
+            {
+                retVal = 0;
+            }
+            catch (ArgumentOutOfRangeException)
             {
                 retVal = 0;
             }
@@ -220,6 +228,10 @@ namespace GarsaRex.ComputerIO
                         (m_Socket[index].Poll(0, SelectMode.SelectRead) && (m_Socket[index].Available == 0)) )
                     {
                         this.RemoveSocket(m_Socket[index]);
+                        if (iIdle > index)
+                        {
+                            iIdle--;
+                        }
                     }
                     else if (m_Socket[index].Available > 0)
                     {
@@ -231,7 +243,7 @@ namespace GarsaRex.ComputerIO
                         iIdle = index;
                     }
                 }
-                if (m_Socket.Count >= MaxClients)
+                if ((m_Socket.Count >= MaxClients) && (m_Listener.Pending() == true))
                 {
                     this.RemoveSocket(m_Socket[iIdle]);
                 }
