@@ -258,15 +258,15 @@ namespace GarsaRex.Controls
         {
             if (GraphWidth > 0 && GraphHeight > 0)
             {
-                SolidBrush brushBackground = new SolidBrush(colBackground);
-                gx.FillRectangle(brushBackground, 0, 0, GraphWidth, GraphHeight);
+                using (SolidBrush brushBackground = new SolidBrush(colBackground))
+                    gx.FillRectangle(brushBackground, 0, 0, GraphWidth, GraphHeight);
 
                 if (this.TimeMode == TIMEMODE.INTERVAL && m_iCurrentInterval > 0)
                 {
                     int iPosMin = this.m_GraphArea.GetScreenX(m_iCurrentInterval - 1);
                     int iPosMax = this.m_GraphArea.GetScreenX(m_iCurrentInterval);
-                    SolidBrush brushInterval = new SolidBrush(colHighlight);
-                    gx.FillRectangle(brushInterval, iPosMin, 0, (iPosMax - iPosMin), GraphHeight);
+                    using (SolidBrush brushInterval = new SolidBrush(colHighlight))
+                        gx.FillRectangle(brushInterval, iPosMin, 0, (iPosMax - iPosMin), GraphHeight);
                 }
 
                 DrawXGrid(gx);
@@ -374,7 +374,7 @@ namespace GarsaRex.Controls
 
                             if (data[j][i] > maxPlotValue && time[i] >= this.XMinDate && time[i] <= this.XMaxDate)
                                 maxPlotValue = data[j][i];
-                            if (data[j][i] < minPlotValue && time[i] >= this.XMinDate && time[i] <= this.XMaxDate)
+                            if (data[j][i] < minPlotValue && data[j][i] != HIDE && time[i] >= this.XMinDate && time[i] <= this.XMaxDate)
                                 minPlotValue = data[j][i];
                         }
 
@@ -558,8 +558,8 @@ namespace GarsaRex.Controls
                 str = dt.Hour.ToString("d2") + ":" + dt.Minute.ToString("d2");
             }
 
-            Font xFont = new Font("Arial", 8, FontStyle.Regular);
-            textSize = gx.MeasureString(str, xFont);
+            using (Font xFont = new Font("Arial", 8, FontStyle.Regular))
+                textSize = gx.MeasureString(str, xFont);
             int left = (int)(posTick - textSize.Width / 2);
             if ((left + textSize.Width) > (this.marginBottomLeft.Width + this.GraphWidth + this.marginTopRight.Width - 2))
             {
@@ -606,8 +606,8 @@ namespace GarsaRex.Controls
             SizeF textSize;
             string str = val.ToString();
 
-            Font yFont = new Font("Arial", 8, FontStyle.Regular);
-            textSize = gx.MeasureString(str, yFont);
+            using (Font yFont = new Font("Arial", 8, FontStyle.Regular))
+                textSize = gx.MeasureString(str, yFont);
             int left = (int)((this.m_GraphArea.Left - 4*m_iScaleFactor) - textSize.Width);
             int y = (int)(this.marginTopRight.Height + this.m_GraphArea.GetScreenY(val) - textSize.Height / 2);
             if (!OverlapsYLabel(y, (int)(y + textSize.Height)))
@@ -739,14 +739,15 @@ namespace GarsaRex.Controls
             {
                 using (Graphics gxCopy = Graphics.FromImage(bmAll))
                 {
-                    SolidBrush brushBorder = new SolidBrush(this.BackColor);
-                    gxCopy.FillRectangle(brushBorder, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height);
+                    using (SolidBrush brushBorder = new SolidBrush(this.BackColor))
+                        gxCopy.FillRectangle(brushBorder, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height);
 
-                    Font xFont = new Font("Arial", 8, FontStyle.Regular);
-                    SolidBrush brushBlack = new SolidBrush(Color.Black);
-
-                    DrawXLabels(gxCopy, xFont, brushBlack);
-                    DrawYLabels(gxCopy, xFont, brushBlack);
+                    using (Font xFont = new Font("Arial", 8, FontStyle.Regular))
+                    using (SolidBrush brushBlack = new SolidBrush(Color.Black))
+                    {
+                        DrawXLabels(gxCopy, xFont, brushBlack);
+                        DrawYLabels(gxCopy, xFont, brushBlack);
+                    }
 
                     gxAll.DrawImage(bmAll, 0, 0, this.ClientRectangle, GraphicsUnit.Pixel);
                 }
@@ -757,9 +758,8 @@ namespace GarsaRex.Controls
 
         public void DrawToBitmap(Graphics g)
         {
-            SolidBrush brushWhite = new SolidBrush(Color.White);
-            
-            g.FillRectangle(brushWhite, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height);
+            using (SolidBrush brushWhite = new SolidBrush(Color.White))
+                g.FillRectangle(brushWhite, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height);
             using (Bitmap bmGraphArea = new Bitmap(GraphWidth, GraphHeight))
             {
                 using (Graphics gx = Graphics.FromImage(bmGraphArea))
@@ -798,11 +798,12 @@ namespace GarsaRex.Controls
                 }
             }
 
-            Font xFont = new Font("Arial", 8, FontStyle.Regular);
-            SolidBrush brushBlack = new SolidBrush(Color.Black);
-
-            DrawXLabels(g, xFont, brushBlack);
-            DrawYLabels(g, xFont, brushBlack);
+            using (Font xFont = new Font("Arial", 8, FontStyle.Regular))
+            using (SolidBrush brushBlack = new SolidBrush(Color.Black))
+            {
+                DrawXLabels(g, xFont, brushBlack);
+                DrawYLabels(g, xFont, brushBlack);
+            }
 
         }
 
@@ -979,9 +980,11 @@ namespace GarsaRex.Controls
                         brush = new SolidBrush(this.m_PlotColors[i-1]);
                     }
                     gx.DrawString(strLabels[i], font, brush, x, y);
+                    brush.Dispose();
 
                     y += (int)textSize.Height + 2;
                 }
+                font.Dispose();
             }
             return point;
         }
