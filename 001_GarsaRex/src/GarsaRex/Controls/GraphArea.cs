@@ -31,6 +31,11 @@ namespace GarsaRex.Controls
 				{
 					components.Dispose();
 				}
+				if (bmpCache != null)
+				{
+					bmpCache.Dispose();
+					bmpCache = null;
+				}
 			}
 			base.Dispose( disposing );
 		}
