@@ -21,6 +21,7 @@ namespace GarsaRex.Controls
 		protected override void RemoveItem(int index)
 		{
             ListItem removed = this.Items[index];
+            removed.Changed -= this.SelChangeHandler;
 			base.RemoveItem(index);
 			if (this.Changed != null){
 				Changed(this,
@@ -30,6 +31,8 @@ namespace GarsaRex.Controls
 
 		protected override void ClearItems()
 		{
+            foreach (ListItem old in this.Items)
+                old.Changed -= this.SelChangeHandler;
             base.ClearItems();
             if (this.Changed != null)
             {
@@ -41,6 +44,7 @@ namespace GarsaRex.Controls
 		protected override void SetItem(int index, ListItem item)
 		{
             ListItem li = this.Items[index];
+            li.Changed -= this.SelChangeHandler;
             item.Changed += this.SelChangeHandler;
 			base.SetItem(index, item);
 			if (this.Changed != null){
