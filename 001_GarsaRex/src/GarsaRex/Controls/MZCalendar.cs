@@ -15,6 +15,7 @@ namespace GarsaRex.Controls
 		{
 			m_TouchDelay = touchDelay;
 			InitializeComponent();
+			UpdateLang();
 		}
 
 		public event DateRangeEventHandler DateChanged;
