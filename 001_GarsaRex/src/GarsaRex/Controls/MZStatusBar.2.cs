@@ -232,7 +232,7 @@ namespace GarsaRex.Controls
 
 			for (n = 0; n < m_nCount; n++)
 			{
-				rect = new Rectangle((int)m_panes[n].Rect.X, (int)(m_panes[n].Rect.Y + (m_panes[n].Rect.Height/2)), (int)m_panes[n].Rect.Width, (int)m_panes[n].Rect.Height);
+				rect = new Rectangle((int)m_panes[n].Rect.X, (int)m_panes[n].Rect.Y, (int)m_panes[n].Rect.Width, (int)m_panes[n].Rect.Height);
 				
 				rect.Inflate(0, 0);
 
@@ -277,6 +277,21 @@ namespace GarsaRex.Controls
 		protected override void OnMouseDown(MouseEventArgs mea)
 		{
 			base.OnMouseDown (mea);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				m_brshBkgnd.Dispose();
+				m_brshWarning.Dispose();
+				m_brshAlarm.Dispose();
+				m_brshTip.Dispose();
+				m_brshText.Dispose();
+				m_fontAlert.Dispose();
+				m_alertformat.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 	}
 }
