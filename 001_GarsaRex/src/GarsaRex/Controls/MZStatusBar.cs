@@ -93,6 +93,13 @@ namespace	GarsaRex.Controls
 		public void RemovePane(int index)
 		{
 			m_Panes.RemoveAt(index);
+			foreach(string key in new List<string>(m_PaneDict.Keys))
+			{
+				if(m_PaneDict[key] == index)
+					m_PaneDict.Remove(key);
+				else if(m_PaneDict[key] > index)
+					m_PaneDict[key]--;
+			}
 		}
 		public void SetPaneText(string name, string text)
 		{
@@ -302,6 +309,9 @@ namespace	GarsaRex.Controls
 			{
 				if(components != null)
 					components.Dispose();
+				m_GrayPen.Dispose();
+				m_WhitePen.Dispose();
+				m_Font.Dispose();
 			}
 			if(m_bmpBackground != null)
 				m_bmpBackground.Dispose();
