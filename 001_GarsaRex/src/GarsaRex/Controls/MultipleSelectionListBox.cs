@@ -110,8 +110,10 @@ namespace GarsaRex.Controls
             {
                 using (Graphics gfx = Graphics.FromImage(bmp))
                 {
-                    gfx.FillRectangle(new SolidBrush(this.BackColor), this.ClientRectangle);
-                    gfx.DrawRectangle(new Pen(Color.Black), 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
+                    using (SolidBrush brBack = new SolidBrush(this.BackColor))
+                        gfx.FillRectangle(brBack, this.ClientRectangle);
+                    using (Pen penBorder = new Pen(Color.Black))
+                        gfx.DrawRectangle(penBorder, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
 
 
                     int iy = 0;
@@ -119,7 +121,8 @@ namespace GarsaRex.Controls
                     {
                         if (items[i].Selected)
                         {
-                            gfx.FillRectangle(new SolidBrush(m_SelectedBackColor), 1, iy + 1, ClientSize.Width - (VScrollBar.Visible ? VScrollBar.Width : 2), ItemHeight);
+                            using (SolidBrush brSel = new SolidBrush(m_SelectedBackColor))
+                                gfx.FillRectangle(brSel, 1, iy + 1, ClientSize.Width - (VScrollBar.Visible ? VScrollBar.Width : 2), ItemHeight);
 
                             clrFont = Enabled ? m_SelectedForeColor : m_DisabledForeColor;
                         }
@@ -215,10 +218,14 @@ namespace GarsaRex.Controls
 
             vs.Minimum = 0;
             vs.Maximum = items.Count - 1;
+            // reset once the new range is set: the value's handler paints with it
+            if (items.Count <= viewableItemCount)
+                vs.Value = vs.Minimum;
         }
 
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
             Invalidate();
         }
 
