@@ -52,6 +52,10 @@ namespace GarsaRex.Controls
             else if (allowSpace && e.KeyChar == (char)32)
                 return;
 
+            // let clipboard and select-all shortcuts through
+            else if ((Control.ModifierKeys & Keys.Control) == Keys.Control && Char.IsControl(e.KeyChar))
+                return;
+
             else
                 e.Handled = true;
         }
