@@ -156,6 +156,7 @@ namespace GarsaRex.Controls
 						(ClientSize.Width - size.Width)/2 + adjust,
 						ClientSize.Height - size.Height + adjust - 1);
 				}
+				brush.Dispose();
 			}
 		}
 	}
