@@ -222,12 +222,8 @@ namespace GarsaRex.Controls
 				//if we are dealing with a toggle button...
 				if( m_toggle_button )
 				{
-					//if the tgb has been toggled...
-					if( m_ToggleHasBeenPressed )
-					{
-						m_ToggleHasBeenPressed = false;
-						ShowPressed = false;
-					}
+					//keep the pressed image only while the tgb is toggled...
+					ShowPressed = m_ToggleHasBeenPressed;
 				}
 				else
 				{
@@ -242,7 +238,7 @@ namespace GarsaRex.Controls
 			{
 				if( m_toggle_button )
 				{
-					m_ToggleHasBeenPressed = true;
+					m_ToggleHasBeenPressed = !m_ToggleHasBeenPressed;
 				}
 
 				ShowPressed = true;
