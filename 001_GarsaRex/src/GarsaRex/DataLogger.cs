@@ -121,6 +121,11 @@ namespace GarsaRex
             {
                 LogCache.Clear();
             }
+            else if (LogCache.Count > maxlogs * 30)
+            {
+                // the log file still cannot be written: keep only the newest hour of records
+                LogCache.RemoveAt(0);
+            }
 
         }
 
@@ -213,11 +218,13 @@ namespace GarsaRex
         private bool WriteLogCache(string file, bool append)
         {
             bool success = false;
-            FileMode mode = (append) ? FileMode.Append : FileMode.OpenOrCreate;
+            FileMode mode = (append) ? FileMode.Append : FileMode.Create;
+            long startLength = -1;
             try
             {
                 using (FileStream fs = new FileStream(file, mode, FileAccess.Write, FileShare.None))
                 {
+                    startLength = fs.Length;
                     using (BinaryWriter wr = new BinaryWriter(fs))
                     {
                         for (int i = 0; i < LogCache.Count; i++)
@@ -247,9 +254,26 @@ namespace GarsaRex
             {
                 GlobalMethods.LogException(exc);
                 success = false;
+                if (append && startLength >= 0)
+                    TruncateLog(file, startLength);
             }
 
             return success;
+        }
+
+        private void TruncateLog(string file, long length)
+        {
+            try
+            {
+                using (FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Write, FileShare.None))
+                {
+                    fs.SetLength(length);
+                }
+            }
+            catch (Exception exc)
+            {
+                GlobalMethods.LogException(exc);
+            }
         }
 
         private bool LogDataChanged(int i, int j)
