@@ -222,8 +222,8 @@ namespace GarsaRex
                 {
                     try
                     {
-                        int val = int.Parse("20" + ((TextBox)sender).Text);
-                        ((TextBox)sender).Text = val.ToString("00").Substring(2);
+                        int val = 2000 + int.Parse(((TextBox)sender).Text);
+                        ((TextBox)sender).Text = val.ToString("0000").Substring(2);
                     }
                     catch
                     {
