@@ -108,7 +108,7 @@ namespace GarsaRex
 					ai_btnSrcInput[ch].Enabled = tempAITypeIndex[ch] != 7;
 					ai_btnSrcInput[ch].BackColor = tempAITypeIndex[ch] == 7 ? Color.Silver : Color.WhiteSmoke;
 					ai_textCalSpan[ch].Enabled = tempAISrcCMIndex[ch] == 9;
-					ai_textCalSpan[ch].BackColor = tempAITypeIndex[ch] == 9 ? Color.WhiteSmoke : Color.Silver;
+					ai_textCalSpan[ch].BackColor = tempAISrcCMIndex[ch] == 9 ? Color.WhiteSmoke : Color.Silver;
 					ai_textCalZero[ch].Enabled = tempAISrcCMIndex[ch] == 9;
 					ai_textCtrlBand[ch].Enabled = m_nChCategory == 0;
 					ai_textPrgHigh[ch].Enabled = m_nChCategory != 0 ? tempAITypeIndex[ch] == 8 : true;
