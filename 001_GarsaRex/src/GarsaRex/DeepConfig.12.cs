@@ -702,6 +702,7 @@ namespace GarsaRex
 					break;
 				default:
 					this.m_JalreRo.m_SysEvents[i + 4].variable = 0;
+					this.tempVarIndex[i] = 0;
 					this.se_btnVariable[i].Text = Lang.GetString("PROCESS_VARIABLE");
 					break;
 				}
@@ -709,6 +710,7 @@ namespace GarsaRex
 				{
 				default:
 					this.m_JalreRo.m_SysEvents[i + 4].logic = 0;
+					this.tempLogicIndex[i] = 0;
 					this.se_btnLogic[i].Text = Lang.GetString("RANGE");
 					break;
 				case 0:
