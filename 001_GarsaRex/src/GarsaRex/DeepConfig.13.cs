@@ -148,7 +148,7 @@ namespace GarsaRex
 
         private int SE_TranslateFromComboIdx(int i)
         {
-            return m_JalreRo.m_SysEvents[se_ChannelIndex].channel;
+            return tempSEChannelIndex[i];
         }
 
         private void SE_OnTabSelect()
@@ -265,7 +265,8 @@ namespace GarsaRex
             int index = int.Parse (btChannel.Name.Substring(13)) - 5;
             options.SetupOptions(strSender, false, false, index, btChannel.Text, false, false);
 
-            if (options.ShowDialog() == DialogResult.OK)
+            DialogResult result = options.ShowDialog();
+            if (result == DialogResult.OK)
             {
                 se_ChannelIndex = options.SetConfigSender (strSender);
                 for (int i = 0; i < se_btnChannel.Count; i++)
@@ -276,8 +277,9 @@ namespace GarsaRex
                     SE_TranslateToComboIdx(tempSEChannelIndex[i], i);
                 }
             }
+            options.Dispose();
 
-            if (se_bLoading)
+            if (se_bLoading || result != DialogResult.OK)
                 return;
             
             SE_UpdateControls();
@@ -294,7 +296,8 @@ namespace GarsaRex
             int index = int.Parse(btVariable.Name.Substring(14)) - 5;
             options.SetupOptions(strSender, false, false, index, btVariable.Text, false, false);
 
-            if (options.ShowDialog () == DialogResult.OK)
+            DialogResult result = options.ShowDialog ();
+            if (result == DialogResult.OK)
             {
                 variableIndex = options.SetConfigSender (strSender);
                 for (int i = 0; i < se_btnVariable.Count; i++)
@@ -312,8 +315,9 @@ namespace GarsaRex
                     default: btVariable.Text = Lang.GetString ("PROCESS_VARIABLE");  break;
                 }
             }
+            options.Dispose();
             
-            if (se_bLoading)
+            if (se_bLoading || result != DialogResult.OK)
                 return;
             ConfigChanged = true;
         }
@@ -330,7 +334,8 @@ namespace GarsaRex
             options.Size = new Size(380, 338);
             options.Text = Lang.GetString ("LOGIC"); 
 
-            if (options.ShowDialog () == DialogResult.OK)
+            DialogResult result = options.ShowDialog ();
+            if (result == DialogResult.OK)
             {
                 logicIndex = options.SetConfigSender (strSender);
                 for (int i = 0; i < se_btnLogic.Count; i++)
@@ -347,8 +352,9 @@ namespace GarsaRex
                     default: btLogic.Text = Lang.GetString ("RANGE");    break;
                 }
             }
+            options.Dispose();
 
-            if (se_bLoading)
+            if (se_bLoading || result != DialogResult.OK)
                 return;
             ConfigChanged = true;
         }
