@@ -766,7 +766,15 @@ namespace GarsaRex
 
             if ((secondByte < 5) && (secondByte == 2))   /*selected a digital input relay type*/
             {
-                int dioChanNum = Int32.Parse(do_textNum[index].Text);
+                int dioChanNum;
+                try
+                {
+                    dioChanNum = Int32.Parse(do_textNum[index].Text);
+                }
+                catch
+                {
+                    dioChanNum = 0;
+                }
                 if (dioChanNum > 8)
                     dioChanNum = 8;
 
