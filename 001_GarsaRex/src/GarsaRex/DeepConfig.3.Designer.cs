@@ -1044,7 +1044,7 @@ namespace GarsaRex
 			this.ic_lblCh8.Location = new System.Drawing.Point(573,11);
 			this.ic_lblCh8.Name = "ic_lblCh8";
 			this.ic_lblCh8.Size = new System.Drawing.Size(129,20);
-			this.ic_lblCh8.Text = "Channel 5";
+			this.ic_lblCh8.Text = "Channel 8";
 			this.ic_lblCh8.TextAlign = ((System.Drawing.ContentAlignment.TopCenter));
 			// 
 			// ic_lblHigh8
