@@ -353,6 +353,7 @@ namespace GarsaRex
                         break;
                 }
             }
+            DOTypeConfig.Dispose();
 
             if (do_bLoading)
             {
@@ -424,6 +425,7 @@ namespace GarsaRex
                         break;
                 }
             }
+            DOAlarmConfig.Dispose();
 
             if (do_bLoading)
             {
@@ -463,6 +465,7 @@ namespace GarsaRex
                         break;
                 }
             }
+            DOLogicConfig.Dispose();
 
             if (do_bLoading)
             {
@@ -502,6 +505,7 @@ namespace GarsaRex
                         break;
                 }
             }
+            DOSenseConfig.Dispose();
 
             if (do_bLoading)
             {
