@@ -339,6 +339,7 @@ namespace GarsaRex
                     case 3: btn.Text = "+ " + Lang.GetString("EDGE"); break;
                 }
             }
+            deepConfigDlg.Dispose();
             // This part runs whether or not the dialog was accepted, so after every logic click
             // the page is rebuilt from the temp arrays, except while loading.
             if (di_bLoading == true) return;
@@ -419,6 +420,7 @@ namespace GarsaRex
 
 
             }
+            deepConfigDlg.Dispose();
             // Unlike the logic handler, this does not call DI_SavePageData, so a new type stays in
             // the temp arrays until the page is next saved.
             if (di_bLoading == true) return;
