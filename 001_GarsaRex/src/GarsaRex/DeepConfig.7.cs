@@ -174,6 +174,7 @@ namespace GarsaRex
                     default: btnTrig.Text = Lang.GetString("PLC_TYPES"); break;
                 }
             }
+            dcf.Dispose();
             if (plc_bLoading) return;
             PLC_UpdateControls();
             ConfigChanged = true;
@@ -212,6 +213,7 @@ namespace GarsaRex
                     case 1: btnTrig.Text = Lang.GetString("PLC_LOGIC1"); break;
                 }
             }
+            dcf.Dispose();
             if (plc_bLoading) return;
             PLC_UpdateControls();
             ConfigChanged = true;
@@ -237,6 +239,7 @@ namespace GarsaRex
                     case 1: btnTrig.Text = Lang.GetString("PLC_BOOLEAN1"); break;
                 }
             }
+            dcf.Dispose();
             if (plc_bLoading) return;
             PLC_UpdateControls();
             ConfigChanged = true;
