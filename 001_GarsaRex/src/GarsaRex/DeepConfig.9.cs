@@ -189,7 +189,7 @@ namespace GarsaRex
 				}
 			}
 			catch
-			{ MsgBox.Show("SaveAOConfig() Error!"); }
+			{ MsgBox.Show("SaveAOConfig() Error!"); return; }
 
 			m_MainForm.m_TickLoop.SendAnalogOut = true;
 
@@ -218,7 +218,7 @@ namespace GarsaRex
 			{
 				for (int i = 0 ; i < btnAOVariable.Count ; i++ )
 				{
-					bool bVar = ((btnAOVariable[i].Text == Lang.GetString("AO_VARIABLES")==false) && ((byte)m_JalreRo.m_AccessLevel>=9));
+					bool bVar = ((btnAOVariable[i].Text == Lang.GetString("AO_VARIABLES")==false) && ((byte)m_JalreRo.m_CDS5AccessLevel>=5));
 					Color color  = (bVar)?Color.WhiteSmoke:Color.Silver;
 
 					btnAOChannel[i].Enabled      = bVar;
@@ -332,8 +332,10 @@ namespace GarsaRex
 						break;
 				}
 			}
+			bool bChanged = (optForm.DialogResult == DialogResult.OK);
+			optForm.Dispose();
 
-			if (ao_bLoading) return;
+			if (ao_bLoading || !bChanged) return;
 
 			AO_UpdateControls();
 
@@ -409,8 +411,10 @@ namespace GarsaRex
 					}
 				}
 			}
+			bool bChanged = (optForm.DialogResult == DialogResult.OK);
+			optForm.Dispose();
 
-			if (ao_bLoading) return;
+			if (ao_bLoading || !bChanged) return;
 			
 			ConfigChanged = true;
 		}
@@ -455,8 +459,10 @@ namespace GarsaRex
 						break;
 				}
 			}
+			bool bChanged = (optForm.DialogResult == DialogResult.OK);
+			optForm.Dispose();
 
-			if (ao_bLoading) return;
+			if (ao_bLoading || !bChanged) return;
 
 			ConfigChanged = true;
 		}
