@@ -123,7 +123,7 @@ namespace GarsaRex
 					break;
 				case JalreRo.CHAMBER_MODEL.SM25:
 					nameIndex = 13;
-					lblModel.Text = Lang.GetString("SM15");
+					lblModel.Text = Lang.GetString("CONFIG_STRINGS21");
 					break;
 				default:
 					break;
