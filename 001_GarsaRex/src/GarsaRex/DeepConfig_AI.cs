@@ -140,6 +140,10 @@ namespace GarsaRex
             {
             // Get the data on the screen into the AI arrays
             AI_SaveChanData();
+            if ( ai_bSaveError )
+                {
+                return;
+                }
 
             // Copy the configuration structures into the JalreRo
             try
@@ -307,7 +311,7 @@ namespace GarsaRex
                     }
 
                 // Source CM
-                if ( m_AIConfig[m_nCh1 + each].nSourceCM < 0 || m_AIConfig[m_nCh1 + each].nSourceCM > 3 )
+                if ( m_AIConfig[m_nCh1 + each].nSourceCM < 0 || m_AIConfig[m_nCh1 + each].nSourceCM > (int)JalreRo.GarsaRexCM.USB_IO )
                     {
                     // The config was not read correctly, default to CM0
                     m_AIConfig[m_nCh1 + each].nSourceCM = (byte)JalreRo.GarsaRexCM.CM0;
@@ -506,8 +510,8 @@ namespace GarsaRex
                         nPrecisionHolder = 1;
                         }
                     //set the btn name
-                    ai_btnSigType[each].Text = Lang.GetString( "SIGNAL_TYPES" + ( tempAISignalTypeIndex[each] + 1 ) );
                     tempAISignalTypeIndex[each] = nPrecisionHolder;
+                    ai_btnSigType[each].Text = Lang.GetString( "SIGNAL_TYPES" + ( tempAISignalTypeIndex[each] + 1 ) );
                     ai_textSigHigh[each].Text = "0";
                     ai_textSigLow[each].Text = "0";
                     }
@@ -519,8 +523,11 @@ namespace GarsaRex
 
         // Save the AITab data to the Config arrays
 
+        private bool ai_bSaveError;
+
         private void AI_SaveChanData()
             {
+            ai_bSaveError = false;
             try
                 {
                 for ( int each = 0; each < 2; ++each )
@@ -598,7 +605,7 @@ namespace GarsaRex
                         m_nSignalHigh[9][m_AIConfig[m_nCh1 + each].nSourceInput] = Int16.Parse( ai_textSigHigh[each].Text );
                         m_nSignalLow[9][m_AIConfig[m_nCh1 + each].nSourceInput] = Int16.Parse( ai_textSigLow[each].Text ); //signalType doesn't matter it is custom automatically
                         }
-                    else // if source is internal input
+                    else if ( (int)m_AIConfig[m_nCh1 + each].nSourceCM <= (int)JalreRo.GarsaRexCM.CM3 ) // if source is internal input
                         {
                         byte nPrecisionHolder = (byte)tempAISignalTypeIndex[each];
                         if ( nPrecisionHolder >= 5 ) //if sigType >= linear
@@ -609,6 +616,7 @@ namespace GarsaRex
                 }
             catch
                 {
+                ai_bSaveError = true;
                 MsgBox.Show( "SaveAIData Error!" );
                 }
             }
