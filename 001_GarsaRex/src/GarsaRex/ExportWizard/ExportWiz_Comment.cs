@@ -90,10 +90,10 @@ namespace GarsaRex.ExportWizard {
 			// this will let the 'comment' field be focused and "hidden"
 			this.HideMe.Location = new System.Drawing.Point(394, 3);
 			this.HideMe.Name = "HideMe";
-			this.HideMe.Size = new System.Drawing.Size(82, 30);
+			this.HideMe.Size = new System.Drawing.Size(0, 0);
 			this.HideMe.TabIndex = 3;
 			this.HideMe.Text = "HideMe";
-			this.HideMe.Visible = false;
+			this.HideMe.Visible = true;
 			// 
 			// ExportWiz_Comment
 			// 
