@@ -185,7 +185,7 @@ namespace GarsaRex.ExportWizard
 					break;
 				}
 			}
-			if( n > 0 )
+			if( n > 0 || chkThermAlarms.Checked )
 				NextStep = "ExportWiz_DataRange";
 			else
 				NextStep = "";
