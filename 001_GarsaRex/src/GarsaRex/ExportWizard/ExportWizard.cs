@@ -178,11 +178,14 @@ namespace GarsaRex.ExportWizard
 
             prog.ProgressCallback.SetText(String.Format(Globalization.Lang.GetString("EXPORTING_PROG"), strFile));
 
-            FileStream fsRead = File.OpenRead(prog.SourceFile);
-            FileStream fsWrite = File.Open(prog.DestinationFile, FileMode.Create);
+            FileStream fsRead = null;
+            FileStream fsWrite = null;
 
             try
             {
+                fsRead = File.OpenRead(prog.SourceFile);
+                fsWrite = File.Open(prog.DestinationFile, FileMode.Create);
+
                 byte[] buf = new byte[fsRead.Length];
 
                 prog.ProgressCallback.Begin(0, (int)fsRead.Length);
@@ -202,8 +205,10 @@ namespace GarsaRex.ExportWizard
             }
             finally
             {
-                fsRead.Close();
-                fsWrite.Close();
+                if (fsRead != null)
+                    fsRead.Close();
+                if (fsWrite != null)
+                    fsWrite.Close();
             }
         }
 
@@ -378,7 +383,7 @@ namespace GarsaRex.ExportWizard
 
                             for (int i = 0; i < values.Length; i++)
                             {
-                                sw.Write(values[i][j].ToString("F1") + ",");
+                                sw.Write(values[i][j].ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + ",");
                                 prog.ProgressCallback.Increment(1);
                             }
 
