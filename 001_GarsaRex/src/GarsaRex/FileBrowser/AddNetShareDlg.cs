@@ -304,8 +304,10 @@ namespace GarsaRex.FileBrowser
                     //store it to disk
                     m_JalreRo.MappedDrivesToDisk(m_JalreRo.m_strMappedDriveFile);
 				}
-                catch(Exception)
+                catch(Exception ex)
                 {
+                    MsgBox.Show(ex.Message, Lang.GetString("NETWORK_ERROR"));
+                    return;
                 }
                 
 				this.DialogResult = DialogResult.OK;
