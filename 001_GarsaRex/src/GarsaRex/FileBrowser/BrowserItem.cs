@@ -1,6 +1,6 @@
 /*
- * Equality, hashing and ordering operators for a browser entry, all based on type and name, so the
- * >= and <= operators can combine < or > with == without disagreeing.
+ * Equality, hashing and ordering operators for a browser entry, all based on type and name, and the
+ * >= and <= operators are the negations of < and >.
  */
 using System;
 using System.Windows.Forms;
@@ -21,6 +21,10 @@ namespace GarsaRex.FileBrowser
 		{
 			// Path and modification time are ignored, so the same name in two folders counts as
 			// equal.
+			if (ReferenceEquals(b1, b2))
+				return true;
+			if (ReferenceEquals(b1, null) || ReferenceEquals(b2, null))
+				return false;
 			return (b1.m_strName == b2.m_strName && b1.m_NodeType == b2.m_NodeType);
 		}
 		static public bool operator != (BrowserItem b1, BrowserItem b2)
@@ -55,23 +59,23 @@ namespace GarsaRex.FileBrowser
 
 		static public bool operator <  (BrowserItem b1, BrowserItem b2)
 		{
-			// With different types, b1 is smaller when it is a network node, or a workgroup
-			// compared with a file.
+			// With different types, b1 is smaller when it is a network node, or a workgroup or
+			// a directory compared with a file.
 			if (b1.m_NodeType != b2.m_NodeType)
 				return ( (b1.m_NodeType == NODE_TYPE.Network) ||
-					(b1.m_NodeType == NODE_TYPE.WorkGroup &&
+					((b1.m_NodeType == NODE_TYPE.WorkGroup || b1.m_NodeType == NODE_TYPE.Directory) &&
 					 b2.m_NodeType == NODE_TYPE.File));
 
 			return (String.Compare(b1.m_strName.ToUpper(),b2.m_strName.ToUpper()) < 0);
 		}
 		static public bool operator >= (BrowserItem b1, BrowserItem b2)
 		{
-			return ( b1 > b2 || b1 == b2);
+			return !(b1 < b2);
 		}
 
 		static public bool operator <= (BrowserItem b1, BrowserItem b2)
 		{
-			return ( b1 < b2 || b1 == b2);
+			return !(b1 > b2);
 		}
 
 	}
