@@ -650,6 +650,12 @@ public class FileBrowser : CenteredForm
                 item.m_strPath += "\\";
             item.m_NodeType = NODE_TYPE.Directory;
         }
+        else if (strMedia == Lang.GetString("FLOPPY_DRIVE"))
+        {
+            //--- add the floppy drive
+            item.m_strPath = "Floppy Drive\\";
+            item.m_NodeType = NODE_TYPE.Directory;
+        }
         else if (strMedia != "No Drives")
         {
             // The media is a network location 
@@ -664,6 +670,7 @@ public class FileBrowser : CenteredForm
 
         //-- refresh file list
         RefreshList();
+        UpdateSavePath();
     }
 
     /// -------------------------------------------------------
@@ -806,10 +813,15 @@ public class FileBrowser : CenteredForm
                     {
                         //--- success! try the request again...
                         errorCode = WNet.OpenEnum(ResourceScope.RESOURCE_GLOBALNET,
-                                                  ResourceType.RESOURCETYPE_ANY,
+                                                  ResourceType.RESOURCETYPE_DISK,
                                                   0,
                                                   b_item.res,
                                                   out handle);
+                        if (errorCode != ErrorCodes.NO_ERROR)
+                        {
+                            this.m_BrowserItems.Clear();
+                            return false;
+                        }
                     }
                     else if (iStatus == 1)
                     {
@@ -845,14 +857,6 @@ public class FileBrowser : CenteredForm
                     //--- prepare network resource
                     nr = new NETRESOURCE();
                     Marshal.PtrToStructure(enumBuffer, nr);
-                    MsgBox.Show(nr.lpProvider);
-                    MsgBox.Show(nr.lpRemoteName);
-                    MsgBox.Show(nr.lpLocalName);
-                    MsgBox.Show(nr.lpComment);
-                    MsgBox.Show(nr.dwDisplayType.ToString());
-                    MsgBox.Show(nr.dwScope.ToString());
-                    MsgBox.Show(nr.dwType.ToString());
-                    MsgBox.Show(nr.dwUsage.ToString());
 
                     //--- add node
                     BrowserItem item = new BrowserItem();
@@ -877,14 +881,17 @@ public class FileBrowser : CenteredForm
                     break;
                 }
             } while (errorCode != ErrorCodes.ERROR_NO_MORE_ITEMS);
-
-            //--- close enum and free memory
-            WNet.CloseEnum(handle);
-            Marshal.FreeHGlobal(enumBuffer);
         }
         catch (NotSupportedException nse)
         {
             MsgBox.Show(nse.Message);
+        }
+        finally
+        {
+            //--- close enum and free memory
+            if (handle != IntPtr.Zero)
+                WNet.CloseEnum(handle);
+            Marshal.FreeHGlobal(enumBuffer);
         }
 
         return true;    //--- ALL IS WELL!
@@ -1019,9 +1026,13 @@ public class FileBrowser : CenteredForm
                       MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
           m_DirStack.Pop();
       }
-      catch (Exception)
+      catch (Exception err)
       {
-          m_DirStack.Pop();
+          GlobalMethods.LogException(err);
+          if (m_DirStack.Count > 1)
+              m_DirStack.Pop();
+          else
+              m_BrowserItems.Clear();
       }
     }
 
@@ -1204,7 +1215,22 @@ public class FileBrowser : CenteredForm
 
         //--- refresh file list
         RefreshList();
+        UpdateSavePath();
       }
+    }
+
+    /// -------------------------------------------------------
+    /// <summary>
+    ///    Points the save path at the displayed folder
+    /// </summary>
+    private void UpdateSavePath()
+    {
+      if (m_Type != BROWSER_TYPE.Save || m_DirStack.Count == 0 || this.textFileName.Text.Length == 0)
+        return;
+      string strDir = m_DirStack.Peek().m_strPath;
+      if (!strDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
+        strDir += Path.DirectorySeparatorChar;
+      m_strFilePath = strDir + this.textFileName.Text;
     }
 
     /// -------------------------------------------------------
@@ -1214,15 +1240,25 @@ public class FileBrowser : CenteredForm
     private void OnClick_NewFolder(object sender, EventArgs e)
     {
       NewFolderDlg dlg = new NewFolderDlg();
-      if (dlg.ShowDialog() == DialogResult.OK)
+      try
       {
-        //--- create new folder and refresh browser
-        Directory.CreateDirectory(m_DirStack.Peek().m_strPath + dlg.m_strFolderName);
-        RefreshList();
+        if (dlg.ShowDialog() == DialogResult.OK)
+        {
+          //--- create new folder and refresh browser
+          Directory.CreateDirectory(m_DirStack.Peek().m_strPath + dlg.m_strFolderName);
+          RefreshList();
+        }
       }
-
-      //--- dispose of the dialog
-      dlg.Dispose();
+      catch (Exception err)
+      {
+        GlobalMethods.LogException(err);
+        MsgBox.Show(err.Message);
+      }
+      finally
+      {
+        //--- dispose of the dialog
+        dlg.Dispose();
+      }
     }
 
     /// -------------------------------------------------------
@@ -1286,7 +1322,12 @@ public class FileBrowser : CenteredForm
           RefreshList();
         }
       }
-      catch { }
+      catch (Exception err)
+      {
+        GlobalMethods.LogException(err);
+        MsgBox.Show(err.Message, Lang.GetString("FILE_COPY"),
+                    MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+      }
     }
 
     /// -------------------------------------------------------
@@ -1436,8 +1477,9 @@ public class FileBrowser : CenteredForm
       catch
       {
         MsgBox.Show(Lang.GetString("FILE_LOCATION_INVALID"));
-        this.btnOpenSave.Enabled = true;
+        this.btnOpenSave.Enabled = false;
         m_strFilePath = "";
+        m_LastFocusControl = null;
       }
     }
 
