@@ -616,7 +616,7 @@ namespace GarsaRex
                     File.Delete(filename);
                 }
             }
-            catch (Exception e) { }
+            catch (Exception e) { LogException(e); throw; }
         }
         public static JalreRo.IMAGE_REVISION GetImageRev()
         {
