@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Reflection;
 using System.Collections;
+using System.Globalization;
 
 
 namespace GarsaRex.Globalization
@@ -288,7 +289,7 @@ namespace GarsaRex.Globalization
             // A French decimal comma is turned back into a point before float.Parse, which throws
             // on text it cannot read.
             if (m_CurLang == LANG.FRENCH)
-                s = s.Replace(',', '.');
+                return float.Parse(s.Replace(',', '.'), CultureInfo.InvariantCulture);
 
             return float.Parse(s);
         }
