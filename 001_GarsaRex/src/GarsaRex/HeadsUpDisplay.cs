@@ -77,6 +77,7 @@ namespace GarsaRex
                         //
                         InitLargeNumbers();
                         ClearScreen();
+                        prev_text = "";
                     }
                 }
             }
