@@ -375,6 +375,8 @@ namespace GarsaRex
 
         private void UpdateStatus()
         {
+            if (comboChannel.SelectedItem == null)
+                return;
             byte chan = (byte)((ComboData)comboChannel.SelectedItem).Data;
 
             textDewPoint.Text = GarsaRex.Globalization.Lang.FloatToString(m_JalreRo.CelToFar(m_JalreRo.m_fHumDewPoint[chan], 0), 3);
