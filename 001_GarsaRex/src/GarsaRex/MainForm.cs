@@ -1048,8 +1048,13 @@ namespace GarsaRex
 							m_TickLoop.m_JalreRo.SaveConfig();
 						}
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						GlobalMethods.LogException(m_TickLoop.m_JalreRo.DataPath, ex);
+						m_TickLoop.m_JalreRo.m_bVNCRunningOnTimer = false;
+						m_TickLoop.m_JalreRo.m_bVNC_ON = false;
+						m_TickLoop.m_JalreRo.m_pVNCHND = -1;
+						EnableVNCButton(false);
 					}
 
 				}
@@ -1320,7 +1325,6 @@ namespace GarsaRex
 						break;
 
 					case ViewMode.SetupMode:
-						buSetupMode.BackgroundImage =	m_buSetupModeBmp[0];
 						m_SetupMode.OnExit();
 						if (m_SetupMode.ConfigChanged)
 						{
@@ -1339,6 +1343,7 @@ namespace GarsaRex
 								return;
 							}
 						}
+						buSetupMode.BackgroundImage =	m_buSetupModeBmp[0];
 						buSetupMode.ForeColor =		Color.Black;
 						buSetupMode.Invalidate();
 						buSetupMode.Update();
@@ -2317,8 +2322,8 @@ namespace GarsaRex
 		{
 			uint result = 0;
 
-			float low = 0;
-			float high = 0;
+			float low = float.MaxValue;
+			float high = float.MinValue;
 			int nTACount = 0;
 
 			for( int i = 0; i < 4; i++ )
@@ -3159,7 +3164,8 @@ namespace GarsaRex
         {
             try
             {
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Comm", true);
+                Microsoft.Win32.RegistryKey comm = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Comm", true);
+                Microsoft.Win32.RegistryKey rk = comm;
                 if (rk != null)
                 {
                     rk = rk.OpenSubKey("TELNETD", true);
@@ -3177,7 +3183,10 @@ namespace GarsaRex
                 }
                 if (rk != null)
                     rk.Close();
-                rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Comm", true);
+                if (comm != null)
+                    comm.Close();
+                comm = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Comm", true);
+                rk = comm;
                 if (rk != null)
                 {
                     rk = rk.OpenSubKey("FTPD", true);
@@ -3195,6 +3204,8 @@ namespace GarsaRex
                 }
                 if (rk != null)
                     rk.Close();
+                if (comm != null)
+                    comm.Close();
 
             }
             catch
