@@ -536,6 +536,11 @@ namespace GarsaRex
 			{
 				if( components != null )
 					components.Dispose();
+				if( tmr_Update != null )
+				{
+					tmr_Update.Enabled = false;
+					tmr_Update.Dispose();
+				}
 
 			}
 			base.Dispose( disposing );
