@@ -99,12 +99,13 @@ namespace GarsaRex
 			MessageBoxButtons buttons, MessageBoxIcon icon, 
 			MessageBoxDefaultButton defbutton)
 		{
-			MsgBox message = new MsgBox(text, title, 
-				buttons, icon, defbutton);
+			using (MsgBox message = new MsgBox(text, title, 
+				buttons, icon, defbutton))
+			{
+				message.ShowDialog();
 
-			message.ShowDialog();
-
-			return message.m_Result;
+				return message.m_Result;
+			}
 		}
 	
 		#region Methods
@@ -283,7 +284,11 @@ namespace GarsaRex
 						start = stop + 1;
 						stop = this.m_strText.IndexOf('\n', start);
 					}
-					else stop = -1;
+					else
+					{
+						start = stop + 1;
+						stop = -1;
+					}
 				}
 
 				if (start < this.m_strText.Length)
@@ -428,6 +433,7 @@ namespace GarsaRex
 
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
+			this.timer1.Enabled = false;
 			this.m_Result = m_DefaultResult;
 			this.Close();
 		}
@@ -444,6 +450,9 @@ namespace GarsaRex
 				{
 					components.Dispose();
 				}
+				timer1.Dispose();
+				if(SysIcon.Image != null)
+					SysIcon.Image.Dispose();
 			}
 			base.Dispose( disposing );
 		}
