@@ -49,7 +49,7 @@ namespace GarsaRex.Programming
 
         public Interval PreviousInterval
         {
-            get { return m_CurrentInterval.Previous == null ? null : m_CurrentInterval.Previous.Value; }
+            get { return (m_CurrentInterval == null || m_CurrentInterval.Previous == null) ? null : m_CurrentInterval.Previous.Value; }
         }
 
         public Profile()
@@ -65,6 +65,7 @@ namespace GarsaRex.Programming
             m_bChActive[3] = false;
             m_strNotes     = "";
             m_Intervals.Clear();
+            m_CurrentInterval = null;
         }
 
         public bool Load(string strFile)
@@ -73,7 +74,7 @@ namespace GarsaRex.Programming
 
             try
             {
-                using (FileStream fs = new FileStream(strFile, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                using (FileStream fs = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     fs.Seek(0, SeekOrigin.Begin);
 
@@ -87,6 +88,7 @@ namespace GarsaRex.Programming
                         m_bChActive[3] = br.ReadBoolean();
 
                         m_Intervals.Clear();
+                        m_LoopInfo.Clear();
                         int num_of_intervals = br.ReadInt32();
                         for (int i = 0; i < num_of_intervals; i++)
                         {
@@ -307,13 +309,13 @@ namespace GarsaRex.Programming
 
         public void GotoPrevious()
         {
-            if (m_CurrentInterval.Previous != null)
+            if (m_CurrentInterval != null && m_CurrentInterval.Previous != null)
                 m_CurrentInterval = m_CurrentInterval.Previous;
         }
 
         public void GotoNext()
         {
-            if (m_CurrentInterval.Next != null)
+            if (m_CurrentInterval != null && m_CurrentInterval.Next != null)
                 m_CurrentInterval = m_CurrentInterval.Next;
         }
 
