@@ -118,10 +118,13 @@ namespace GarsaRex.Programming
 
                             current = m_TBus.m_SecCounter;
 
-                            m_StartTime = m_TBus.m_SecCounter;	// reset m_StartTime
-                                                                // decrement the time by a second
-                            m_JalreRo.CalcSetPoint();
-                            UpdateIntervalTime();
+                            if (current >= m_EndTime)
+                            {
+                                m_StartTime = m_TBus.m_SecCounter;	// reset m_StartTime
+                                                                    // decrement the time by a second
+                                m_JalreRo.CalcSetPoint();
+                                UpdateIntervalTime();
+                            }
                         }
                         break;
                     }
