@@ -598,8 +598,7 @@ namespace GarsaRex.Programming
                 switch(result)
                 {
                     case DialogResult.Yes:
-                        this.OnSaveClick();
-                        bSaveStatus = true;
+                        bSaveStatus = this.OnSaveClick();
                         break;
                     case DialogResult.No:
                         ProfileChanged = false;
@@ -890,7 +889,7 @@ namespace GarsaRex.Programming
                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1)
                     == DialogResult.Yes)
                 {
-                    if(m_strFileName == Lang.GetString("UNTITLED"))
+                    if(m_strFileName == Lang.GetString("UNTITLED") || m_strFileName == "")
                     {
                         OnSaveAsClick();
                     }
@@ -1683,7 +1682,10 @@ namespace GarsaRex.Programming
                     }
 
                     if(rampRate == 0)
+                    {
+                        this.m_LastFocusControl = null;
                         return;
+                    }
 
                     // time = deltaPV / RampRate
                     resultTime = deltaPV / rampRate;
