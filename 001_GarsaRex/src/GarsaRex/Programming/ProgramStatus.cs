@@ -128,6 +128,14 @@ namespace GarsaRex.Programming
 			{
 				components.Dispose();
 			}
+			if(disposing)
+			{
+				tmrUpdate.Dispose();
+				if(m_HumInfoDlg != null)
+				{
+					m_HumInfoDlg.Dispose();
+				}
+			}
 			base.Dispose(disposing);
 		}
 
@@ -1915,10 +1923,12 @@ namespace GarsaRex.Programming
 					{
 						nNewRefrigSelection = (int)JalreRo.REFRIGMODE.COOLING;
 					}
+					m_bLoading = true;
 					if(nNewRefrigSelection < listRefrig.Items.Count)
 					{
 						listRefrig.SelectedIndex = nNewRefrigSelection;
 					}
+					m_bLoading = false;
 					UpdateControls();
 					break;
 				case PROGSTAT_MSG.UPDATE_PARAM:
