@@ -124,7 +124,7 @@ namespace GarsaRex.Programming.ProgramWizard
 			SaveData();
 			if(!pw.m_Profile.CurrentInterval.m_bHumidity && pw.m_JalreRo.m_RTParams.ptcAvail)
 				PreviousStep = "PrgWiz_PTC";
-			else if(!pw.m_Profile.CurrentInterval.m_bPTC && !pw.m_Profile.CurrentInterval.m_bAltitude && pw.m_JalreRo.m_RTParams.humAvail)
+			else if(!pw.m_Profile.CurrentInterval.m_bPTC && pw.m_JalreRo.m_RTParams.humAvail)
 				PreviousStep = "PrgWiz_Humidity";
 			else if(pw.m_Profile.CurrentInterval.m_nIndex == 1)
 				PreviousStep = "PrgWiz_Name";
