@@ -97,6 +97,17 @@ namespace GarsaRex.Programming.ProgramWizard
 			base.OnNext ();
 		}
 
+		protected override void OnVisibleChanged(System.EventArgs e)
+		{
+			if (this.Visible && this.Wizard != null)
+			{
+				ProgramWizard wiz = (ProgramWizard)this.Wizard;
+				radioYes.Checked = wiz.m_Profile.CurrentInterval.m_bPTC;
+				radioNo.Checked = !wiz.m_Profile.CurrentInterval.m_bPTC;
+			}
+			base.OnVisibleChanged(e);
+		}
+
 		private void SaveData()
 		{
 			ProgramWizard wiz = (ProgramWizard)this.Wizard;
