@@ -296,7 +296,7 @@ namespace GarsaRex.Programming.ProgramWizard
 			radioYes_Trimmer.Checked = MyWizard.m_Profile.CurrentInterval.m_bThermotrimmer;
             radioNo_Trimmer.Checked = !(MyWizard.m_Profile.CurrentInterval.m_bThermotrimmer);
 			listParamGroup.SelectedIndex = MyWizard.m_Profile.CurrentInterval.m_nParamGroup-1;
-			listRefrig.SelectedIndex = MyWizard.m_Profile.CurrentInterval.m_nRefrigMode;
+			listRefrig.SelectedIndex = System.Math.Min(MyWizard.m_Profile.CurrentInterval.m_nRefrigMode, listRefrig.Items.Count - 1);
 			if (MyWizard.m_JalreRo.IsSPDChamber())
 			{
 				if (!MyWizard.m_JalreRo.m_RTParams.cascadeAvail && MyWizard.m_Profile.CurrentInterval.m_nRefrigMode > 1)
