@@ -151,6 +151,18 @@ namespace GarsaRex.Programming.ProgramWizard
             bool bNext = true;
             ProgramWizard wizard = (ProgramWizard)this.Wizard;
 
+            for (byte channel = 0; channel < 4; ++channel)
+            {
+                if (m_bChannels[channel] == false)
+                    continue;
+
+                if (textDevs[channel].Text.Length == 0)
+                {
+                    bNext = false;
+                    break;
+                }
+            }
+
             if (radioYes.Checked)
             {
                 if (bNext)
@@ -166,7 +178,7 @@ namespace GarsaRex.Programming.ProgramWizard
             }
             else
             {
-                if (textHour.Text.Length > 0 && textMinute.Text.Length > 0 && textSecond.Text.Length > 0)
+                if (bNext && textHour.Text.Length > 0 && textMinute.Text.Length > 0 && textSecond.Text.Length > 0)
                 {
                     this.NextStep = "PrgWiz_Refrig";
                     this.PreviousStep = "PrgWiz_FinalVal";
@@ -175,18 +187,6 @@ namespace GarsaRex.Programming.ProgramWizard
                 {
                     this.NextStep = "";
                     this.PreviousStep = "PrgWiz_FinalVal";
-                }
-            }
-
-            for (byte channel = 0; channel < 4; ++channel)
-            {
-                if (m_bChannels[channel] == false)
-                    continue;
-
-                if (textDevs[channel].Text.Length == 0)
-                {
-                    bNext = false;
-                    break;
                 }
             }
         }
