@@ -210,9 +210,24 @@ namespace GarsaRex.Programming
 		
 				textProgramName.Text = m_strFile;
 				// The interval count is re-read for the new program; the stored starting interval
-				// is left unchanged here.
+				// is kept unless it exceeds the new count.
 				m_iNumIntervals = Profile.GetNumIntervals(m_strPath);
-				textNumIntervals.Text = m_iNumIntervals.ToString();
+				if( -1 == m_iNumIntervals )
+				{
+					m_strPath = "";
+					m_strFile = "";
+					textProgramName.Text = "";
+					textNumIntervals.Text = "0";
+				}
+				else
+				{
+					textNumIntervals.Text = m_iNumIntervals.ToString();
+				}
+				if (m_iStartingInterval > m_iNumIntervals)
+				{
+					m_iStartingInterval = 1;
+					textStartingInterval.Text = "1";
+				}
 			}
 		}
 
