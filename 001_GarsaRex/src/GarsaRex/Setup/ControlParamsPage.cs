@@ -3,7 +3,7 @@
  * parameter groups, keeping a private 16-entry cache, m_CtrlParamSetup, between the screen and the
  * shared jalreRo. LoadData fills the cache from jalreRo and SaveData writes it back;
  * SaveScreen parses the text boxes into the cache slot for the selected group, while LoadScreen
- * fills the boxes through the jalreRo getters. Files are read and written as the 16 cache
+ * fills the boxes from that same cache slot. Files are read and written as the 16 cache
  * records in index order, and Restore Factory Defaults uses a factory file or, failing that, a
  * built-in table. OnSetActive prepares the radio buttons, values, layout and access rights, in
  * that order, each time the page is shown.
@@ -68,8 +68,8 @@ namespace GarsaRex.Setup
         private JalreRo.CtrlParams[] m_CtrlParamSetup = new JalreRo.CtrlParams[16];
         private bool m_bUseMultipleGroups;
         /// <summary>
-        /// Zero-based index of the group shown on screen; it selects both the getter results in
-        /// LoadScreen and the cache slot that SaveScreen writes.
+        /// Zero-based index of the group shown on screen; it selects the cache slot that
+        /// LoadScreen shows and SaveScreen writes.
         /// </summary>
         private int m_iParamGroup;
         /// <summary>
@@ -358,16 +358,17 @@ namespace GarsaRex.Setup
 
             for (byte i = 0; i < textHPB.Count; i++)
             {
-                // Values are read through the jalreRo getters for the selected group and
+                // Values are read from the cache slot for the selected group and
                 // formatted per channel and parameter kind, so each box shows that channel's units
                 // and precision.
-                textHPB[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.HPBAND, m_JalreRo.GetHeatPBand(i, (byte)m_iParamGroup), 0);
-                textHIT[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.HINTTIME, m_JalreRo.GetHeatIntTime(i, (byte)m_iParamGroup), 0);
-                textHTL[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.HTHLIM, m_JalreRo.GetHeatThrotLim(i, (byte)m_iParamGroup), 0);
+                int idx = i * JalreRo.Config.MAX_PARAM_GROUPS + m_iParamGroup;
+                textHPB[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.HPBAND, m_CtrlParamSetup[idx].heatPBand, 0);
+                textHIT[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.HINTTIME, m_CtrlParamSetup[idx].heatIntTime, 0);
+                textHTL[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.HTHLIM, m_CtrlParamSetup[idx].heatThrottleLim, 0);
 
-                textCPB[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.CPBAND, m_JalreRo.GetCoolPBand(i, (byte)m_iParamGroup), 0);
-                textCIT[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.CINTTIME, m_JalreRo.GetCoolIntTime(i, (byte)m_iParamGroup), 0);
-                textCTL[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.CTHLIM, m_JalreRo.GetCoolThrotLim(i, (byte)m_iParamGroup), 0);
+                textCPB[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.CPBAND, m_CtrlParamSetup[idx].coolPBand, 0);
+                textCIT[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.CINTTIME, m_CtrlParamSetup[idx].coolIntTime, 0);
+                textCTL[i].Text = m_JalreRo.FormatData(i, JalreRo.FORMAT.CTHLIM, m_CtrlParamSetup[idx].coolThrottleLim, 0);
             }
 
             // enable multiple groups
