@@ -61,16 +61,20 @@ namespace GarsaRex.Setup
 			try
 		    {
 			    // byte.Parse throws on empty, non-numeric or out-of-range text such as 256, and
-			    // the catch logs it and skips SaveConfig; a contrast parsed before a failing
-			    // brightness stays in the config.
-			    m_JalreRo.m_HUDOptions.contrast = byte.Parse(txtContrast.Text);
-			    m_JalreRo.m_HUDOptions.brightness = byte.Parse(txtBrightness.Text);
+			    // the catch logs it and skips SaveConfig; both values are parsed before either
+			    // is written to the config.
+			    byte contrast = byte.Parse(txtContrast.Text);
+			    byte brightness = byte.Parse(txtBrightness.Text);
+			    m_JalreRo.m_HUDOptions.contrast = contrast;
+			    m_JalreRo.m_HUDOptions.brightness = brightness;
 
 				m_JalreRo.SaveConfig();
 			}
 			catch (Exception error)
 			{
 				GlobalMethods.LogException(error);
+				this.DialogResult = DialogResult.None;
+				MsgBox.Show("Contrast and brightness must be numbers from 0 to 255.", this.Text);
 			}
 		}
 		//-----------------------------------------------
