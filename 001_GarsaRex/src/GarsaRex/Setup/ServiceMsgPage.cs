@@ -588,6 +588,7 @@ namespace GarsaRex.Setup
 
                 //---- If OK, button indicating type becomes the type chosen.
             }
+            dco.Dispose();
 
             //
             // Save state if we aren't loading anything new.
@@ -698,6 +699,7 @@ namespace GarsaRex.Setup
                 }
                 //---- If OK, button indicating type becomes the type chosen.
             }
+            dco.Dispose();
 
             //
             // Save state if we aren't loading anything new.
@@ -822,6 +824,7 @@ namespace GarsaRex.Setup
             int index1 = index + selection * 2;
 
             textNext[index].Text = textInterval[index].Text;
+            m_SrvMsgTimeLeft[index1] = (int)m_ServiceMessage[index1].interval;
             bNeedReset[index1] = true;
             this.ConfigChanged = true;
         }
@@ -881,9 +884,12 @@ namespace GarsaRex.Setup
                 ServiceDateTime = DateTime.Now;
             }
             DateTimeSelector timeSelector = new DateTimeSelector(ServiceDateTime, true, true, true, this.m_JalreRo);
-            if (timeSelector.ShowDialog() == DialogResult.OK)
+            DialogResult dateResult = timeSelector.ShowDialog();
+            DateTime chosenDate = timeSelector.ChosenDateTime;
+            timeSelector.Dispose();
+            if (dateResult == DialogResult.OK)
             {
-                btnMessageDate.Text = timeSelector.ChosenDateTime.ToShortDateString();
+                btnMessageDate.Text = chosenDate.ToShortDateString();
            
                 if (bLoading) return;
                 this.ConfigChanged = true;
