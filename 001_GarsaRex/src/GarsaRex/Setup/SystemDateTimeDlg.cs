@@ -216,11 +216,17 @@ namespace GarsaRex.Setup
 					systemTime.wMinute = Convert.ToUInt16(textMinutes.Text);
 					systemTime.wSecond = Convert.ToUInt16(textSeconds.Text);
 					systemTime.wMilliseconds = 0;
+					new DateTime(systemTime.wYear, systemTime.wMonth, systemTime.wDay,
+						systemTime.wHour, systemTime.wMinute, systemTime.wSecond);
 					GlobalMethods.SetLocalTime(ref systemTime);
 				}
 				catch (System.Exception ex)
 				{
 					GlobalMethods.LogException(ex);
+					MsgBox.Show(GarsaRex.Globalization.Lang.GetString("IDS_INVALID_DATE"));
+					this.DialogResult = DialogResult.None;
+					tmrUpdate.Enabled = true;
+					return;
 				}
 			}
 		}
