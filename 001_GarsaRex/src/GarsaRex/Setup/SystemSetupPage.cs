@@ -1142,6 +1142,7 @@ namespace GarsaRex.Setup
 			catch // prob a bad input - return without saving
 			{
 				MsgBox.Show("Saving System Setup Error!");
+				return false;
 			}
 			base.SaveData();
 			return true;
@@ -1540,7 +1541,7 @@ namespace GarsaRex.Setup
 			else
 			{
 				panelProcAlarms.Show();
-				panelProcAlarms.Height = textHighProcAlarm[nVisibleCount-1].Bounds.Bottom + 6;
+				panelProcAlarms.Height = rect_textHighProcAlarm[nVisibleCount-1].Bottom + 6;
 			}
 		}
 		
