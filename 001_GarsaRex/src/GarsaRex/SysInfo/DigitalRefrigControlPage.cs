@@ -1055,7 +1055,7 @@ namespace GarsaRex.SysInfo
 			}
 			catch {
 				MsgBox.Show("Saving DRC Error!");
-				return true;
+				return false;
 			}
 
 			return true;
