@@ -179,7 +179,7 @@ namespace GarsaRex.SysInfo
 																																			 "24.3 psi",
 																																			 "24.5 psi"}, -1),
 																					 new System.Windows.Forms.ListViewItem(new string[] {
-																																			 "-90°F / -68.9°C",
+																																			 "-90°F / -67.8°C",
 																																			 "14.3 psi",
 																																			 "16.7 psi",
 																																			 "26.3 psi",
