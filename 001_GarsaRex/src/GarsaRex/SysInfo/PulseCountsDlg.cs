@@ -59,6 +59,7 @@ namespace GarsaRex.SysInfo
 		private object m_LastFocusControl;
 		private int group;
 		private SolenoidInfo[] m_SolInfo = new SolenoidInfo[12];
+		private bool m_SaveFailed;
 
 		public PulseCountsDlg(Config ram)
 		{
@@ -599,6 +600,11 @@ namespace GarsaRex.SysInfo
 		private void OnClick_OK(Object sender, EventArgs e)
 		{
 			SaveScreen();
+			if (m_SaveFailed)
+			{
+				this.DialogResult = DialogResult.None;
+				return;
+			}
 			// Copy edited struct array back:
 			for (int i = 0; i < m_SolInfo.Length; i++)
 			{
@@ -627,6 +633,7 @@ namespace GarsaRex.SysInfo
 		private void SaveScreen()
 		{
 			int offset = (group == 0) ? 0 : 6;
+			m_SaveFailed = false;
 			try
 			{
 				for (int i = 0; i < 6; i++)
@@ -640,6 +647,7 @@ namespace GarsaRex.SysInfo
 			}
 			catch
 			{
+				m_SaveFailed = true;
 				MsgBox.Show("Saving Pulse Counts Error!");
 			}
 		}
