@@ -1261,7 +1261,10 @@ namespace GarsaRex.SysInfo
 			// save the data into JalreRo so that all of its parts
 			// can get at it
 
-			Array.Copy(m_XdcrConfig, m_JalreRo.m_XdcrConfig, m_XdcrConfig.Length);
+			for (int a = 0; a < 4; a++)
+			{
+				Array.Copy(m_XdcrConfig[a], m_JalreRo.m_XdcrConfig[a], m_XdcrConfig[a].Length);
+			}
 
 			Array.Copy(m_RefrigTempLimits, m_JalreRo.m_RefrigTempLimits, m_RefrigTempLimits.Length);
 
@@ -1656,6 +1659,7 @@ namespace GarsaRex.SysInfo
 						}
 						catch
 						{
+							MsgBox.Show("Saving Run Time Error!");
 						}
 					}
 					else
@@ -1667,6 +1671,7 @@ namespace GarsaRex.SysInfo
 						}
 						catch
 						{
+							MsgBox.Show("Saving Run Time Error!");
 						}
 					}
 				}
