@@ -48,12 +48,12 @@ namespace GarsaRex
 				components.Dispose();
 			}
 
-			m_bmpActive.Dispose();
-			m_bmpEndActive.Dispose();
-			m_bmpEndInactive.Dispose();
-			m_bmpEndPressed.Dispose();
-			m_bmpInactive.Dispose();
-			m_bmpPressed.Dispose();
+			if (m_bmpActive != null) m_bmpActive.Dispose();
+			if (m_bmpEndActive != null) m_bmpEndActive.Dispose();
+			if (m_bmpEndInactive != null) m_bmpEndInactive.Dispose();
+			if (m_bmpEndPressed != null) m_bmpEndPressed.Dispose();
+			if (m_bmpInactive != null) m_bmpInactive.Dispose();
+			if (m_bmpPressed != null) m_bmpPressed.Dispose();
 
 			base.Dispose(disposing);
 		}
