@@ -228,8 +228,32 @@ namespace GarsaRex
 		{
 			if (remove >= 0 && remove < m_Panels.Count)
 			{
-				m_Tabs[remove].Visible = false;
 				m_Panels.Remove(m_Panels[remove]);
+
+				// shift the tabs of the following panels down to keep them aligned with m_Panels
+				for (int i = remove; i < m_Panels.Count; i++)
+				{
+					m_Tabs[i].Text = m_Tabs[i + 1].Text;
+					m_Tabs[i].Width = m_Tabs[i + 1].Width;
+					m_Tabs[i].Visible = m_Tabs[i + 1].Visible;
+					m_bVisibleTabs[i] = m_bVisibleTabs[i + 1];
+
+					if (i > 0)
+					{
+						m_Tabs[i].Left = m_Tabs[i - 1].Right;
+					}
+				}
+
+				m_Tabs[m_Panels.Count].Visible = false;
+				m_bVisibleTabs[m_Panels.Count] = false;
+
+				if (m_iActivePanelIdx > remove || (m_iActivePanelIdx == remove && m_iActivePanelIdx >= m_Panels.Count && m_iActivePanelIdx > 0))
+				{
+					m_iActivePanelIdx--;
+				}
+
+				SetTabBitmaps();
+				this.Invalidate();
 			}
 		}
 
