@@ -62,10 +62,9 @@ namespace GarsaRex.ThermAlarms.TACalWizard
                this.btnHideMe.Font = new System.Drawing.Font("Tahoma", 11f, System.Drawing.FontStyle.Regular);
                this.btnHideMe.Location = new System.Drawing.Point(6, 225);
                this.btnHideMe.Name = "btnHideMe";
-               this.btnHideMe.Size = new System.Drawing.Size(82, 30);
+               this.btnHideMe.Size = new System.Drawing.Size(0, 0);
                this.btnHideMe.TabIndex = 5;
                this.btnHideMe.Text = "HideMe";
-               this.btnHideMe.Visible = false;
                this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
                this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
                this.Controls.Add(this.btnHideMe);
@@ -138,6 +137,7 @@ namespace GarsaRex.ThermAlarms.TACalWizard
                               wiz.m_fZeroVal = int.Parse(((Control)sender).Text);
                         }
                         this.btnHideMe.Focus();
+                        m_LastFocusControl = this.btnHideMe;
                   }
             }
       }
