@@ -415,6 +415,7 @@ namespace GarsaRex.ThermAlarms
 			catch(Exception)
 			{
 				MsgBox.Show("Error Saving TA Data!");
+				return false;
 			}
 			base.SaveData();
 			return true;
@@ -661,6 +662,7 @@ namespace GarsaRex.ThermAlarms
 						break;
 				}
 			}
+			config.Dispose();
 
 			if (bLoading) return;
 			this.ConfigChanged = true;
@@ -707,6 +709,7 @@ namespace GarsaRex.ThermAlarms
 						break;
 				}
 			}
+			config.Dispose();
 
 			if (bLoading) return;
 			this.ConfigChanged = true;
@@ -784,17 +787,24 @@ namespace GarsaRex.ThermAlarms
 
 		private void OnClick_Calibrate(object sender, EventArgs e)
 		{
+			TACalWizard.TACalWizard taCal = null;
 			try
 			{
 				Button btn = (Button)sender;
 				byte address = (byte) ( btn.Name[btn.Name.Length - 1] - '1');
-				TACalWizard.TACalWizard taCal = new TACalWizard.TACalWizard(address, m_JalreRo, the_tickLoop);
+				taCal = new TACalWizard.TACalWizard(address, m_JalreRo, the_tickLoop);
 				taCal.ShowDialog();
+			}
+			catch(Exception)
+			{
+				MsgBox.Show("Error Calibrating TA!");
+			}
+			finally
+			{
 				this.m_JalreRo.m_bIgnoreAA	= false;
 				this.m_JalreRo.m_bIgnoreTA	= false;
-				 taCal.Dispose();
+				if (taCal != null) taCal.Dispose();
 			}
-			catch(Exception) {}
 
 		}
 		#endregion Event Handlers
