@@ -113,6 +113,7 @@ namespace GarsaRex
 
             if (sec == 0)			// timeout
             {
+                CountdownTimer.Dispose();
                 m_pJalreRo.CountdownComplete = true;
                 this.DialogResult = DialogResult.OK;
                 Close();
