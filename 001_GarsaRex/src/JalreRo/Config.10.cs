@@ -147,7 +147,7 @@ namespace JalreRo
 
 
         /// <summary>
-        /// Writes the mapped-drive records over the start of an existing file, in the order
+        /// Writes the mapped-drive records over the start of the file, creating it if missing, in the order
         /// MappedDrivesFromDisk reads them.
         /// </summary>
         public bool MappedDrivesToDisk(string strFile)
@@ -161,9 +161,8 @@ namespace JalreRo
             try
             {
 
-                // FileMode.Open needs the file to exist already. A missing file throws, the empty
-                // catch swallows it, and nothing is written.
-                using (FileStream fs = new FileStream(m_strDataRoot + strFile, FileMode.Open,
+                // FileMode.OpenOrCreate creates the file when it does not exist yet.
+                using (FileStream fs = new FileStream(m_strDataRoot + strFile, FileMode.OpenOrCreate,
                     FileAccess.ReadWrite, FileShare.None))
                 {
                     using (BinaryWriter mappedDriveFile = new BinaryWriter(fs))
@@ -197,12 +196,13 @@ namespace JalreRo
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                GlobalMethods.LogException(ex);
+                retVal = false;
             }
 
-            // retVal is never changed, so the result is true on every path, including a failed
-            // write.
+            // retVal is false only when the write failed.
             return retVal;
         }
 
