@@ -105,9 +105,9 @@ namespace JalreRo
         
         public void SetError(SYSTEM_ERRORS errorCode, byte cm)
         {
-            if (m_ErrorIdx < m_Error.Length && (errorCode != SYSTEM_ERRORS.ERR_NONE) && errorCode != m_Error[m_ErrorIdx])
+            if (m_ErrorIdx < m_Error.Length && (errorCode != SYSTEM_ERRORS.ERR_NONE) && (m_ErrorIdx == 0 || errorCode != m_Error[m_ErrorIdx - 1]))
             {
-                m_LastError = m_Error[m_ErrorIdx];
+                m_LastError = m_ErrorIdx > 0 ? m_Error[m_ErrorIdx - 1] : SYSTEM_ERRORS.ERR_NONE;
                 m_Error[m_ErrorIdx] = errorCode;
                 m_ErrorCM[m_ErrorIdx] = cm;
                 m_ErrorIdx++;
@@ -192,7 +192,7 @@ namespace JalreRo
         //reset config.
         
         if ((m_Mode == RUNMODE.STOP || mode == RUNMODE.RP && m_Mode != RUNMODE.RP) &&
-            mode != RUNMODE.PRE_RP && mode != RUNMODE.STOP && m_Mode != RUNMODE.HP && mode != RUNMODE.HP)
+            mode != RUNMODE.PRE_RP && mode != RUNMODE.STOP && mode != RUNMODE.RP_DLY && m_Mode != RUNMODE.HP && mode != RUNMODE.HP)
         {
             if (mode == RUNMODE.RM)
             {
