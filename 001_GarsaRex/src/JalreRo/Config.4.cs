@@ -259,13 +259,14 @@ namespace JalreRo
 
         public bool SaveConfig()
         {
+            bool retVal;
             lock (ConfigFileLock)
             {
-                CfgToDisk(m_strConfigFile);
-                CfgToDisk(m_strConfigFile2);
+                retVal = CfgToDisk(m_strConfigFile);
+                retVal &= CfgToDisk(m_strConfigFile2);
             }
 
-            return true;
+            return retVal;
         }
       
         private bool CfgToDisk(string strFile)
@@ -432,6 +433,7 @@ namespace JalreRo
             }
             catch (Exception)
             {
+                retVal = false;
             }
 
             return retVal;
@@ -499,11 +501,6 @@ namespace JalreRo
                         m_AOutCalData.Read(reader);
                         m_CompIO.Read(reader);
                         m_HumRange.Read(reader);
-                        if (m_ChamberModel == CHAMBER_MODEL.XATSS)
-                        {
-                            XATSS_DELAY_TIME = (int)m_HumRange.highLim;
-                            XATSS_TEMPOFFSET = (int)m_HumRange.lowLim;
-                        }
                         m_ThermotrimmerConfig.Read(reader);
                         m_NetworkCfg.Read(reader);
                         m_nSerialNum = reader.ReadUInt32();
@@ -517,13 +514,18 @@ namespace JalreRo
                         m_bUseMultipleParamGroups = reader.ReadBoolean();
                         m_CpsrDemandConfig = reader.ReadByte();
 						m_HSTripDelay = reader.ReadUInt32();
+                        m_CircDemandConfig = reader.ReadByte();
+                        m_ChamberModel = (CHAMBER_MODEL)reader.ReadInt32();
+                        if (m_ChamberModel == CHAMBER_MODEL.XATSS)
+                        {
+                            XATSS_DELAY_TIME = (int)m_HumRange.highLim;
+                            XATSS_TEMPOFFSET = (int)m_HumRange.lowLim;
+                        }
                         if(m_ChamberModel == CHAMBER_MODEL.SM1 || m_ChamberModel == CHAMBER_MODEL.S1 || m_ChamberModel == CHAMBER_MODEL.SM1OLD)
                         {
                             if (m_HSTripDelay == 0 || m_HSTripDelay == 120)     
                                 m_HSTripDelay = 10;
                         }
-                        m_CircDemandConfig = reader.ReadByte();
-                        m_ChamberModel = (CHAMBER_MODEL)reader.ReadInt32();
                         reader.ReadString();
                         reader.ReadString();
                         m_strIOPort = "COM4";
