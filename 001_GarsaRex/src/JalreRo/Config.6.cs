@@ -581,6 +581,7 @@ namespace JalreRo
 						m_ChamberModel = CHAMBER_MODEL.SM15;
 						break;
 					case DISPLAY_DEFS.SM25:
+						m_ChamberModel = CHAMBER_MODEL.SM25;
 						break;
 				}
 		}
