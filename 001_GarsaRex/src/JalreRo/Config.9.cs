@@ -897,11 +897,6 @@ namespace JalreRo {
 
         public void LogCIOError(COMM_INTERFACE comm_interface, string buffer, CIO_ERROR error)
         {
-            if (m_CIOErrorLog.Count == 10)
-            {
-                m_CIOErrorLog.RemoveAt(0);
-            }
-
             CIOErrorLogEntry entry = new CIOErrorLogEntry();
             entry.comm_interface = comm_interface;
             entry.buffer = buffer;
@@ -910,6 +905,10 @@ namespace JalreRo {
 
             lock (CIOErrorLogLock)
             {
+                if (m_CIOErrorLog.Count == 10)
+                {
+                    m_CIOErrorLog.RemoveAt(0);
+                }
                 m_CIOErrorLog.Add(entry);
             }
             m_NewCIOErrors = true;
@@ -935,8 +934,14 @@ namespace JalreRo {
 
                 string line = entry.date_time.ToString("[MMMM dd, yyyy HH:mm:ss] ");
                 line += String.Format("<{0}> {1} ({2})", entry.comm_interface.ToString(), entry.buffer, entry.error.ToString());
-                writer.WriteLine(line);
-                writer.Close();
+                try
+                {
+                    writer.WriteLine(line);
+                }
+                finally
+                {
+                    writer.Close();
+                }
             }
             catch (Exception)
             {
