@@ -62,9 +62,9 @@ namespace OpenNETCF.Compression
 				if (len != 0) s.inbuf[0] = *s.stream.next_in;
 				
 				len = s.file.Read(s.inbuf, len, (int)(Z_BUFSIZE >> len));
-				if (len == 0) s.z_err = ErrorCode.ErrNo;
+				if (len == 0) s.z_eof = true;
                 s.stream.avail_in += len;
-                s.stream.next_in = s.@in;
+                fixed (byte* inbuffixed = &s.inbuf[0]) s.stream.next_in = inbuffixed;
 				if (s.stream.avail_in < 2)
 				{
 					// Fewer than two bytes in total cannot be gzip, so the 0 or 1 bytes present
@@ -167,8 +167,9 @@ namespace OpenNETCF.Compression
 				if (s.stream.avail_in == 0)
 				{
 					s.z_eof = true;
+					return EOF;
 				}	
-				s.stream.next_in = s.@in;
+				fixed (byte* inbuffixed = &s.inbuf[0]) s.stream.next_in = inbuffixed;
 			}
 			s.stream.avail_in--;
 			retVal = *(s.stream.next_in);
@@ -264,7 +265,7 @@ namespace OpenNETCF.Compression
                             }
                             if (s.stream.avail_out > 0)
                             {
-                                s.stream.avail_out -= s.file.Read(buf, (int)(dest - orgfixed), (int)s.stream.avail_out);
+                                s.stream.avail_out -= s.file.Read(buf, offset + (int)(dest - orgfixed), (int)s.stream.avail_out);
                             }
                             len -= (int)s.stream.avail_out;
                             s.@in += len;
