@@ -40,12 +40,19 @@ namespace OpenNETCF.Compression
             get
             {
                 // A null msg pointer means there is no error text, reported as an empty string;
-                // otherwise the native text is read as a UTF-16 string.
+                // otherwise the native text is read as a null-terminated 8-bit string.
                 if (this.msg == IntPtr.Zero)
                 {
                     return "";
                 }
-                return System.Runtime.InteropServices.Marshal.PtrToStringUni(this.msg);
+                int len = 0;
+                while (System.Runtime.InteropServices.Marshal.ReadByte(this.msg, len) != 0)
+                {
+                    len++;
+                }
+                byte[] bytes = new byte[len];
+                System.Runtime.InteropServices.Marshal.Copy(this.msg, bytes, 0, len);
+                return System.Text.Encoding.ASCII.GetString(bytes, 0, len);
             }
         }
     }
