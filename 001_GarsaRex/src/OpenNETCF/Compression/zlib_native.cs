@@ -78,8 +78,16 @@ namespace OpenNETCF.Compression
         
         static public ErrorCode inflateBackInit(ref z_stream strm, int windowBits)
         {
+            GCHandle pinned;
+            return inflateBackInit(ref strm, out pinned);
+        }
+
+        // The window stays pinned until the returned handle is freed.
+        private static ErrorCode inflateBackInit(ref z_stream strm, out GCHandle pinned)
+        {
             byte[] window = new byte[65282];
-            return inflateBackInit_(ref strm, 15, window,
+            pinned = GCHandle.Alloc(window, GCHandleType.Pinned);
+            return inflateBackInit_(ref strm, 15, window, // 15 == MAX_Win_Bits
                 zlibVersion(), sizeof(z_stream));
         }
 
@@ -221,20 +229,25 @@ namespace OpenNETCF.Compression
             z_stream strm = new z_stream();
 
             // initialize stream
-            ErrorCode err = inflateBackInit(ref strm, 15); // 15 == MAX_Win_Bits
-            if (err == ErrorCode.ErrNo)
+            GCHandle window;
+            ErrorCode err = inflateBackInit(ref strm, out window);
+            if (err != (ErrorCode)0) // Z_OK
             {
+                window.Free();
                 return err;
             }
 
             err = inflateBack(ref strm, reader, IntPtr.Zero, writer, IntPtr.Zero);
-            if (err == ErrorCode.ErrNo)
+            if (err != (ErrorCode)1) // Z_STREAM_END
             {
+                inflateBackEnd(ref strm);
+                window.Free();
                 return err;
             }
 
             // close things down
             err = inflateBackEnd(ref strm);
+            window.Free();
 
             return err;
         }
