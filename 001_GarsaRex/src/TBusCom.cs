@@ -394,7 +394,8 @@ public class TBusCom : SerialPort
             tick_time = 0;
         }
         float hours = (float)(tick_time * 32) / 1000f / 3600f;
-        m_TbusDiagnostics.nAvgFailPerHour = (uint)(m_TbusDiagnostics.nCmndFailed / hours);
+        if (hours > 0)
+            m_TbusDiagnostics.nAvgFailPerHour = (uint)(m_TbusDiagnostics.nCmndFailed / hours);
     }
 
     public FailedCommand GetFailedCommand(uint index)
