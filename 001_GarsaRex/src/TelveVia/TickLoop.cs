@@ -725,7 +725,7 @@ using System;
 				}
 				else	// in temp cool zone, with no timeout
 				{
-					m_JalreRo.m_GenLowWaterTimer = 4;
+					m_JalreRo.m_GenLowWaterTimer = 0;
 					m_JalreRo.m_LowResTimer = 240;
 					m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.RSVRFILL, false);
 					m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.WATERPMP, false);
@@ -825,7 +825,7 @@ void CalcTempCoolThrottle()
 	else if (evapThrottle > (float)(-50.0))
 		throttle2 = 0.0F;
 	else
-		throttle2 = (float)(50.0) - (evapThrottle - (float)(-75.0)) * (float)(50.0) / (float)(-50.0 + 75.0);
+		throttle2 = MAXTHROTTLE - (evapThrottle - (float)(-75.0)) * MAXTHROTTLE / (float)(-50.0 + 75.0);
 
 	// Evaporator cannot run less than throttle requested by RH Door control logic
 	if (humidityDoorThrottle < 0.0 && throttle2 < humidityDoorThrottleMag)
