@@ -35,7 +35,7 @@ public partial class TickLoop
 		float p1, p2, t1, t2;
 		float saturationTemp = 0;
 
-		JalreRo.REFRIGERANT refrigeratorRefrigeratorType = JalreRo.REFRIGERANT.R404;
+		JalreRo.REFRIGERANT refrigeratorRefrigeratorType = m_JalreRo.m_DRC.refrigType[sys];
 		switch (refrigeratorRefrigeratorType)
 		{
 			case JalreRo.REFRIGERANT.R23:
