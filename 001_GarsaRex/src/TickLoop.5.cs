@@ -38,7 +38,7 @@ public partial class TickLoop
             // must have refrig installed if SPDx or this
             // chamber must have TB installed
             if (m_JalreRo.m_RFConfig.hscpsr[cm] == 0 && m_JalreRo.m_SPDConfig.sysMon || !m_TBus.m_bCM[cm])
-                break;
+                continue;
 
             //scroll compressor check is mutually exclusive with other trips
             if (m_JalreRo.m_RFConfig.bScroll)
