@@ -102,13 +102,13 @@ public partial class TickLoop
 				{
 					if (!m_JalreRo.m_bUserChangingOpMode && m_JalreRo.ActiveInput(cmCounter, inputCounter))
 					{
-						if (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.RM)
+						if (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.HM)
 						{
-							m_JalreRo.Run(JalreRo.RUNMODE.HM) ;
+							m_JalreRo.Run(JalreRo.RUNMODE.RM) ;
 						}
-						else if (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.RP)
+						else if (m_JalreRo.GetRunMode() == JalreRo.RUNMODE.HP)
 						{
-							m_JalreRo.Run(JalreRo.RUNMODE.HP) ;
+							m_JalreRo.Run(JalreRo.RUNMODE.RP) ;
 						}
 					}
 					break;
