@@ -88,7 +88,7 @@ public partial class	TickLoop
     }
     public Boolean BREAKPOINT2()
     {
-        return ((m_JalreRo.m_ControlData[1].throttle > -75.0f) && (m_JalreRo.m_ControlData[1].throttle <= 8.0f));
+        return ((m_JalreRo.m_ControlData[1].throttle > -75.0f) && (m_JalreRo.m_ControlData[1].throttle <= 0.0f));
     }
     public Boolean BREAKPOINT3()
     {
