@@ -394,7 +394,7 @@ public partial class TickLoop
             if ((m_ProgramExecute != null) && now.Second != lastTime.Second)
                 m_ProgramExecute.ExecuteProgram();
 
-            if (m_JalreRo.m_CurInterval.m_nSecondsLeft < 0) // run this every tick for reverseIndexing to make sure it runs at least once during each tick
+            if ((m_ProgramExecute != null) && m_JalreRo.m_CurInterval.m_nSecondsLeft < 0) // run this every tick for reverseIndexing to make sure it runs at least once during each tick
                 m_ProgramExecute.ExecuteProgram();
 
             lastTime = now;
