@@ -131,7 +131,7 @@ namespace GarsaRex.SysInfo
 																																			 "10.7 psi",
 																																			 "10.5 psi"}, -1),
 																					 new System.Windows.Forms.ListViewItem(new string[] {
-																																			 "-106°F / -76.6°C",
+																																			 "-106°F / -76.7°C",
 																																			 "4.2 psi",
 																																			 "5.1 psi",
 																																			 "12.1 psi",
