@@ -264,7 +264,7 @@ namespace GarsaRex
             int nYr = System.DateTime.Today.Year;
             textDay.Text = nDay.ToString("00");
             textMonth.Text = nMo.ToString("00");
-            textYear.Text = nYr.ToString("00");
+            textYear.Text = nYr.ToString("0000").Substring(2);
             DateTime dt = new DateTime(nYr, nMo, nDay);
             m_DateTime = dt;
         }
