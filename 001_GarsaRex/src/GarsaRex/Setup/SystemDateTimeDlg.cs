@@ -208,8 +208,8 @@ namespace GarsaRex.Setup
 			{
 				try
 				{
-					systemTime.wYear = Convert.ToUInt16(
-						"20" + textYear.Text);
+					systemTime.wYear = (ushort)(2000 +
+						Convert.ToUInt16(textYear.Text));
 					systemTime.wMonth = Convert.ToUInt16(textMonth.Text);
 					systemTime.wDay = Convert.ToUInt16(textDay.Text);
 					systemTime.wHour = Convert.ToUInt16(textHours.Text);
