@@ -288,6 +288,7 @@ namespace GarsaRex.ComputerIO
                     {
                         case COMM_INTERFACE.RS232: termChar = m_JalreRo.m_CompIO.st232Term; break;
                         case COMM_INTERFACE.TCP:   termChar = m_JalreRo.m_CompIO.ipTerm;    break;
+                        case COMM_INTERFACE.CM_IO: termChar = m_JalreRo.m_CompIO.st232Term2; break;
                     }
 
                     if( termChar == TERMINATOR.NONE)
@@ -808,6 +809,7 @@ namespace GarsaRex.ComputerIO
                     {
                         case COMM_INTERFACE.RS232: m_JalreRo.m_CompIO.st232Term = (TERMINATOR) nterm; break;
                         case COMM_INTERFACE.TCP:   m_JalreRo.m_CompIO.ipTerm    = (TERMINATOR) nterm; break;
+                        case COMM_INTERFACE.CM_IO: m_JalreRo.m_CompIO.st232Term2 = (TERMINATOR) nterm; break;
                     }
 
                     m_JalreRo.SaveConfig();
