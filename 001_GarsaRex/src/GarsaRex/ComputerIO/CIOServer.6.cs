@@ -168,9 +168,9 @@ namespace GarsaRex.ComputerIO
 			if(m_Interface.CmdCompatibility != CIO_CMD_COMPAT.CMDS_6850)
 			{
 				// 4800-style command
-				m_IOProgram.CurrentInterval.m_fInitVal[0] = (float) vals[0]/16;
-				m_IOProgram.CurrentInterval.m_fInitVal[1] = (float) vals[1]/16;
-				m_IOProgram.CurrentInterval.m_fInitVal[2] = (float) vals[2]/16;
+				m_IOProgram.CurrentInterval.m_fInitVal[0] = (float) (int) vals[0]/16;
+				m_IOProgram.CurrentInterval.m_fInitVal[1] = (float) (int) vals[1]/16;
+				m_IOProgram.CurrentInterval.m_fInitVal[2] = (float) (int) vals[2]/16;
 				m_IOProgram.CurrentInterval.m_fInitVal[3] = 0;
 					
 				m_IOProgram.m_bChActive[0] = true;
@@ -225,15 +225,15 @@ namespace GarsaRex.ComputerIO
 					m_IOProgram.CurrentInterval.m_nIndex = index;
 				}
 
-				m_IOProgram.CurrentInterval.m_fInitVal[0] = (float) i_val[0]/10;
-				m_IOProgram.CurrentInterval.m_fInitVal[1] = (float) i_val[1]/10;
-				m_IOProgram.CurrentInterval.m_fInitVal[2] = (float) i_val[2]/10;
-				m_IOProgram.CurrentInterval.m_fInitVal[3] = (float) i_val[3]/10;
+				m_IOProgram.CurrentInterval.m_fInitVal[0] = (float) (int) i_val[0]/10;
+				m_IOProgram.CurrentInterval.m_fInitVal[1] = (float) (int) i_val[1]/10;
+				m_IOProgram.CurrentInterval.m_fInitVal[2] = (float) (int) i_val[2]/10;
+				m_IOProgram.CurrentInterval.m_fInitVal[3] = (float) (int) i_val[3]/10;
 
-				m_IOProgram.CurrentInterval.m_fFinalVal[0] = (float) vals[0]/10;
-				m_IOProgram.CurrentInterval.m_fFinalVal[1] = (float) vals[1]/10;	
-				m_IOProgram.CurrentInterval.m_fFinalVal[2] = (float) vals[2]/10;		
-				m_IOProgram.CurrentInterval.m_fFinalVal[3] = (float) vals[3]/10;
+				m_IOProgram.CurrentInterval.m_fFinalVal[0] = (float) (int) vals[0]/10;
+				m_IOProgram.CurrentInterval.m_fFinalVal[1] = (float) (int) vals[1]/10;	
+				m_IOProgram.CurrentInterval.m_fFinalVal[2] = (float) (int) vals[2]/10;		
+				m_IOProgram.CurrentInterval.m_fFinalVal[3] = (float) (int) vals[3]/10;
 
 				m_IOProgram.CurrentInterval.m_fDeviation[0] = (float) devs[0]/10;
 				m_IOProgram.CurrentInterval.m_fDeviation[1] = (float) devs[1]/10;			
@@ -271,9 +271,9 @@ namespace GarsaRex.ComputerIO
 						m_IOProgram.PreviousInterval.m_fFinalVal[3];
 				}
 			
-				m_IOProgram.CurrentInterval.m_fFinalVal[0] = (float) vals[0]/16;
-				m_IOProgram.CurrentInterval.m_fFinalVal[1] = (float) vals[1]/16;	
-				m_IOProgram.CurrentInterval.m_fFinalVal[2] = (float) vals[2]/16;		
+				m_IOProgram.CurrentInterval.m_fFinalVal[0] = (float) (int) vals[0]/16;
+				m_IOProgram.CurrentInterval.m_fFinalVal[1] = (float) (int) vals[1]/16;	
+				m_IOProgram.CurrentInterval.m_fFinalVal[2] = (float) (int) vals[2]/16;		
 				m_IOProgram.CurrentInterval.m_fFinalVal[3] = 0;
 			
 				uint dev_min, dev_sec, dev_hour;
