@@ -56,7 +56,8 @@ namespace GarsaRex.AICalWizard
 		private void InitializeComponent()
 		{
 			this.lblWait = new System.Windows.Forms.Label();
-			this.WaitTimer = new System.Windows.Forms.Timer();
+			this.components = new System.ComponentModel.Container();
+			this.WaitTimer = new System.Windows.Forms.Timer(this.components);
 			this.SuspendLayout();
 			// 
 			// lblWait
