@@ -39,7 +39,8 @@ namespace GarsaRex.ThermAlarms.TACalWizard
         private void InitializeComponent()
         {
             this.lblWait = new System.Windows.Forms.Label();
-            this.WaitTimer = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.WaitTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
 
             // 
