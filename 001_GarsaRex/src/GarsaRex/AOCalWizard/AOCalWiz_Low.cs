@@ -128,9 +128,9 @@ namespace GarsaRex.AOCalWizard
             // send the low calibration point over to the processor
             wiz.m_TickLoop.SendAOCalDataEvent.Reset();
             wiz.m_TickLoop.SendAOCalData = true;
-            wiz.m_TickLoop.SendAOCalDataEvent.WaitOne(5000,false);
+            bool sent = wiz.m_TickLoop.SendAOCalDataEvent.WaitOne(5000,false);
 
-            if (!wiz.m_JalreRo.m_CalData.success)
+            if (!sent || !wiz.m_JalreRo.m_CalData.success)
             {
                 wiz.m_bCalError = true;     // check for error
             }
