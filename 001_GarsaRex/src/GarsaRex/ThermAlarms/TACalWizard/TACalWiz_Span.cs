@@ -65,10 +65,9 @@ namespace GarsaRex.ThermAlarms.TACalWizard
                this.btnHideMe.Font = new System.Drawing.Font("Tahoma", 11f, System.Drawing.FontStyle.Regular);
                this.btnHideMe.Location = new System.Drawing.Point(6, 225);
                this.btnHideMe.Name = "btnHideMe";
-               this.btnHideMe.Size = new System.Drawing.Size(82, 30);
+               this.btnHideMe.Size = new System.Drawing.Size(0, 0);
                this.btnHideMe.TabIndex = 5;
                this.btnHideMe.Text = "HideMe";
-               this.btnHideMe.Visible = false;
                this.btnHideMe.GotFocus += new System.EventHandler(this.GotFocus_HideMe);
                this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
                this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
