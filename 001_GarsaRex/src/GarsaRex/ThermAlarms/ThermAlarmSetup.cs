@@ -845,6 +845,8 @@ namespace GarsaRex.ThermAlarms
 		{
 			if( disposing )
 			{
+				this.tmr_Update.Enabled = false;
+				this.tmr_Update.Dispose();
 				if(components != null)
 				{
 					components.Dispose();
