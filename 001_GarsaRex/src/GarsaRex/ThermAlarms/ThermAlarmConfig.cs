@@ -239,6 +239,7 @@ namespace GarsaRex.ThermAlarms
             catch
             {
                 MsgBox.Show("Error Saving TA Data!");
+                return false;
             }
 
             base.SaveData();
@@ -390,6 +391,7 @@ namespace GarsaRex.ThermAlarms
                         break;
                 }
             }
+            cfgOpt.Dispose();
             if(this.bLoading)
             {
                 return;
@@ -487,6 +489,8 @@ namespace GarsaRex.ThermAlarms
         {
             if( disposing )
             {
+                this.tmr_Update.Enabled = false;
+                this.tmr_Update.Dispose();
                 if (components != null) 
                 {
                     components.Dispose();
