@@ -213,6 +213,7 @@ namespace GarsaRex
 					break;
 				}
 			}
+			deepConfigOptions.Dispose();
 			this.AI_OnSelChange(sender, e);
 		}
 		private void AI_OnPTCStatusChangeClick(object sender, EventArgs e)
@@ -250,6 +251,7 @@ namespace GarsaRex
 					break;
 				}
 			}
+			deepConfigOptions.Dispose();
 			this.AI_OnSelChange(sender, e);
 		}
 		private void AI_OnResolutionChangeClick(object sender, EventArgs e)
@@ -287,6 +289,7 @@ namespace GarsaRex
 					break;
 				}
 			}
+			deepConfigOptions.Dispose();
 			this.AI_OnSelChange(sender, e);
 		}
 		private void AI_OnAvgFactorChangeClick(object sender, EventArgs e)
@@ -330,6 +333,7 @@ namespace GarsaRex
 					break;
 				}
 			}
+			deepConfigOptions.Dispose();
 			this.AI_OnSelChange(sender, e);
 		}
 		private void AI_OnSrcInputChangeClick(object sender, EventArgs e)
@@ -353,6 +357,7 @@ namespace GarsaRex
 				}
 				button.Text = string.Format("{0}", deepConfigOptions.SetConfigSender(text) + 1);
 			}
+			deepConfigOptions.Dispose();
 			this.AI_OnSelChange(sender, e);
 		}
 		private void AI_OnSrcCMChangeClick(object sender, EventArgs e)
@@ -408,6 +413,7 @@ namespace GarsaRex
 					break;
 				}
 			}
+			deepConfigOptions.Dispose();
 			this.AI_OnSelChange(sender, e);
 		}
 		private void AI_OnRefPVChangeClick(object sender, EventArgs e)
@@ -430,6 +436,7 @@ namespace GarsaRex
 				}
 				button.Text = Lang.GetString(string.Format("PROCESS_VARIABLE{0}", deepConfigOptions.SetConfigSender(text) + 1));
 			}
+			deepConfigOptions.Dispose();
 			this.AI_OnSelChange(sender, e);
 		}
 		private void AI_OnSignalTypeChangeClick(object sender, EventArgs e)
@@ -453,6 +460,7 @@ namespace GarsaRex
 				}
 				button.Text = Lang.GetString(string.Format("SIGNAL_TYPES{0}", deepConfigOptions.SetConfigSender(text) + 1));
 			}
+			deepConfigOptions.Dispose();
 			this.AI_OnSelChange(sender, e);
 		}
 		private void AI_OnTypeChangeClick(object sender, EventArgs e)
@@ -525,6 +533,7 @@ namespace GarsaRex
 					break;
 				}
 			}
+			deepConfigOptions.Dispose();
 			this.AI_OnSelChange(sender, e);
 		}
 		private void AI_OnSetFocus(object sender, EventArgs e)
