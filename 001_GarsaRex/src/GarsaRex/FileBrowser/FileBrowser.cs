@@ -1024,7 +1024,10 @@ public class FileBrowser : CenteredForm
       {
           MsgBox.Show(String.Format(Lang.GetString("LOCATION_NOT_ACCESSIBLE"), b_item.m_strPath), Lang.GetString("UNAUTHORIZED_ACCESS"),
                       MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-          m_DirStack.Pop();
+          if (m_DirStack.Count > 1)
+              m_DirStack.Pop();
+          else
+              m_BrowserItems.Clear();
       }
       catch (Exception err)
       {
