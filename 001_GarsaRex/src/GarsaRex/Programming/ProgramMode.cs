@@ -1849,6 +1849,7 @@ namespace GarsaRex.Programming
 						if(!CheckIfIntIsTarget(curIntLoc, false))
 						{
 							textNextInterval.Text = (oldVal + 1).ToString();
+							this.m_LastFocusControl = null;
 							return;
 						}
 					}
