@@ -168,7 +168,7 @@ namespace GarsaRex.Programming
             int numOfIntervals = 0;
             try
             {
-                using (FileStream fs = new FileStream(strFile, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                using (FileStream fs = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     fs.Seek(0, SeekOrigin.Begin);
 
