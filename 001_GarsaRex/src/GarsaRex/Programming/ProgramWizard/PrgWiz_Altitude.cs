@@ -146,6 +146,16 @@ namespace GarsaRex.Programming.ProgramWizard
 				NextStep = "PrgWiz_FinalVal";
 			base.OnNext ();
 		}
+		protected override void OnVisibleChanged(System.EventArgs e)
+		{
+			if (this.Visible && this.Wizard != null)
+			{
+				ProgramWizard pw = (ProgramWizard)Wizard;
+				radioYes.Checked = pw.m_Profile.CurrentInterval.m_bAltitude;
+				radioNo.Checked = !pw.m_Profile.CurrentInterval.m_bAltitude;
+			}
+			base.OnVisibleChanged(e);
+		}
 		void SaveData()
 		{
 			ProgramWizard pw = (ProgramWizard)Wizard;
