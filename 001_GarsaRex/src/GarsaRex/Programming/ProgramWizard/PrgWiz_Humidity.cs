@@ -101,6 +101,19 @@ namespace GarsaRex.Programming.ProgramWizard
             base.OnNext();
         }
 
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (this.Visible && this.Wizard != null)
+            {
+                ProgramWizard module = (ProgramWizard)Wizard;
+                radioYes.Checked = module.m_Profile.CurrentInterval.m_bHumidity;
+                radioNo.Checked = !module.m_Profile.CurrentInterval.m_bHumidity;
+                radioLowHumYes.Checked = module.m_Profile.CurrentInterval.m_bLowHumidity;
+                radioLowHumNo.Checked = !module.m_Profile.CurrentInterval.m_bLowHumidity;
+                labelLowHum.Visible = panelLowHum.Visible = radioYes.Checked && module.m_JalreRo.m_RTParams.lowhumAvail;
+            }
+            base.OnVisibleChanged(e);
+        }
 
         /// <summary>
         /// The low humidity flag is true only when humidity Yes is checked, low humidity Yes is
