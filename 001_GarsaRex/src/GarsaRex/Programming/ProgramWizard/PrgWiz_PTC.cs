@@ -47,9 +47,7 @@ namespace GarsaRex.Programming.ProgramWizard
 			// Save the data to the wizard.
 			SaveData();
 
-			if (wiz.m_JalreRo.m_RTParams.humAvail && 
-				!wiz.m_Profile.CurrentInterval.m_bPTC && 
-				!wiz.m_Profile.CurrentInterval.m_bAltitude)
+			if (wiz.m_JalreRo.m_RTParams.humAvail)
 			{
 				PreviousStep = "PrgWiz_Humidity";
 			}	
