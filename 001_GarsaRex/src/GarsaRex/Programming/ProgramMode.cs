@@ -733,7 +733,7 @@ namespace GarsaRex.Programming
 
                 if(this.m_Profile.CurrentInterval != null && this.listRefrig != null)
                 {
-                    this.listRefrig.SelectedIndex = this.m_Profile.CurrentInterval.m_nRefrigMode;
+                    this.listRefrig.SelectedIndex = System.Math.Min(this.m_Profile.CurrentInterval.m_nRefrigMode, this.listRefrig.Items.Count - 1);
                     lastRefrigMode = this.m_Profile.CurrentInterval.m_nRefrigMode;
 
                     if(m_JalreRo.IsSPDChamber())
@@ -1937,7 +1937,7 @@ namespace GarsaRex.Programming
 					}
 					else
 					{
-						this.listRefrig.SelectedIndex = lastRefrigMode;
+						this.listRefrig.SelectedIndex = System.Math.Min(lastRefrigMode, this.listRefrig.Items.Count - 1);
 					}
 				}
                 srDlg.Dispose();
