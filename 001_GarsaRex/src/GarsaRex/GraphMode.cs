@@ -2103,7 +2103,7 @@ namespace GarsaRex
 						sw.Write(Graph.m_Timestamps[j].ToString("MM/dd/yyyy, HH:mm:ss,"));
 						for (int k = 0; k < Graph.m_DataPlots.Length; k++)
 						{
-							sw.Write(Graph.m_DataPlots[k][j].ToString("F1") + ",");
+							sw.Write(Graph.m_DataPlots[k][j].ToString("F1", System.Globalization.CultureInfo.InvariantCulture) + ",");
 						}
 						sw.WriteLine();
 					}
