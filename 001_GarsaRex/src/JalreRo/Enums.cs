@@ -3,7 +3,7 @@ using System;
 namespace JalreRo
 {
 	// Chamber run state (Config.m_Mode). Stored in Config.dat and in the data log as a byte; computer
-	// I/O sends the byte of the program states as status (CIOServer.6.cs:495: STOP 0, RP 1, HP 2).
+	// I/O sends the byte of the program states as status (CIOServer.HandlersIToN.cs:495: STOP 0, RP 1, HP 2).
 	public enum RUNMODE : byte
 	{
 		STOP = 0,
@@ -63,7 +63,7 @@ namespace JalreRo
 	}
 
 	// Bit number in Config.m_SystemEnable[2] (Config.IsSysEnabled/SetSysEnabled): channels 1-8 are
-	// bits 0-7 (TickLoop.7.cs enables channel i as bit i), the machine outputs follow.
+	// bits 0-7 (TickLoop.Calibration.cs enables channel i as bit i), the machine outputs follow.
 	public enum SYSENABLE
 	{
 		CH1 = 0,
@@ -101,7 +101,7 @@ namespace JalreRo
 		LSTRIP = LST,
 	}
 
-	// Compressor state; TelveVia/TickLoop.cs casts 0/1 to OFF/ON.
+	// Compressor state; TickLoop.CompressorOutputs.cs casts 0/1 to OFF/ON.
 	public enum CPSRSTAT
 	{
 		OFF = 0,
@@ -111,7 +111,7 @@ namespace JalreRo
 		TRIP,
 	}
 
-	// Index into Config.m_CpsrFeedback[cm][]: [0] high stage, [1] low stage (TickLoop.6.cs:147,153).
+	// Index into Config.m_CpsrFeedback[cm][]: [0] high stage, [1] low stage (TickLoop.InputsAndEvents.cs:147,153).
 	public enum CPSR
 	{
 		HS = 0,
@@ -202,7 +202,7 @@ namespace JalreRo
 	}
 
 	// Channel's role in product temperature control (AIConfig.nPTCStatus, an int in the file):
-	// Config.3.cs:231 tests "< 2" for air or load; DeepConfig sets 0 for temperature, 3 for humidity.
+	// Config.ChannelData.cs:231 tests "< 2" for air or load; DeepConfig sets 0 for temperature, 3 for humidity.
 	public enum CTRLTYPE
 	{
 		AIR = 0,
@@ -242,7 +242,7 @@ namespace JalreRo
 		OFF = 0,
 	}
 
-	// Refrigeration temperature status bits (Config.SetRefrigTempStat): TickLoop.5.cs sets 0x01 for the
+	// Refrigeration temperature status bits (Config.SetRefrigTempStat): TickLoop.Transducers.cs sets 0x01 for the
 	// high stage and 0x02 for the low stage discharge temperature.
 	[Flags]
 	public enum TEMPSTAT : byte
@@ -252,7 +252,7 @@ namespace JalreRo
 	}
 
 	// Analog input type (AIConfig.nType): 1 is temperature and 10 the averaged temperature
-	// (Config.3.cs:230); the order is DeepConfig's input type list.
+	// (Config.ChannelData.cs:230); the order is DeepConfig's input type list.
 	public enum CH_TYPE
 	{
 		UNUSED = 0,
@@ -300,7 +300,7 @@ namespace JalreRo
 	}
 
 	// System event source after the 52 analog sources (1-12 PV, 13-36 monitors, 37-52 refrigeration;
-	// TickLoop.6.cs:653-666).
+	// TickLoop.InputsAndEvents.cs:653-666).
 	public enum SE_INPUT : byte
 	{
 		DIGITAL_INPUT = 53,
@@ -327,7 +327,7 @@ namespace JalreRo
 		ECWATER2 = 15,
 	}
 
-	// Alarm bits in Config.m_AlarmStatus[channel]: TickLoop.4.cs clears the limit alarms with 0xF0 and
+	// Alarm bits in Config.m_AlarmStatus[channel]: TickLoop.SaturationAndAlarms.cs clears the limit alarms with 0xF0 and
 	// the deviation alarms with 0x0F.
 	[Flags]
 	public enum ALARMSTATUS
@@ -419,8 +419,8 @@ namespace JalreRo
 		F1 = TA_TEMP,
 	}
 
-	// Operator access level, saved in Config.dat as a byte. Computer I/O may set 0-5 (CIOServer.6.cs),
-	// its calibration lock is 3; remote set point drops levels 3-8 to 2 (TickLoop.6.cs:225).
+	// Operator access level, saved in Config.dat as a byte. Computer I/O may set 0-5 (CIOServer.HandlersIToN.cs),
+	// its calibration lock is 3; remote set point drops levels 3-8 to 2 (TickLoop.InputsAndEvents.cs:225).
 	public enum ACCESSLEVEL : byte
 	{
 		LOCKED = 0,
@@ -536,7 +536,7 @@ namespace JalreRo
 	}
 
 	// Index of Config.m_XdcrConfig[cm][], m_fXdcrValue[cm][], m_XdcrStatus[cm][]: high stage suction and
-	// discharge, low stage suction and discharge pressure (TickLoop.5.cs compares [1]-[0] and [3]-[2]).
+	// discharge, low stage suction and discharge pressure (TickLoop.Transducers.cs compares [1]-[0] and [3]-[2]).
 	public enum XDCR_NUMBERS
 	{
 		HSSP = 0,
