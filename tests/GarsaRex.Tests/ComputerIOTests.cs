@@ -231,12 +231,30 @@ namespace GarsaRex.Tests
         [InlineData((int)CIO_CMD_COMPAT.CMDS_5200, "*IDN?", "8200+ Chamber Controller")]
         [InlineData((int)CIO_CMD_COMPAT.CMDS_5200, "SETP1?", "2")]    // 5200 knows only *IDN and DATA: CIO_ERROR.PARSER
         [InlineData((int)CIO_CMD_COMPAT.CMDS_4800, "D1S", "+025.5")]
+        [InlineData((int)CIO_CMD_COMPAT.CMDS_4800F, "*IDN?", "4800-V9.00.00")]
         [InlineData((int)CIO_CMD_COMPAT.CMDS_6850, "D1SP", "+025.5")]
         public void EachCommandSetHasItsForm(int compat, string cmd, string reply)
         {
             ConnectTcp((CIO_CMD_COMPAT)compat);
             m_F.Cfg.SetSP(0, 25.5f);
             Assert.Equal(reply, Ask(cmd));
+        }
+
+        // the 7800 set gives at most eight characters of a channel's name
+        [Fact]
+        public void A7800ChannelNameShorterThanEightCharactersIsAnsweredWhole()
+        {
+            string name = m_F.Cfg.m_AIConfig[0].name;
+            ConnectTcp(CIO_CMD_COMPAT.CMDS_7800);
+            try
+            {
+                m_F.Cfg.m_AIConfig[0].name = "Air";
+                Assert.Equal("Air", Ask("CNAM1?"));
+            }
+            finally
+            {
+                m_F.Cfg.m_AIConfig[0].name = name;
+            }
         }
 
         [Fact]
@@ -310,6 +328,24 @@ namespace GarsaRex.Tests
             string reply = Http("POST /IDEN%3F HTTP/1.0\r\n\r\n");
             Assert.StartsWith("HTTP/1.0 200 OK\r\n", reply);
             Assert.EndsWith("\r\n\r\n8200+ Chamber Controller", reply);
+        }
+
+        [Fact]
+        public void HttpServesAnEmptyPageWithItsHeaders()
+        {
+            Directory.CreateDirectory(m_F.Cfg.WebPath);
+            string empty = Path.Combine(m_F.Cfg.WebPath, "empty.html");
+            File.WriteAllText(empty, "");
+            try
+            {
+                string page = Http("GET /empty.html HTTP/1.0\r\n\r\n");
+                Assert.StartsWith("HTTP/1.0 200 OK\r\n", page);
+                Assert.EndsWith("\r\n\r\n", page);
+            }
+            finally
+            {
+                File.Delete(empty);
+            }
         }
 
         // Setup -> Computer I/O -> VNC: the agreement (1 hour) starts x11vnc on 5900, whose client the tick loop counts;

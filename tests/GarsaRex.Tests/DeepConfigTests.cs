@@ -84,6 +84,27 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AChannelReadFromASerialModuleKeepsItsSourceWhenSaved()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            byte source = cfg.m_AIConfig[0].nSourceCM;
+            try
+            {
+                cfg.m_AIConfig[0].nSourceCM = (byte)JalreRo.GarsaRexCM.COM1;
+                Open(mf, JalreRo.ACCESSLEVEL.NINE);
+                Call(mf, "buSave_Click", null, EventArgs.Empty);
+                Assert.Equal((byte)JalreRo.GarsaRexCM.COM1, cfg.m_AIConfig[0].nSourceCM);
+            }
+            finally
+            {
+                cfg.m_AIConfig[0].nSourceCM = source;
+                cfg.SaveConfig();
+                Stop(mf);
+            }
+        }
+
+        [Fact]
         public void BelowTheServiceLevelTheSettingsAreShownButCannotBeEdited()
         {
             MainForm mf = Start();

@@ -314,5 +314,31 @@ namespace GarsaRex.Tests
                 StopMainForm(mf);
             }
         }
+
+        [Fact]
+        public void AnErrorSetTwiceInARowIsReportedOnce()
+        {
+            JalreRo.Config cfg = new JalreRo.Config();
+            cfg.SetError(JalreRo.SYSTEM_ERRORS.WARN_NUM_CM);
+            cfg.SetError(JalreRo.SYSTEM_ERRORS.WARN_NUM_CM);
+
+            JalreRo.SYSTEM_ERRORS error = JalreRo.SYSTEM_ERRORS.ERR_NONE;
+            byte cm = 0;
+            cfg.GetError(ref error, ref cm);
+            Assert.Equal(JalreRo.SYSTEM_ERRORS.WARN_NUM_CM, error);
+            cfg.GetError(ref error, ref cm);
+            Assert.Equal(JalreRo.SYSTEM_ERRORS.ERR_NONE, error);
+        }
+
+        [Fact]
+        public void AProgramLoadedAfterALoopingOneHasOnlyItsOwnLoopMarks()
+        {
+            JalreRo.Config cfg = new JalreRo.Config();
+            Programming.Profile prog = new Programming.Profile();
+            Assert.True(prog.Load(SaveProgram(cfg, "enginetestloop.mzp", 2)));
+            Assert.True(prog.Load(SaveProgram(cfg, "enginetest.mzp", 0)));
+            Assert.Equal(2, prog.m_LoopInfo.Count);
+            Assert.False(prog.m_LoopInfo[0].m_bIsTargetInterval);
+        }
     }
 }

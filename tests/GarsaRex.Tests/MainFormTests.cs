@@ -353,6 +353,26 @@ namespace GarsaRex.Tests
             }
         }
 
+        // the demo's humidity channel is a linear RH sensor: none for the humidity information to list
+        [Fact]
+        public void TheHumidityInfoOpensFromProgramStatusWithNoHumidityChannelToList()
+        {
+            MainForm mf = Start();
+            try
+            {
+                Click(mf, "buProgStatus_Click");
+                object status = Get(mf, "m_ProgStatus");
+                Call(status, "OnClick_HumInfo", null, EventArgs.Empty);
+                Form info = (Form)Get(status, "m_HumInfoDlg");
+                Assert.True(info.Visible);
+                Call(info, "OnClick_Close", null, EventArgs.Empty);
+            }
+            finally
+            {
+                Stop(mf);
+            }
+        }
+
         [Fact]
         public void ASavedRunModeEventIsNamedWhenSetupOpens()
         {

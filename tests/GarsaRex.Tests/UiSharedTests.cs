@@ -166,6 +166,26 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void GoToTodayThenOKGivesTodaysDate()
+        {
+            DateTimeSelector dlg = new DateTimeSelector(DateTime.Today.AddDays(-40), true, false, true, new JalreRo.Config());
+            try
+            {
+                Answer<DateTimeSelector>(d =>
+                {
+                    ((Button)Find(d, "btnToToday")).PerformClick();
+                    ((Button)Find(d, "btnOK")).PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+                Assert.Equal(DateTime.Today, dlg.ChosenDateTime);
+            }
+            finally
+            {
+                dlg.Dispose();
+            }
+        }
+
+        [Fact]
         public void ExplorerOpensAFolderAndReturnsTheChosenFile()
         {
             JalreRo.Config cfg = new JalreRo.Config();

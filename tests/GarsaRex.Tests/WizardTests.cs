@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -174,6 +175,47 @@ namespace GarsaRex.Tests
             w.Export();
             Assert.True(new FileInfo(target).Length > 0);
             File.Delete(target);
+        }
+
+        // where the decimal separator is a comma (French), the exported numbers keep their point: a row has the header's columns
+        [Fact]
+        public void ExportedDataKeepsItsColumnsWhereTheDecimalSeparatorIsAComma()
+        {
+            TickLoop tick = new TickLoop();
+            tick.m_JalreRo.m_AIConfig[0].nType = 1;
+            DateTime first = DateTime.Today.AddDays(-1).AddHours(10);
+            File.Delete(tick.m_JalreRo.LogPath + first.ToString("yyyyMMdd") + ".log");
+            CMInterface bus = tick.TBus;
+            for (int i = 0; i < 20; i++)
+                tick.DataLog.TimerProc(ref bus, first.AddSeconds(6 * i));
+            var w = new ExportWizard.ExportWizard(tick.m_JalreRo, tick);
+            string target = Path.Combine(Path.GetTempPath(), "wiztest" + Guid.NewGuid().ToString("N") + ".csv");
+            w.m_strDestinationPath = target;
+            Run(w, step =>
+            {
+                if (step.Name == "ExportWiz_DataSelect")
+                    ((Button)Find(step, "btnSelectAll")).PerformClick();
+            });
+            w.m_StartDate = first;
+            w.m_EndDate = first.AddMinutes(2);
+
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("fr-FR");
+            try
+            {
+                w.Export();
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            string[] lines = File.ReadAllLines(target);
+            File.Delete(target);
+            int header = Array.FindIndex(lines, l => l.StartsWith(Globalization.Lang.GetString("DATE") + ","));
+            Assert.True(header > 0 && lines.Length > header + 1, "no data rows");
+            for (int i = header + 1; i < lines.Length; i++)
+                Assert.Equal(lines[header].Split(',').Length, lines[i].Split(',').Length);
         }
 
         [Fact]
