@@ -29,7 +29,7 @@ public partial class TickLoop
         }
     }
 
-    private void DoOldTick13(byte i)
+    private void ReadCMTipData(byte i)
     {
         if (m_TBus.m_bCM[i])
         {
@@ -59,7 +59,7 @@ public partial class TickLoop
         }
     }
 
-    private void DoOldTick17(byte i)
+    private void ReadCMOutputsAndTC(byte i)
     {
         if (m_TBus.m_bCM[i])
         {

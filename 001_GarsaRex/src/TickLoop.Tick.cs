@@ -235,8 +235,8 @@ public partial class TickLoop
 		case 17:
 			CheckMonAlarms();
 			ConvertXdcr();
-			DoOldTick17(0);
-			DoOldTick17(1);
+			ReadCMOutputsAndTC(0);
+			ReadCMOutputsAndTC(1);
 			pumpDownCheck();
 			break;
 		case 5:
@@ -279,7 +279,7 @@ public partial class TickLoop
 				}
 			}
 			m_JalreRo.CalcThrotHist();
-			DoOldTick13(0);
+			ReadCMTipData(0);
 			break;
 		case 9:
 			UpdatePulseCounts();
@@ -290,7 +290,7 @@ public partial class TickLoop
 				m_TBus.m_bSendAICalData = false;
 				SendAICalDataEvent.Set();
 			}
-			DoOldTick13(1);
+			ReadCMTipData(1);
 			if (m_JalreRo.m_bVNC_ON)
 			{
 				bufferSize = 0;
@@ -418,8 +418,8 @@ public partial class TickLoop
 		case 31:
 			if (m_nTick == 15 || m_nTick == 29)
 			{
-				DoOldTick17(2);
-				DoOldTick17(3);
+				ReadCMOutputsAndTC(2);
+				ReadCMOutputsAndTC(3);
 			}
 			if (m_TBus.m_bSendAOCalData)
 			{
@@ -786,7 +786,7 @@ public partial class TickLoop
 			break;
 		}
 		case 12:
-			DoOldTick13(2);
+			ReadCMTipData(2);
 			for (i = 0; i < 3; i = (byte)(i + 1))
 			{
 				if (m_JalreRo.m_nIOWatchDogTimeLeft[i] == 0)
@@ -828,7 +828,7 @@ public partial class TickLoop
 			}
 			break;
 		case 13:
-			DoOldTick13(3);
+			ReadCMTipData(3);
 			if (m_TBus.m_bSendAnalogIn)
 			{
 				for (byte cm = 0; cm < 4; cm = (byte)(cm + 1))
