@@ -675,28 +675,28 @@ namespace GarsaRex.ComputerIO
 
                     graph.m_PlotColors = m_MainForm.m_GraphCache.PlotColors;
 
-                    // variance holds the running maximum. Only plots whose input (index k / 2, so
-                    // two plots per input) is not disabled count toward the Y
-                    // range.
-                    float variance = -9999999;
-                    float umin = 9999999;
+                    // maxValue and minValue hold the running maximum and minimum. Only plots
+                    // whose input (index k / 2, so two plots per input) is not UNUSED count
+                    // toward the Y range.
+                    float maxValue = -9999999;
+                    float minValue = 9999999;
                     for (int k = 0; k < graph.m_DataPlots.Length; k++)
                     {
                         if (m_JalreRo.m_AIConfig[k / 2].nType != (int)JalreRo.CH_TYPE.UNUSED)
                         {
                             for (int i = 0; i < graph.m_DataPlots[k].Count; i++)
                             {
-                                if (graph.m_DataPlots[k][i] > variance)
-                                    variance = graph.m_DataPlots[k][i];
-                                if (graph.m_DataPlots[k][i] < umin)
-                                    umin = graph.m_DataPlots[k][i];
+                                if (graph.m_DataPlots[k][i] > maxValue)
+                                    maxValue = graph.m_DataPlots[k][i];
+                                if (graph.m_DataPlots[k][i] < minValue)
+                                    minValue = graph.m_DataPlots[k][i];
                             }
                         }
                     }
                     // Five units of margin are added around the rounded extremes. For example, a
                     // maximum of 23.4 and a minimum of 18.6 give YMax 28 and YMin 14.
-                    graph.YMax = (float)Math.Round(variance) + 5;
-                    graph.YMin = (float)Math.Round(umin) - 5;
+                    graph.YMax = (float)Math.Round(maxValue) + 5;
+                    graph.YMin = (float)Math.Round(minValue) - 5;
                     GeneratePNG(m_JalreRo.WebPath + System.IO.Path.DirectorySeparatorChar + "Graph" + x.ToString() + "x" + y.ToString() + ".png", graph);
                 }
                 // The cache key is written only after a successful render.
