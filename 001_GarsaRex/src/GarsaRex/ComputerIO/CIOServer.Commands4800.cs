@@ -97,8 +97,8 @@ namespace GarsaRex
                              (CmdBuffer.StartsWith("D5V")) || (CmdBuffer.StartsWith("D6V")) ||
                              (CmdBuffer.StartsWith("D7V")) || (CmdBuffer.StartsWith("D8V")))
                     {
-                        int imgIdx = int.Parse(CmdBuffer.Substring(1, 1));
-                        cmd_type = io_GetProcessVariable(imgIdx, ref resp);
+                        int chan = int.Parse(CmdBuffer.Substring(1, 1));
+                        cmd_type = io_GetProcessVariable(chan, ref resp);
                     }
 
                     // Get channel X set point
@@ -107,8 +107,8 @@ namespace GarsaRex
                              (CmdBuffer.StartsWith("D5S")) || (CmdBuffer.StartsWith("D6S")) ||
                              (CmdBuffer.StartsWith("D7S")) || (CmdBuffer.StartsWith("D8S")))
                     {
-                        int imgIdx = int.Parse(CmdBuffer.Substring(1, 1));
-                        cmd_type = io_GetSetPoint(imgIdx, ref resp);
+                        int chan = int.Parse(CmdBuffer.Substring(1, 1));
+                        cmd_type = io_GetSetPoint(chan, ref resp);
                     }
 
                     // Get channel X final value
@@ -117,8 +117,8 @@ namespace GarsaRex
                              (CmdBuffer.StartsWith("D5F")) || (CmdBuffer.StartsWith("D6F")) ||
                              (CmdBuffer.StartsWith("D7F")) || (CmdBuffer.StartsWith("D8F")))
                     {
-                        int imgIdx = int.Parse(CmdBuffer.Substring(1, 1));
-                        cmd_type = io_GetFinalVal(imgIdx, ref resp);
+                        int chan = int.Parse(CmdBuffer.Substring(1, 1));
+                        cmd_type = io_GetFinalVal(chan, ref resp);
                     }
                     // Get Program Used in Manual Mode
                     else if (CmdBuffer.StartsWith("DPM"))
@@ -262,8 +262,8 @@ namespace GarsaRex
                              (CmdBuffer.StartsWith("D5C")) || (CmdBuffer.StartsWith("D6C")) ||
                              (CmdBuffer.StartsWith("D7C")) || (CmdBuffer.StartsWith("D8C")))
                     {
-                        int imgIdx = int.Parse(CmdBuffer.Substring(1, 1));
-                        cmd_type = io_GetChannelUnits(imgIdx, ref resp);
+                        int chan = int.Parse(CmdBuffer.Substring(1, 1));
+                        cmd_type = io_GetChannelUnits(chan, ref resp);
                     }
 
                     // Get Configuration Register
@@ -422,15 +422,15 @@ namespace GarsaRex
                              (CmdBuffer.StartsWith("D5T")) || (CmdBuffer.StartsWith("D6T")) ||
                              (CmdBuffer.StartsWith("D7T")) || (CmdBuffer.StartsWith("D8T")))
                     {
-                        int imgIdx = int.Parse(CmdBuffer.Substring(1, 1));
-                        cmd_type = io_GetThrottle(imgIdx, ref resp);
+                        int chan = int.Parse(CmdBuffer.Substring(1, 1));
+                        cmd_type = io_GetThrottle(chan, ref resp);
                     }
                     // Get Channel X Output Type
                     else if ((CmdBuffer.StartsWith("D1B")) || (CmdBuffer.StartsWith("D2B")) ||
                              (CmdBuffer.StartsWith("D3B")))
                     {
-                        int imgIdx = int.Parse(CmdBuffer.Substring(1, 1));
-                        cmd_type = io_Get4800ChType(imgIdx, ref resp);
+                        int chan = int.Parse(CmdBuffer.Substring(1, 1));
+                        cmd_type = io_Get4800ChType(chan, ref resp);
                     }
                     // Get Loops Left
                     else if (CmdBuffer.StartsWith("DLL"))
@@ -576,8 +576,8 @@ namespace GarsaRex
                              (CmdBuffer.StartsWith("D5I")) || (CmdBuffer.StartsWith("D6I")) ||
                              (CmdBuffer.StartsWith("D7I")) || (CmdBuffer.StartsWith("D8I")))
                     {
-                        int imgIdx = int.Parse(CmdBuffer.Substring(1, 1));
-                        cmd_type = io_GetInitialValue(imgIdx, ref resp);
+                        int chan = int.Parse(CmdBuffer.Substring(1, 1));
+                        cmd_type = io_GetInitialValue(chan, ref resp);
                     }
                     // Get Channel 1 Variable
                     else if (CmdBuffer.StartsWith("DTV"))
@@ -632,7 +632,7 @@ namespace GarsaRex
                              (CmdBuffer.StartsWith("L5S")) || (CmdBuffer.StartsWith("L6S")) ||
                              (CmdBuffer.StartsWith("L7S")) || (CmdBuffer.StartsWith("L8S")))
                     {
-                        int imgIdx = int.Parse(CmdBuffer.Substring(1, 1));
+                        int chan = int.Parse(CmdBuffer.Substring(1, 1));
 
                         CmdBuffer = CmdBuffer.Remove(0, 3);
 
@@ -646,10 +646,10 @@ namespace GarsaRex
 
                         if ((m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F) || (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F))
                         {
-                            val = m_JalreRo.FarToCel(val, (byte)(imgIdx - 1), true, true);
+                            val = m_JalreRo.FarToCel(val, (byte)(chan - 1), true, true);
                         }
 
-                        cmd_type = io_SetSetPoint(imgIdx, val);
+                        cmd_type = io_SetSetPoint(chan, val);
                     }
                     // Set Channel X Final Value
                     else if ((CmdBuffer.StartsWith("L1F")) || (CmdBuffer.StartsWith("L2F") ||
@@ -657,7 +657,7 @@ namespace GarsaRex
                              (CmdBuffer.StartsWith("L5F")) || (CmdBuffer.StartsWith("L6F")) ||
                              (CmdBuffer.StartsWith("L7F")) || (CmdBuffer.StartsWith("L8F"))))
                     {
-                        int imgIdx = int.Parse(CmdBuffer.Substring(1, 1));
+                        int chan = int.Parse(CmdBuffer.Substring(1, 1));
 
                         CmdBuffer = CmdBuffer.Remove(0, 3);
 
@@ -671,10 +671,10 @@ namespace GarsaRex
 
                         if ((m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F) || (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F))
                         {
-                            val = m_JalreRo.FarToCel(val, (byte)(imgIdx - 1), true, true);
+                            val = m_JalreRo.FarToCel(val, (byte)(chan - 1), true, true);
                         }
 
-                        cmd_type = io_SetFinalVal(imgIdx, val);
+                        cmd_type = io_SetFinalVal(chan, val);
                     }
                     // Set dead channel mode
                     else if (CmdBuffer.StartsWith("LCM"))
@@ -834,11 +834,11 @@ namespace GarsaRex
                         }
 
                         float val = float.Parse(CmdBuffer);
-                        int imgIdx = 0;
+                        int chan = 0;
 
                         if ((m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_4800F) || (m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_2800F))
                         {
-                            val = m_JalreRo.FarToCel(val, (byte)imgIdx, true, true);
+                            val = m_JalreRo.FarToCel(val, (byte)chan, true, true);
                         }
 
                         cmd_type = io_SetSetPoint(1, val);
