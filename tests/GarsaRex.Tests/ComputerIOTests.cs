@@ -366,7 +366,7 @@ namespace GarsaRex.Tests
                 Ui.Call(check, "OnClick", EventArgs.Empty);
                 Assert.True(cfg.m_bVNC_ON && cfg.m_bVNCRunningOnTimer && check.Checked && button.Visible);
                 Assert.InRange(cfg.m_VNCTimeout, DateTime.Now.AddMinutes(59), DateTime.Now.AddHours(1));
-                Process server = Process.GetProcessById(cfg.m_pVNCHND);
+                Process server = Process.GetProcessById(cfg.m_nVNCProcessId);
                 Assert.Equal("x11vnc", server.ProcessName);
 
                 WaitFor(() => { try { client = new TcpClient("127.0.0.1", 5900); } catch (SocketException) { } return client != null; }, 10000);

@@ -1018,9 +1018,9 @@ namespace GarsaRex
 				{					
 					try
 					{
-						if (m_TickLoop.m_JalreRo.m_pVNCHND != -1)
+						if (m_TickLoop.m_JalreRo.m_nVNCProcessId != -1)
 						{
-							Process proc = Process.GetProcessById(m_TickLoop.m_JalreRo.m_pVNCHND);
+							Process proc = Process.GetProcessById(m_TickLoop.m_JalreRo.m_nVNCProcessId);
 							proc.Kill();
 							m_TickLoop.m_JalreRo.m_bVNCRunningOnTimer = false;
 							m_TickLoop.m_JalreRo.m_bVNC_ON = false;
@@ -1043,7 +1043,7 @@ namespace GarsaRex
 
 							ActivityLog.Add(vncTimeoutString, ACT_CATEGORY.NOTIFY, m_TickLoop.m_JalreRo);
 							ActivityLog.Add("");
-							m_TickLoop.m_JalreRo.m_pVNCHND = -1;
+							m_TickLoop.m_JalreRo.m_nVNCProcessId = -1;
 							EnableVNCButton(false);
 							m_TickLoop.m_JalreRo.SaveConfig();
 						}
@@ -1053,7 +1053,7 @@ namespace GarsaRex
 						GlobalMethods.LogException(m_TickLoop.m_JalreRo.DataPath, ex);
 						m_TickLoop.m_JalreRo.m_bVNCRunningOnTimer = false;
 						m_TickLoop.m_JalreRo.m_bVNC_ON = false;
-						m_TickLoop.m_JalreRo.m_pVNCHND = -1;
+						m_TickLoop.m_JalreRo.m_nVNCProcessId = -1;
 						EnableVNCButton(false);
 					}
 
@@ -2104,7 +2104,7 @@ namespace GarsaRex
 		{
 			if (GlobalMethods.IsWinCE())
 				SetVNCSettings();
-			m_TickLoop.m_JalreRo.m_pVNCHND = (GlobalMethods.IsWinCE() ? Process.Start("winvnc4.exe") : Process.Start("x11vnc", "-rfbport 5900 -forever -nopw -quiet")).Id;
+			m_TickLoop.m_JalreRo.m_nVNCProcessId = (GlobalMethods.IsWinCE() ? Process.Start("winvnc4.exe") : Process.Start("x11vnc", "-rfbport 5900 -forever -nopw -quiet")).Id;
 			m_TickLoop.m_JalreRo.SaveConfig();
 			EnableVNCButton(true);
 		}

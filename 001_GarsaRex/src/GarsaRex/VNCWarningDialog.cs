@@ -160,7 +160,7 @@ namespace GarsaRex
 					// GetProcessById throws if no process has that id. The empty catch then also
 					// skips disabling the button and writing the log entry, because those lines
 					// come after the kill.
-					System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(m_JalreRo.m_pVNCHND);
+					System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(m_JalreRo.m_nVNCProcessId);
 					p.Kill();
 					m_MainForm.EnableVNCButton(false);
 					ActivityLog.Add(msg, ACT_CATEGORY.NOTIFY, m_JalreRo);

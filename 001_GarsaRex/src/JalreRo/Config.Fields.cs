@@ -131,7 +131,7 @@ namespace JalreRo
 		public string m_sVNCSecurityTypes = "";
 		public uint m_iVNCSendCutText;
 		public uint m_iVNCUpdateMethod;
-		public int m_pVNCHND = -1;
+		public int m_nVNCProcessId = -1;
 		public uint m_iVNCDisableEffects;
 		public uint m_iVNCUseCaptureBit;
 		public uint m_iVNCUseHooks;

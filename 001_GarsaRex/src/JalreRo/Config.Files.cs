@@ -417,7 +417,7 @@ namespace JalreRo
                         writer.Write(m_sVNCSecurityTypes);
                         writer.Write(m_iVNCSendCutText);
                         writer.Write(m_iVNCUpdateMethod);
-                        writer.Write(m_pVNCHND);
+                        writer.Write(m_nVNCProcessId);
                         writer.Write(m_nTouchDelay);
                         writer.Write((int)((byte)m_CDS5AccessLevel));
                         writer.Write(m_bRefrigPrevDisabled);
@@ -684,7 +684,7 @@ namespace JalreRo
                             m_sVNCSecurityTypes = reader.ReadString();
                             m_iVNCSendCutText = reader.ReadUInt32();
                             m_iVNCUpdateMethod = reader.ReadUInt32();
-                            m_pVNCHND = reader.ReadInt32();
+                            m_nVNCProcessId = reader.ReadInt32();
                         }
                         if (iFileVer >= 22)
                         {

@@ -380,12 +380,12 @@ namespace GarsaRex.Setup
 				{
 					try
 					{
-						System.Diagnostics.Process.GetProcessById(m_JalreRo.m_pVNCHND).Kill();
+						System.Diagnostics.Process.GetProcessById(m_JalreRo.m_nVNCProcessId).Kill();
 					}
 					catch (Exception)
 					{
 					}
-					m_JalreRo.m_pVNCHND = -1;
+					m_JalreRo.m_nVNCProcessId = -1;
 					m_JalreRo.m_bVNC_ON = false;
 					m_JalreRo.m_bVNCRunningOnTimer = false;
 					m_MainForm.EnableVNCButton(false);
