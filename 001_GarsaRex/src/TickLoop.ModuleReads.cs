@@ -91,9 +91,9 @@ public partial class TickLoop
                 }
             }
 
-            if (m_JalreRo.m_bBeganCommunication < 10)
+            if (m_JalreRo.m_nCMReadCount < 10)
             {
-                m_JalreRo.m_bBeganCommunication++;
+                m_JalreRo.m_nCMReadCount++;
             }
         }
     }

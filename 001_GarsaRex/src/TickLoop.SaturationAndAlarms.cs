@@ -620,7 +620,7 @@ public partial class TickLoop
 			high_set = m_JalreRo.m_ProcessAlarms[channel].high;
 
 
-			if ((m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5) || (m_JalreRo.m_bBeganCommunication >= 10))
+			if ((m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5) || (m_JalreRo.m_nCMReadCount >= 10))
 			{
 				//Check the low limits
 				//If the limits aren't 0,0 they're active limits

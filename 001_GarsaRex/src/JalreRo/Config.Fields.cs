@@ -196,7 +196,7 @@ namespace JalreRo
 		public int m_BacklightTimer;
 		public uint m_nLightOffTimer;
 		public bool m_bFinishedTickLoop;
-		public int m_bBeganCommunication;
+		public int m_nCMReadCount;
 		public bool[] m_bNewData = new bool[4];
 		public bool[] m_bCMUninit = new bool[4];
 		public ManualResetEvent m_KillIntvTimeCheckThread = new ManualResetEvent(false);
