@@ -59,9 +59,9 @@ public partial class TickLoop
     private void ConvertChannelData()
     {
         // decide if we need to do anything at all
-        if ((!m_iConvertChanRunning) && (m_TBus.m_bSendConversion == 0))
+        if ((!m_bConvertChanRunning) && (m_TBus.m_bSendConversion == 0))
             return;
-        if ((m_iConvertChanRunning) && (m_TBus.m_bSendConversion != 0))
+        if ((m_bConvertChanRunning) && (m_TBus.m_bSendConversion != 0))
             return;
 
         if ((m_TBus.m_bSendConversion & 0x01) == 0x01)
@@ -69,21 +69,21 @@ public partial class TickLoop
             for (byte i = 0; i < 4; i++)
                 if (m_TBus.m_bCM[i])
                     m_TBus.SetCalibrationStatus(i, 255, 0);
-            m_iConvertChanRunning = true;
+            m_bConvertChanRunning = true;
         }
         else if ((m_TBus.m_bSendConversion & 0x10) == 0x10)
         {
             for (byte i = 0; i < 4; i++)
                 if (m_TBus.m_bCM[i])
                     m_TBus.SetCalibrationStatus(i, 0, 255);
-            m_iConvertChanRunning = true;
+            m_bConvertChanRunning = true;
         }
         else if (m_TBus.m_bSendConversion == 0)
         {
             for (byte i = 0; i < 4; i++)
                 if (m_TBus.m_bCM[i])
                     m_TBus.SetCalibrationStatus(i, 0, 0);
-            m_iConvertChanRunning = false;
+            m_bConvertChanRunning = false;
         }
     }
     

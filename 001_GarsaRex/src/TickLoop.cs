@@ -21,7 +21,7 @@ public partial class TickLoop
     //
     //////////////////////////////////////////////////////////////////////////
 
-    private bool m_iConvertChanRunning = false;
+    private bool m_bConvertChanRunning = false;
     public GarsaRex.DataLogger DataLog;
 
     private uint m_nVNCTimer = 0;
