@@ -21,7 +21,7 @@ public class TBusCom : SerialPort
     protected const int NUM_CM_COMMANDS = 52; // as in ZEUS "commands.h"
     protected const int NUM_TA_COMMANDS = 34; // as in ZEUS "commands.h"
 
-    static int m_fOldTime = 0;
+    static int m_nLastTickTime = 0;
     protected const int MAX_RETRIES = 5;
     int m_CtrlTime;
     public int m_SecCounter;
@@ -433,13 +433,13 @@ public class TBusCom : SerialPort
         }
     }
 
-    public void SetCurrentTickTime(int newTime)
+    public void SetCurrentTickTime(int elapsedMillis)
     {
-        if (m_fOldTime != 0)
+        if (m_nLastTickTime != 0)
         {
-            IncrementTime(newTime);
+            IncrementTime(elapsedMillis);
         }
-        m_fOldTime = newTime;
+        m_nLastTickTime = elapsedMillis;
     }
 
     public void IncrementTime(int millis)
