@@ -853,7 +853,7 @@ namespace JalreRo
 					case(CH_TYPE.RH_WBDB):	// wet bulb/dry bulb
 					case(CH_TYPE.RH_LINEAR): // enth wb/db
 					case(CH_TYPE.RH_TEMPCOMP): {	// temp comp
-						float wetbulbdata = 0;
+						float drybulbdata = 0;
 						float vaporpress = 0;
 						float satpress = 0;
 						float dewpoint = 0;
@@ -870,8 +870,8 @@ namespace JalreRo
 						}
 						else{
 							if(chanType == CH_TYPE.RH_WBDB){
-								wetbulbdata = GetAIChanData(refpv);		// read wetbulb
-								returnVal = ConvertHumWbDb(wetbulbdata, data);
+								drybulbdata = GetAIChanData(refpv);		// read drybulb (reference channel)
+								returnVal = ConvertHumWbDb(drybulbdata, data);
 							}
 							else if(chanType == CH_TYPE.RH_TEMPCOMP) {
 								returnVal = ConvertHumTempComp(data, GetPV(refpv));
