@@ -1291,7 +1291,7 @@ namespace GarsaRex
 				m_SetupDlg.m_Monitor[i].Text = m_TickLoop.m_JalreRo.m_AIConfig[i+12].name;
 			}
 
-			bool bTAAA = false;
+			bool bAnyAlarmModule = false;
 			// handle thermal alarms
 			for (i=0; i<m_SetupDlg.m_ThermAlarm.Count; i++)
 			{
@@ -1305,7 +1305,7 @@ namespace GarsaRex
 					else
 					{
 						m_SetupDlg.m_ThermAlarm[i].Show();
-						bTAAA = true;
+						bAnyAlarmModule = true;
 						m_SetupDlg.m_ThermAlarm[i].Checked = m_bThermAlarm[i];
 					}
 				}
@@ -1330,7 +1330,7 @@ namespace GarsaRex
 					else
 					{
 						m_SetupDlg.m_AnalogAlarm[i].Show();
-						bTAAA = true;
+						bAnyAlarmModule = true;
 						m_SetupDlg.m_AnalogAlarm[i].Checked = m_bAnalogAlarm[i];
 					}
 				}
@@ -1395,7 +1395,7 @@ namespace GarsaRex
 				}
 			}
 			// TA/AAs if there is
-			if (bTAAA)
+			if (bAnyAlarmModule)
 			{                
 				try
 				{
