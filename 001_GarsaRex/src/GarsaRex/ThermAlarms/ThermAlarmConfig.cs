@@ -348,8 +348,8 @@ namespace GarsaRex.ThermAlarms
             m_JalreRo.m_TACalNum = iTA;
             m_TickLoop.LoadTADefaults = true;
             m_JalreRo.LoadDefaults_TA(JalreRo.DISPLAY_DEFS.SE);
-            ThermAlarmMode threm = (ThermAlarmMode)this.Parent;
-            threm.OnLoad();
+            ThermAlarmMode thermAlarmMode = (ThermAlarmMode)this.Parent;
+            thermAlarmMode.OnLoad();
         }
 
         //tricky - this method has no reference into which btnAATypeN it should write to...gotta parse it out of the btnAAType object 
