@@ -710,7 +710,7 @@ namespace GarsaRex
                 return Dark_RefrigColorList[x, y];
         }
 
-		private void InternationalificationizeText()
+		private void LocalizeText()
 		{
 			// update the text of an already internationalificationized tab
 			// used for reloading tabs with the appropriate language
@@ -807,7 +807,7 @@ namespace GarsaRex
                     }
 
                     //internationalification
-                    InternationalificationizeText();
+                    LocalizeText();
 
                     // Sets the update interval based on the current visibility
                     UpdateTimer.Interval = 6000 * Graph.XSpan;

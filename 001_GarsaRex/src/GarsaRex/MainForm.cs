@@ -173,7 +173,7 @@ namespace GarsaRex
 
 			MyCursor.Hide();
 
-			Internationalificationize();
+			Localize();
 			Input.Init();
 			FileBrowser.Explorer.Init();
 
@@ -731,7 +731,7 @@ namespace GarsaRex
 
 		#endregion
 
-		public void Internationalificationize()
+		public void Localize()
 		{
 			if( (int)m_TickLoop.m_JalreRo.CurrentLanguage != m_PrevLanguage )
 			{

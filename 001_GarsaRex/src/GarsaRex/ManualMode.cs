@@ -76,7 +76,7 @@ namespace GarsaRex
 			m_JalreRo = ram;
 			m_bAux = new bool[m_JalreRo.m_ManModeOptions.aux.Length];
 
-			InternationalificationizeText();
+			LocalizeText();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -365,7 +365,7 @@ namespace GarsaRex
 			return text;
 		}
 
-		private void InternationalificationizeText()
+		private void LocalizeText()
 		{
 			if(m_PrevLanguage != (int)m_JalreRo.CurrentLanguage)
 			{
@@ -409,7 +409,7 @@ namespace GarsaRex
 
 		public void OnLoad()
 		{
-			InternationalificationizeText();
+			LocalizeText();
 
 			// channel names, refrigeration modes and auxiliaries
 			InitScreen();

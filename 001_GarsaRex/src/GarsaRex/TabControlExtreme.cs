@@ -55,7 +55,7 @@ namespace GarsaRex
 			m_Tabs.Add(this.button10);
 		}
 
-		void InternationalificationizeText()
+		void LocalizeText()
 		{
 			if (m_PrevLanguage != (int)Program.GetMainForm().m_TickLoop.m_JalreRo.CurrentLanguage)
 			{
@@ -84,7 +84,7 @@ namespace GarsaRex
 		#region static interface
 		public virtual void OnLoad()
 		{
-			InternationalificationizeText();
+			LocalizeText();
 			InitTabVisibility();
 			LoadData();
 

@@ -18,7 +18,7 @@ namespace GarsaRex
             this.bConfigChanged = false;
         }
 
-        protected virtual void InternationalificationizeText()
+        protected virtual void LocalizeText()
         {
             if (m_PrevLanguage != (int)m_JalreRo.CurrentLanguage)
             {
@@ -29,7 +29,7 @@ namespace GarsaRex
 
         public virtual void OnSetActive()
         {
-            InternationalificationizeText();
+            LocalizeText();
         }
 
         public virtual void OnKillActive() { }

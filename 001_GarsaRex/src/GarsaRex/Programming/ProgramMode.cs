@@ -108,7 +108,7 @@ namespace GarsaRex.Programming
             InitControlCollections();
 
             // load i18n strings once
-            this.InternationalificationizeText();
+            this.LocalizeText();
         }
 
 		private void InitControlCollections()
@@ -149,7 +149,7 @@ namespace GarsaRex.Programming
             this.m_Legend.Add(this.legendItem4);
 		}
 
-        private void InternationalificationizeText()
+        private void LocalizeText()
         {
             // load the translated i18n strings
             if(this.m_PrevLanguage != (int)m_JalreRo.CurrentLanguage)
@@ -180,7 +180,7 @@ namespace GarsaRex.Programming
         public void OnLoad()
         {
             // load the translated i18n strings
-            this.InternationalificationizeText();
+            this.LocalizeText();
 
             this.rectOptions.Add(checkPTC.Bounds);
             this.rectOptions.Add(checkHumidity.Bounds);

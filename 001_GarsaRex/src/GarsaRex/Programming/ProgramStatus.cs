@@ -117,7 +117,7 @@ namespace GarsaRex.Programming
 
 			m_JalreRo = ram;
 
-			InternationalificationizeText();
+			LocalizeText();
 
 			m_HumInfoDlg = new HumidityInfoDlg(m_JalreRo);
 		}
@@ -1083,7 +1083,7 @@ namespace GarsaRex.Programming
 			panelChannel.Add(panelCh4);
 		}
 		
-		private void InternationalificationizeText()
+		private void LocalizeText()
 		{
 			if(m_PrevLanguage != (int)m_JalreRo.CurrentLanguage)
 			{
@@ -1112,7 +1112,7 @@ namespace GarsaRex.Programming
 
 		public void OnLoad()
 		{
-			InternationalificationizeText();
+			LocalizeText();
 
 			InitControlColors();
 

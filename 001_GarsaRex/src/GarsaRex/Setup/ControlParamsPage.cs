@@ -83,7 +83,7 @@ namespace GarsaRex.Setup
         {
             InitializeComponent();
 
-            InternationalificationizeText();
+            LocalizeText();
             // InitControlPositions reads the collections, so it must run after
             // InitControlCollections and before LayoutScreen first moves any control.
             InitControlCollections();

@@ -90,7 +90,7 @@ namespace GarsaRex.Setup
         {
             m_MainForm = main;
             InitializeComponent();
-            InternationalificationizeText();
+            LocalizeText();
 
             InitControlCollections();
             bLoading = false;

@@ -59,7 +59,7 @@ namespace GarsaRex.Setup
 		{
 			m_MainForm = main;
 			InitializeComponent();
-			InternationalificationizeText();
+			LocalizeText();
 			InitControlCollections();
 		}
 

@@ -918,7 +918,7 @@ namespace GarsaRex.Setup
 			: base(jalrero)
 		{
 			InitializeComponent();
-			InternationalificationizeText();
+			LocalizeText();
 			
 			InitControlCollections();
 			
@@ -1126,8 +1126,8 @@ namespace GarsaRex.Setup
 				if(m_JalreRo.CurrentLanguage != lang_sel)
 				{
 					m_JalreRo.CurrentLanguage = lang_sel;
-					Program.GetMainForm().Internationalificationize();
-					InternationalificationizeText();
+					Program.GetMainForm().Localize();
+					LocalizeText();
 					languageChanged = true;
 				}
 				

@@ -229,13 +229,13 @@ namespace GarsaRex.SysInfo
             textDate.TextAlign = HorizontalAlignment.Center;
             // Runs after InitializeComponent so the translated column headers replace the
             // designer's "Time" and "Description".
-            InternationalificationizeText();
+            LocalizeText();
             m_bConfigLog = bConfigLog;
         }
 
-        protected override void InternationalificationizeText()
+        protected override void LocalizeText()
         {
-            base.InternationalificationizeText();
+            base.LocalizeText();
 
             listActivity.Columns[0].Text = Globalization.Lang.GetString("TIME");
             listActivity.Columns[1].Text = Globalization.Lang.GetString("DESCRIPTION");

@@ -386,14 +386,14 @@ namespace GarsaRex.SysInfo
 			//
 			InitializeComponent();
 
-			// Internationalify
-			InternationalificationizeText();
+			// Localize
+			LocalizeText();
 		
 		}
 
-		protected override void InternationalificationizeText()
+		protected override void LocalizeText()
 		{
-			base.InternationalificationizeText ();
+			base.LocalizeText ();
 
 
 			listCommErrors.Columns[0].Text = Lang.GetString("TIME") ;

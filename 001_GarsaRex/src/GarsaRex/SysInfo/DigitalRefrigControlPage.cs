@@ -959,7 +959,7 @@ namespace GarsaRex.SysInfo
 			base(ram) {
 			InitializeComponent();
 
-			InternationalificationizeText();
+			LocalizeText();
 		}
 
 		public override void OnSetActive() {

@@ -122,7 +122,7 @@ namespace GarsaRex.SysInfo {
             // Must follow InitializeComponent because it reads the control fields and their
             // Bounds, and it must run before any UpdateControls call moves those controls.
             InitControlCollections();
-            InternationalificationizeText();
+            LocalizeText();
         }
 
         void InitControlCollections() {

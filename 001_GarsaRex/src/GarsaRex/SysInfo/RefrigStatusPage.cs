@@ -1067,7 +1067,7 @@ namespace GarsaRex.SysInfo
 
 			InitControlCollections();
 
-			InternationalificationizeText();
+			LocalizeText();
 
 			// allocate local data
 

@@ -65,7 +65,7 @@ namespace GarsaRex.SysInfo
         {
             InitializeComponent();
             this.InitControlCollections();
-            this.InternationalificationizeText();
+            this.LocalizeText();
             m_bModifiedRunTime[0] = false;
             m_bModifiedRunTime[1] = false;
             m_bModifiedRunTime[2] = false;

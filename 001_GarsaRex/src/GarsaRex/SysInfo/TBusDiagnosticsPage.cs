@@ -563,13 +563,13 @@ namespace GarsaRex.SysInfo
 		public TBusDiagnosticsPage(JalreRo.Config ram) : base(ram)
 		{
 			InitializeComponent();
-			InternationalificationizeText();
+			LocalizeText();
 		}
 
 		#region My Functions
-		protected override void InternationalificationizeText()
+		protected override void LocalizeText()
 		{
-			base.InternationalificationizeText();
+			base.LocalizeText();
 			listErrors.Columns[0].Text = Globalization.Lang.GetString("TIME");
 			listErrors.Columns[1].Text = Globalization.Lang.GetString("DEVICE");
 			listErrors.Columns[2].Text = Globalization.Lang.GetString("COMMAND");

@@ -107,7 +107,7 @@ namespace GarsaRex.ThermAlarms
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            InternationalificationizeText();
+            LocalizeText();
             InitControlCollections();
         }
         #endregion

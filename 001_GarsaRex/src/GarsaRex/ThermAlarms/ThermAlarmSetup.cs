@@ -180,7 +180,7 @@ namespace GarsaRex.ThermAlarms
 			the_MainForm = main;
 
 			InitializeComponent();
-			InternationalificationizeText();
+			LocalizeText();
 			InitControlCollections();
 		}
 

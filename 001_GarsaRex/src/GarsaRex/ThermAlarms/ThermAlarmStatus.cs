@@ -54,7 +54,7 @@ namespace GarsaRex.ThermAlarms
             InitializeComponent();
 
             // Set strings to current language.
-            InternationalificationizeText();
+            LocalizeText();
 
             this.InitControlCollections();
         }
