@@ -465,9 +465,9 @@ namespace MZUpdater
 								fi2.Attributes -= FileAttributes.ReadOnly;
 							}
 
-							bool bSharingViolation = false;
-							int sharingViolationCount = 0;
-							while(!bSharingViolation && (sharingViolationCount++ < 10))
+							bool bCopied = false;
+							int copyAttempts = 0;
+							while(!bCopied && (copyAttempts++ < 10))
 							{
 								try
 								{
@@ -487,25 +487,25 @@ namespace MZUpdater
 										
 										if(temp == fi1.LastWriteTime)
 										{
-											bSharingViolation=true;
+											bCopied=true;
 										}											
 									}
 
-									if(!bSharingViolation)
+									if(!bCopied)
 									{
 										File.Copy(fi2.FullName, dest + fi2.Name, true);
-										bSharingViolation = true;
+										bCopied = true;
 									}
 								}
 								catch(UnauthorizedAccessException e2)
 								{
 									string s = e2.Message;
-									bSharingViolation = false;
+									bCopied = false;
 								}
 							}
 							
 							//soft locking scheme
-							if(!bSharingViolation)
+							if(!bCopied)
 							{
 								UpdateStatus(lblProgress.Text + "   Sharing Violation");
 								errorUpdating();
