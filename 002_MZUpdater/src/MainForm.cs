@@ -184,7 +184,7 @@ namespace MZUpdater
 				}
 				else
 				{
-					string biosUpdateFolder = "";
+					string foundUpdatePath = "";
 					if(!File.Exists(m_strGarsaRexPath))
 					{
 						try
@@ -201,9 +201,9 @@ namespace MZUpdater
 						UpdateExists(ref m_strUpdatePath);
 						UpdateSoftware();
 					}
-					else if(UpdateExists(ref biosUpdateFolder) == true)
+					else if(UpdateExists(ref foundUpdatePath) == true)
 					{
-						m_strUpdatePath = biosUpdateFolder;
+						m_strUpdatePath = foundUpdatePath;
 						UpdateSoftware();
 					}
 					else
@@ -226,17 +226,17 @@ namespace MZUpdater
 			bool bUpdateExists = false;
 			for(int i=0; i < 11; i++)
 			{
-				string paddedFolderName;
+				string updateFolder;
 				if(i==0)
 				{
-					paddedFolderName = OSPath("Hard Disk\\8200+ Update");
+					updateFolder = OSPath("Hard Disk\\8200+ Update");
 				}
 				else
 				{
-					paddedFolderName = OSPath(string.Format("Hard Disk{0:D}\\8200+ Update", i));
+					updateFolder = OSPath(string.Format("Hard Disk{0:D}\\8200+ Update", i));
 				}
 
-				DirectoryInfo di = new DirectoryInfo(paddedFolderName);
+				DirectoryInfo di = new DirectoryInfo(updateFolder);
 				if(di.Exists)
 				{					
 					FileSystemInfo[] fsInfos;
@@ -244,7 +244,7 @@ namespace MZUpdater
 					fsInfos = di.GetFileSystemInfos();
 					if(fsInfos.Length > 0)
 					{
-						path = paddedFolderName;
+						path = updateFolder;
 						bUpdateExists = true;
 						break;
 					}					
