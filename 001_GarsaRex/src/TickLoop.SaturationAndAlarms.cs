@@ -822,15 +822,15 @@ public partial class TickLoop
 
 	private bool XDCR_STATUS_OK(byte cm, byte xdcr)
 	{
-		return m_JalreRo.m_XdcrStatus[cm][xdcr] == 0;
+		return m_JalreRo.m_XdcrStatus[cm][xdcr] == XDCR_OK;
 	}
 	private bool XDCR_STATUS_TRIP(byte cm, byte xdcr)
 	{
-		return m_JalreRo.m_XdcrStatus[cm][xdcr] == 1;
+		return m_JalreRo.m_XdcrStatus[cm][xdcr] == XDCR_TRIP;
 	}
 	private bool XDCR_STATUS_TRIPDLY(byte cm, byte xdcr)
 	{
-		return m_JalreRo.m_XdcrStatus[cm][xdcr] == 2;
+		return m_JalreRo.m_XdcrStatus[cm][xdcr] == XDCR_TRIPDLY;
 	}
 
 }

@@ -157,20 +157,20 @@ public partial class TickLoop
                                     {
                                         if (m_JalreRo.TripDelayFinished(cm, (JalreRo.TRIPCODE)(x == 0 ? 1 : 4)))
                                         {
-                                            m_JalreRo.m_XdcrStatus[cm][x] = 1; // TRIP
+                                            m_JalreRo.m_XdcrStatus[cm][x] = XDCR_TRIP;
 
                                             NewTrip(cm, x == 0 ? (byte)(1) : (byte)(4));
                                         }
                                     }
                                     else
-                                        m_JalreRo.m_XdcrStatus[cm][x] = 2; // TRIPDLY
+                                        m_JalreRo.m_XdcrStatus[cm][x] = XDCR_TRIPDLY;
 
                                 }
                             }
                         }
                         if ((XDCR_STATUS_TRIP(cm, x) || XDCR_STATUS_TRIPDLY(cm, x)) && f > m_JalreRo.m_XdcrConfig[cm][x].limit + m_JalreRo.m_XdcrConfig[cm][x].diff)
                         {
-                            m_JalreRo.m_XdcrStatus[cm][x] = 0; // OK
+                            m_JalreRo.m_XdcrStatus[cm][x] = XDCR_OK;
                             m_JalreRo.SetRefrigMode(cm, 0x00, x == 0 ? JalreRo.RFGMODE.HST : JalreRo.RFGMODE.LST);
                             m_JalreRo.ResetTripDelayTimer(cm, (JalreRo.TRIPCODE)(x == 0 ? 1 : 4));
                         }
@@ -217,7 +217,7 @@ public partial class TickLoop
                                     {
                                         if (m_JalreRo.TripDelayFinished(cm, (JalreRo.TRIPCODE)(x == 1 ? 2 : 5)))
                                         {
-                                            m_JalreRo.m_XdcrStatus[cm][x] = 1; // TRIP
+                                            m_JalreRo.m_XdcrStatus[cm][x] = XDCR_TRIP;
 
                                             NewTrip(cm, (byte)(x == 1 ? 2 : 5));
                                         }
@@ -229,7 +229,7 @@ public partial class TickLoop
                             if ((XDCR_STATUS_TRIP(cm, x) || XDCR_STATUS_TRIPDLY(cm, x)) && m_JalreRo.m_fXdcrValue[cm][x] < m_JalreRo.m_XdcrConfig[cm][x].limit - m_JalreRo.m_XdcrConfig[cm][x].diff)
                             {
                                 m_JalreRo.SetRefrigMode(cm, 0x00, x == 1 ? JalreRo.RFGMODE.HST : JalreRo.RFGMODE.LST);
-                                m_JalreRo.m_XdcrStatus[cm][x] = 0; // OK
+                                m_JalreRo.m_XdcrStatus[cm][x] = XDCR_OK;
                                 m_JalreRo.ResetTripDelayTimer(cm, (JalreRo.TRIPCODE)(x == 1 ? 2 : 5));
                             }
                         }
