@@ -597,7 +597,7 @@ public partial class TickLoop
 		{
 			return;
 		}
-		if ((m_JalreRo.m_RTParams.procvar[channel] >= 1000) && m_JalreRo.m_bCheckForOpenInput[channel])
+		if ((m_JalreRo.m_RTParams.procvar[channel] >= OPEN_INPUT) && m_JalreRo.m_bCheckForOpenInput[channel])
 		{
 			m_JalreRo.SetError((JalreRo.SYSTEM_ERRORS)(109 + channel));
 			//have to clear it otherwise it would keep running this condition.
