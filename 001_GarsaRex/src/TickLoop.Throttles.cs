@@ -566,7 +566,7 @@ public partial class	TickLoop
             }
             
 			currenttime = DateTime.Now;
-			if ((currenttime.Second % 6 == 0) && (currenttime.Second != lasttime.Second))
+			if ((currenttime.Second % GarsaRex.Defines.LOG_INTERVAL == 0) && (currenttime.Second != lasttime.Second))
             {
 			    lasttime = currenttime;
 
