@@ -84,19 +84,19 @@ public partial class	TickLoop
 
     public Boolean BREAKPOINT1()
     {
-        return ((m_JalreRo.m_ControlData[1].throttle >= -100.0f) && (m_JalreRo.m_ControlData[1].throttle <= -75.0f));
+        return ((m_JalreRo.m_ControlData[1].throttle >= IN1LO) && (m_JalreRo.m_ControlData[1].throttle <= IN1HI));
     }
     public Boolean BREAKPOINT2()
     {
-        return ((m_JalreRo.m_ControlData[1].throttle > -75.0f) && (m_JalreRo.m_ControlData[1].throttle <= 0.0f));
+        return ((m_JalreRo.m_ControlData[1].throttle > IN2LO) && (m_JalreRo.m_ControlData[1].throttle <= IN2HI));
     }
     public Boolean BREAKPOINT3()
     {
-        return ((m_JalreRo.m_ControlData[1].throttle > 0.0f) && (m_JalreRo.m_ControlData[1].throttle <= 80.0f));
+        return ((m_JalreRo.m_ControlData[1].throttle > IN3LO) && (m_JalreRo.m_ControlData[1].throttle <= IN3HI));
     }
     public Boolean BREAKPOINT4()
     {
-        return ((m_JalreRo.m_ControlData[1].throttle > 80.0f) && (m_JalreRo.m_ControlData[1].throttle <= 100.0f));
+        return ((m_JalreRo.m_ControlData[1].throttle > IN4LO) && (m_JalreRo.m_ControlData[1].throttle <= IN4HI));
     }
 
     private void CalcHumHeatThrottle()
