@@ -73,11 +73,11 @@ public partial class	TickLoop
 
 		// Throttle ranges from (-100) to 100.0%
 		if(throttleLevel < -50.0f)
-		    throttleLevel = -100.0f;
+		    throttleLevel = -MAXTHROTTLE;
 		if(throttleLevel > MAXTHROTTLE)
             throttleLevel = MAXTHROTTLE;
-		if(throttleLevel < -100.0f)
-            throttleLevel = -100.0f;
+		if(throttleLevel < -MAXTHROTTLE)
+            throttleLevel = -MAXTHROTTLE;
 
 		m_JalreRo.m_ControlData[5].throttle = throttleLevel;
 	}
