@@ -417,10 +417,10 @@ public class CMInterface
 
 		int nCommand = 8;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
@@ -2266,13 +2266,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 0;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize ) )
 		{
@@ -2296,13 +2296,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 1;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
@@ -2325,13 +2325,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 2;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
 		commandBuf[2] = (byte)((high >> 8) & 0xff);
 		commandBuf[3] = (byte)( high       & 0xff);
@@ -2352,13 +2352,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 3;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
@@ -2383,13 +2383,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 4;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
 		deg = 6;
 		commandBuf[2] = deg;
@@ -2413,13 +2413,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 5;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
 		commandBuf[2] = (byte)(zerospan ? 1 : 0); // 0 = zero, 1 = span
 
@@ -2437,13 +2437,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 6;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
@@ -2479,13 +2479,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 7;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
 		commandBuf[2] = mute;
 		commandBuf[3] = reset;
@@ -2504,13 +2504,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 9;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
@@ -2529,13 +2529,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 10;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
 		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
@@ -2555,13 +2555,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 11;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
 		// bytes are 'I' 'N' 'I' 'T'
 		commandBuf[2] = 0x49;
@@ -2583,13 +2583,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 12;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
@@ -2622,13 +2622,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 13;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
@@ -2652,13 +2652,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 14;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
 		Array.Copy(BitConverter.GetBytes(high), 0, commandBuf, 2, 4);
 		Array.Copy(BitConverter.GetBytes(low), 0, commandBuf, 6, 4);
@@ -2677,13 +2677,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 15;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
@@ -2712,13 +2712,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 16;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		commandBuf[2] = type;
 		for( int i = 0; i < 3; i++ )
@@ -2743,13 +2743,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 17;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
 		commandBuf[2] = action;
 		Array.Copy(BitConverter.GetBytes(volts), 0, commandBuf, 3, 4);
@@ -2768,13 +2768,13 @@ public class CMInterface
 		bool	b = false;
 		int		nCommand = 18;
 
-		int nCommandSize = m_CommandTable[ 52 + nCommand, 0 ] + 1;
-		int nReplySize = m_CommandTable[ 52 + nCommand, 1 ] + 1;
+		int nCommandSize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 0 ] + 1;
+		int nReplySize = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 1 ] + 1;
 
 		byte[]	commandBuf = new byte[ nCommandSize ];
 		byte[]	replyBuf = new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + nCommand, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
@@ -2805,13 +2805,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 19;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize) &&
@@ -2831,13 +2831,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 20;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
@@ -2855,13 +2855,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 21;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		commandBuf[2] = config;
 
@@ -2880,13 +2880,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 22;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
 			nReplySize  ) &&
@@ -2907,13 +2907,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 23;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		Array.Copy(BitConverter.GetBytes(warn), 0, commandBuf, 2, 4);
 		commandBuf[6] = delay;
@@ -2933,13 +2933,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 24;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
@@ -2959,13 +2959,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 25;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
@@ -2989,13 +2989,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 26;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
@@ -3020,13 +3020,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 27;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
@@ -3054,13 +3054,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 28;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		Array.Copy(BitConverter.GetBytes(sensitivity), 0, commandBuf, 2, 4);
 		commandBuf[6] = filter;
@@ -3086,13 +3086,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 29;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
@@ -3119,13 +3119,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 30;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		commandBuf[2] = test ? (byte)1 : (byte)0;
 
@@ -3150,13 +3150,13 @@ public class CMInterface
 		bool b = false;
 		int commandNum = 31;
 
-		int nCommandSize =	m_CommandTable[ 52 + commandNum, 0 ] + 1;
-		int nReplySize	=	m_CommandTable[ 52 + commandNum, 1 ] + 1;
+		int nCommandSize =	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 0 ] + 1;
+		int nReplySize	=	m_CommandTable[ NUM_CM_COMMANDS + commandNum, 1 ] + 1;
 
 	    byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
 		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
@@ -3188,7 +3188,7 @@ public class CMInterface
 		byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		ReadTimeout = m_CommandTable[ 52 + commandNum, 2 ];
+		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 		for(int i = 0; i < data.Length; i++)
 			commandBuf[i + 2] = data[i];
 
