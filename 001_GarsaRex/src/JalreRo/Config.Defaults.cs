@@ -372,7 +372,7 @@ namespace JalreRo
                 m_AIConfig[i].units = "";
                 m_AIConfig[i].info = "";
             }
-            for( byte i = 0; i < MAPPED_DRIVE_VERSION; i++ )
+            for( byte i = 0; i < 16; i++ )
                 m_AuxConfig[i].name = "AUX " + ( i + 1 ).ToString();
         }
 

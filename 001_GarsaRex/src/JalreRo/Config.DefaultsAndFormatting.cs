@@ -51,12 +51,12 @@ namespace JalreRo {
                 m_CtrlParamSetup[i + 12].coolThrottleLim = 0;
             }
 
-            m_CtrlParamSetup[MAPPED_DRIVE_VERSION].heatPBand = 8.0f;
-            m_CtrlParamSetup[MAPPED_DRIVE_VERSION].coolPBand = 8.0f;
-            m_CtrlParamSetup[MAPPED_DRIVE_VERSION].heatIntTime = 60;
-            m_CtrlParamSetup[MAPPED_DRIVE_VERSION].coolIntTime = 90;
-            m_CtrlParamSetup[MAPPED_DRIVE_VERSION].heatThrottleLim = 100.0f;
-            m_CtrlParamSetup[MAPPED_DRIVE_VERSION].coolThrottleLim = -100.0f;
+            m_CtrlParamSetup[16].heatPBand = 8.0f;
+            m_CtrlParamSetup[16].coolPBand = 8.0f;
+            m_CtrlParamSetup[16].heatIntTime = 60;
+            m_CtrlParamSetup[16].coolIntTime = 90;
+            m_CtrlParamSetup[16].heatThrottleLim = 100.0f;
+            m_CtrlParamSetup[16].coolThrottleLim = -100.0f;
 
             m_CtrlParamSetup[17].heatPBand = 8.0f;
             m_CtrlParamSetup[17].coolPBand = 8.0f;
@@ -252,7 +252,7 @@ namespace JalreRo {
             m_SolInfo[5].description = Lang.GetString("SOL_INFO6");
 
             m_SolInfo[6].cm = 0;
-            m_SolInfo[6].output = MAPPED_DRIVE_VERSION;
+            m_SolInfo[6].output = 16;
             m_SolInfo[6].description = Lang.GetString("SOL_INFO7");
 
             m_SolInfo[7].cm = 0;
@@ -483,7 +483,7 @@ namespace JalreRo {
 
         public bool LSscrollCheck() { return (m_ScrollCheck & 2) != 0; }
 
-        public bool HScpsrFault() { return (m_ScrollCheck & MAPPED_DRIVE_VERSION) != 0; }
+        public bool HScpsrFault() { return (m_ScrollCheck & 0x10) != 0; }
 
         public bool LScpsrFault() { return (m_ScrollCheck & CFG_FILE_VERSION) != 0; }
 

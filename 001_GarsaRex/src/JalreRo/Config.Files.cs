@@ -332,7 +332,7 @@ namespace JalreRo
                             writer.Write(m_strProgramSlots[ii]);
                         for (ii = 0; ii < 25; ii++)
                             writer.Write(m_strTestSlots[ii]);
-                        for (ii = 0; ii < MAPPED_DRIVE_VERSION; ii++)
+                        for (ii = 0; ii < 16; ii++)
                             m_AuxConfig[ii].Write(writer);
                         for (ii = 0; ii < 8; ii++)
                             m_PLCConfig[ii].Write(writer);
@@ -342,7 +342,7 @@ namespace JalreRo
                             m_AOutConfig[ii].Write(writer);
                         for (ii = 0; ii < 12; ii++)
                             m_SolInfo[ii].Write(writer);
-                        for (ii = 0; ii < MAPPED_DRIVE_VERSION; ii++)
+                        for (ii = 0; ii < 16; ii++)
                             m_SysEvents[ii].Write(writer);
                         for (ii = 0; ii < 8; ii++)
                             m_ServiceMessage[ii].Write(writer);
@@ -552,7 +552,7 @@ namespace JalreRo
                             m_strProgramSlots[ii] = reader.ReadString();
                         for (ii = 0; ii < 25; ii++)
                             m_strTestSlots[ii] = reader.ReadString();
-                        for (ii = 0; ii < MAPPED_DRIVE_VERSION; ii++)
+                        for (ii = 0; ii < 16; ii++)
                             m_AuxConfig[ii].Read(reader);
                         for (ii = 0; ii < 8; ii++)
                             m_PLCConfig[ii].Read(reader);
@@ -562,7 +562,7 @@ namespace JalreRo
                             m_AOutConfig[ii].Read(reader);
                         for (ii = 0; ii < 12; ii++)
                             m_SolInfo[ii].Read(reader);
-                        for (ii = 0; ii < MAPPED_DRIVE_VERSION; ii++)
+                        for (ii = 0; ii < 16; ii++)
                             m_SysEvents[ii].Read(reader);
                         for (ii = 0; ii < 8; ii++)
                             m_ServiceMessage[ii].Read(reader);
@@ -813,9 +813,9 @@ namespace JalreRo
                             writer.Write(m_SrvMsgTimeLeft[ii]);
                         for (ii = 0; ii < 8; ii++)
                             writer.Write(m_ServiceRTMin[ii]);
-                        for(ii = 0; ii < MAPPED_DRIVE_VERSION; ii++)
+                        for(ii = 0; ii < 16; ii++)
                             writer.Write(m_fMonitorChanData[ii]);
-                        for (ii = 0; ii < MAPPED_DRIVE_VERSION; ii++)
+                        for (ii = 0; ii < 16; ii++)
                             m_PrgCtrlParams[ii].Write(writer);
                         for (ii = 0; ii < 4; ii++)
                             writer.Write(m_bProgActChans[ii]);

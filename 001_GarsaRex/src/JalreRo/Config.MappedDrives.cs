@@ -296,9 +296,8 @@ namespace JalreRo
                     using (BinaryWriter paramFile = new BinaryWriter(fs))
                     {
 
-                        // The number of entries written is the value of MAPPED_DRIVE_VERSION,
-                        // starting at index 0.
-                        for (int i = 0; i < Config.MAPPED_DRIVE_VERSION; i++)
+                        // The first 16 entries are written, starting at index 0.
+                        for (int i = 0; i < 16; i++)
                         {
                             m_CtrlParamSetup[i].Write(paramFile);
                         }
@@ -319,32 +318,31 @@ namespace JalreRo
 
         /// <summary>
         /// Finds the lowest set bit and returns a 1-based channel. It first searches the
-        /// byte-swapped low 16 bits of config, bounded by MAPPED_DRIVE_VERSION, and then the top
+        /// byte-swapped low 16 bits of config, and then the top
         /// byte of config_ex. If no bit is found it returns 1.
         /// </summary>
         public int GetChanNumEx(int config, int config_ex)
         {
             // The two low bytes swap places. For example, config 0x0400 gives bits 0x0004, bit 2
-            // is the first one set, and the result is channel 3 if MAPPED_DRIVE_VERSION is above
-            // 2.
+            // is the first one set, and the result is channel 3.
             int bits = ((config & 0xFF) << 8) | ((config & 0xFF00) >> 8);
             int chan = 0;
 
-            while (((bits >> chan) & 0x1) != 1 && chan < MAPPED_DRIVE_VERSION)
+            while (((bits >> chan) & 0x1) != 1 && chan < 16)
             {
                 ++chan;
 
             }
 
-            if (chan < MAPPED_DRIVE_VERSION)
+            if (chan < 16)
             {
                 return chan + 1;
             }
 
-            // chan now equals MAPPED_DRIVE_VERSION, so bit j of config_ex's top byte maps to
-            // channel MAPPED_DRIVE_VERSION + j + 1, up to a limit of 24.
+            // chan now equals 16, so bit j of config_ex's top byte maps to
+            // channel 16 + j + 1, up to a limit of 24.
             bits = (int)(config_ex & 0xFF000000) >> 24;
-            while (((bits >> (chan - MAPPED_DRIVE_VERSION)) & 0x01) != 1 && chan < 24)
+            while (((bits >> (chan - 16)) & 0x01) != 1 && chan < 24)
             {
                 ++chan;
             }
