@@ -72,12 +72,12 @@ namespace JalreRo {
             m_CtrlParamSetup[18].heatThrottleLim = 100.0f;
             m_CtrlParamSetup[18].coolThrottleLim = -100.0f;
 
-            m_CtrlParamSetup[RTD_FILE_VERSION].heatPBand = 8.0f;
-            m_CtrlParamSetup[RTD_FILE_VERSION].coolPBand = 8.0f;
-            m_CtrlParamSetup[RTD_FILE_VERSION].heatIntTime = 60;
-            m_CtrlParamSetup[RTD_FILE_VERSION].coolIntTime = 90;
-            m_CtrlParamSetup[RTD_FILE_VERSION].heatThrottleLim = 100.0f;
-            m_CtrlParamSetup[RTD_FILE_VERSION].coolThrottleLim = -100.0f;
+            m_CtrlParamSetup[19].heatPBand = 8.0f;
+            m_CtrlParamSetup[19].coolPBand = 8.0f;
+            m_CtrlParamSetup[19].heatIntTime = 60;
+            m_CtrlParamSetup[19].coolIntTime = 90;
+            m_CtrlParamSetup[19].heatThrottleLim = 100.0f;
+            m_CtrlParamSetup[19].coolThrottleLim = -100.0f;
         }
 
         private void LoadDefaults_CIO(DISPLAY_DEFS cfg) {
