@@ -485,7 +485,7 @@ namespace JalreRo {
 
         public bool HScpsrFault() { return (m_ScrollCheck & 0x10) != 0; }
 
-        public bool LScpsrFault() { return (m_ScrollCheck & CFG_FILE_VERSION) != 0; }
+        public bool LScpsrFault() { return (m_ScrollCheck & 0x20) != 0; }
 
         public bool HSStartToStartDelayFinished(byte cm) {
             if (cm < 0 || cm > 3) {
