@@ -44,11 +44,11 @@ public class TBusCom : SerialPort
             byte[] buff = System.Text.Encoding.ASCII.GetBytes(Update3200);
             Send(buff, Update3200.Length);
             int num = 0;
-            while (Receive(buff) == 0 && num < MAX_FAILED){
+            while (Receive(buff) == 0 && num < 10){
                 num++;
                 Thread.Sleep(100);
             }
-            if(num<MAX_FAILED)
+            if(num<10)
                 bResult = true;
         }
         return (true);
@@ -62,7 +62,7 @@ public class TBusCom : SerialPort
 
         int nOK = 0;
         int numErrors = 0;
-        while (result == -1 && nOK < 100 && numErrors < MAX_FAILED)
+        while (result == -1 && nOK < 100 && numErrors < 10)
         {
             byte[] buff = System.Text.Encoding.ASCII.GetBytes(Check3200Processor);
             Send(buff, Check3200Processor.Length);
@@ -80,7 +80,7 @@ public class TBusCom : SerialPort
             if (result == -1)
             {
                 nOK++;
-                Thread.Sleep(MAX_FAILED);
+                Thread.Sleep(10);
             }
         }
         if (result == -1)
@@ -211,7 +211,7 @@ public class TBusCom : SerialPort
         AddChecksum(sendbuff, sendsize);
 
         int retry = 3;
-        byte[] buff = new byte[COMM_BUFF_SIZE + MAX_FAILED];
+        byte[] buff = new byte[COMM_BUFF_SIZE + 10];
 
         do
         {
