@@ -259,6 +259,9 @@ public class CMInterface
 	private	const int	TAFLAGS_MUTE	  = 0x10;
 	private	const int	TAFLAGS_OVERRANGE = 0x20;
 	private	const int	TAFLAGS_OPENTC	  = 0x80;
+
+	// TA modules answer on the bus at addresses TA_ADDRESS_BASE + 0..3
+	private	const int	TA_ADDRESS_BASE   = 0x10;
 	
 	private const int	TA_WARN_COND      = 0xc;
 	private const int	TA_ALARM_COND     = 0xa3;
@@ -425,7 +428,7 @@ public class CMInterface
 		byte[]	commandBuf	= new byte[ nCommandSize ];
 		byte[]	replyBuf	= new byte[ nReplySize ];
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize )	&&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize )	&&
 			replyBuf[2] == 0 )
 		{
 			version = replyBuf[3];
@@ -2274,7 +2277,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 	
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize ) )
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize ) )
 		{
 			if( replyBuf[2] != 255 )
 			{
@@ -2306,7 +2309,7 @@ public class CMInterface
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			high = 0xffff & (replyBuf[3] << 8 | (replyBuf[4] & 0xff));
@@ -2338,7 +2341,7 @@ public class CMInterface
 		commandBuf[4] = (byte)((low  >> 8) & 0xff);
 		commandBuf[5] = (byte)( low        & 0xff);
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2362,7 +2365,7 @@ public class CMInterface
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2399,7 +2402,7 @@ public class CMInterface
 		commandBuf[6] = nuis;
 		commandBuf[7] = (byte)(res == 1 ? 3 : 2);
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2423,7 +2426,7 @@ public class CMInterface
 
 		commandBuf[2] = (byte)(zerospan ? 1 : 0); // 0 = zero, 1 = span
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2447,7 +2450,7 @@ public class CMInterface
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2490,7 +2493,7 @@ public class CMInterface
 		commandBuf[2] = mute;
 		commandBuf[3] = reset;
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2514,7 +2517,7 @@ public class CMInterface
 
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] != 255 )
 		{
 			b = true;
@@ -2537,7 +2540,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + nCommand, 2 ];
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2569,7 +2572,7 @@ public class CMInterface
 		commandBuf[4] = 0x49;
 		commandBuf[5] = 0x54;
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2593,7 +2596,7 @@ public class CMInterface
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
-		if(QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize))
+		if(QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize))
 		{
 			if(replyBuf[2] == 0)
 			{
@@ -2632,7 +2635,7 @@ public class CMInterface
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			high = BitConverter.ToSingle(replyBuf, 3);
@@ -2663,7 +2666,7 @@ public class CMInterface
 		Array.Copy(BitConverter.GetBytes(high), 0, commandBuf, 2, 4);
 		Array.Copy(BitConverter.GetBytes(low), 0, commandBuf, 6, 4);
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2687,7 +2690,7 @@ public class CMInterface
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2729,7 +2732,7 @@ public class CMInterface
 		Array.Copy(BitConverter.GetBytes(max), 0, commandBuf, 10, 4);
 		Array.Copy(BitConverter.GetBytes(min), 0, commandBuf, 6, 4);
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2754,7 +2757,7 @@ public class CMInterface
 		commandBuf[2] = action;
 		Array.Copy(BitConverter.GetBytes(volts), 0, commandBuf, 3, 4);
 
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2778,7 +2781,7 @@ public class CMInterface
 	
 		// Command has no data, QueryCM() will just send the code to the
 		// specified CM, version "x" and get the reply back.
-		if( QueryCM( (byte)(TA + TAFLAGS_MUTE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
+		if( QueryCM( (byte)(TA + TA_ADDRESS_BASE), (byte)nCommand, commandBuf, nCommandSize, replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
 			b = true;
@@ -2813,7 +2816,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize) &&
 			replyBuf[2] != 255 )
 		{
@@ -2839,7 +2842,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] != 255 )
 		{
@@ -2865,7 +2868,7 @@ public class CMInterface
 
 		commandBuf[2] = config;
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
@@ -2888,7 +2891,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
 			nReplySize  ) &&
 			replyBuf[2] != 255 )
 		{
@@ -2918,7 +2921,7 @@ public class CMInterface
 		Array.Copy(BitConverter.GetBytes(warn), 0, commandBuf, 2, 4);
 		commandBuf[6] = delay;
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
 			nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
@@ -2941,7 +2944,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] != 255 )
 		{
@@ -2967,7 +2970,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] != 255 )
 		{
@@ -2997,7 +3000,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] != 255 )
 		{
@@ -3028,7 +3031,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] != 255 )
 		{
@@ -3065,7 +3068,7 @@ public class CMInterface
 		Array.Copy(BitConverter.GetBytes(sensitivity), 0, commandBuf, 2, 4);
 		commandBuf[6] = filter;
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
@@ -3094,7 +3097,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
@@ -3129,7 +3132,7 @@ public class CMInterface
 
 		commandBuf[2] = test ? (byte)1 : (byte)0;
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
@@ -3158,7 +3161,7 @@ public class CMInterface
 
 		ReadTimeout = m_CommandTable[ NUM_CM_COMMANDS + commandNum, 2 ];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize,
 			replyBuf, nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
@@ -3192,7 +3195,7 @@ public class CMInterface
 		for(int i = 0; i < data.Length; i++)
 			commandBuf[i + 2] = data[i];
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
 			nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
@@ -3221,7 +3224,7 @@ public class CMInterface
 
 		commandBuf[2] = 9; //command for are you here
 
-        if (QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
+        if (QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
             nReplySize) &&
             replyBuf[2] == 0x5a)
         {
@@ -3250,7 +3253,7 @@ public class CMInterface
 
 		commandBuf[2] = 0x0b; //command for reset for TA
 
-		if( QueryCM((byte)(TA + TAFLAGS_MUTE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
+		if( QueryCM((byte)(TA + TA_ADDRESS_BASE), (byte)commandNum, commandBuf, nCommandSize, replyBuf,
 			nReplySize  ) &&
 			replyBuf[2] == 0 )
 		{
