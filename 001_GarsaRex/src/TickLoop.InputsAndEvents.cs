@@ -652,15 +652,15 @@ public partial class TickLoop
 			chan = m_JalreRo.GetSEChan(i) ;
 			if((chan >= 1) && (chan <= 12))
 			{
-				CheckPVSystemEvent(i, (byte)((int)(byte)chan - 1)) ;
+				CheckPVSystemEvent(i, (byte)(chan - 1)) ;
 			}
 			else if((chan >= 13) && (chan <= 36))
 			{
-				CheckMONSystemEvent(i, (byte)((int)(byte)chan - 13)) ;
+				CheckMONSystemEvent(i, (byte)(chan - 13)) ;
 			}
 			else if((chan >= 37) && (chan <= 52))
 			{
-				index = (byte)((int)(byte)chan - 37) ;
+				index = (byte)(chan - 37) ;
 				CheckRFGSystemEvent(i, index) ;
 			}
 			else
@@ -674,7 +674,7 @@ public partial class TickLoop
 					case (byte)JalreRo.SE_INPUT.OPERATING_MODE_1:
 					case (byte)JalreRo.SE_INPUT.OPERATING_MODE_2:
 					case (byte)JalreRo.SE_INPUT.OPERATING_MODE_3:
-						CheckOPSystemEvent(i, (int)(byte)chan - (int)JalreRo.SE_INPUT.OPERATING_MODE_1) ;
+						CheckOPSystemEvent(i, chan - (int)JalreRo.SE_INPUT.OPERATING_MODE_1) ;
 						break ;
 					case (byte)JalreRo.SE_INPUT.COMPUTER_MODBUS_OUTPUT:
 						CheckPLCSystemEvent(i);
