@@ -794,7 +794,7 @@ void CalcTempCoolThrottle()
 
 	if(throttle > MAXTHROTTLE)
 		throttle = MAXTHROTTLE;
-	if(throttle < (float)(-(MAXTHROTTLE))) 
+	if(throttle < -MAXTHROTTLE) 
 		throttle = -(MAXTHROTTLE);
 	m_JalreRo.m_ControlData[4].throttle = throttle;
 }
