@@ -212,15 +212,15 @@ public partial class TickLoop
 
 					if ((m_JalreRo.m_bRemoteSetpoint == false) && (m_JalreRo.m_bInRemote != 0))
 					{
-						m_JalreRo.m_bInRemote = (byte) 0;
+						m_JalreRo.m_bInRemote = 0;
 						m_JalreRo.Run(JalreRo.RUNMODE.STOP);
 						m_JalreRo.Stop(JalreRo.STOPCODE.REMOTESETPOINT);
 					}
 
-					if ((m_JalreRo.m_bRemoteSetpoint)&&(m_JalreRo.m_bInRemote == (byte) 0))
+					if ((m_JalreRo.m_bRemoteSetpoint)&&(m_JalreRo.m_bInRemote == 0))
 					{
 						m_JalreRo.Run(JalreRo.RUNMODE.RM) ;
-						m_JalreRo.m_bInRemote = (byte)0xFF;
+						m_JalreRo.m_bInRemote = 0xFF;
 
 						// Set access level to #2 on entry to remote setpoint if lv is LV3 to LV8
 						if((m_JalreRo.m_ChamberModel != JalreRo.CHAMBER_MODEL.CDS5) && (m_JalreRo.m_AccessLevel >= JalreRo.ACCESSLEVEL.LEVEL3) && (m_JalreRo.m_AccessLevel <= JalreRo.ACCESSLEVEL.LEVEL8))
@@ -241,7 +241,7 @@ public partial class TickLoop
 					{
 						for (byte b=12; b<16; b++)
 						{
-							if (m_JalreRo.m_AIConfig[b].nType != (byte) 0)
+							if (m_JalreRo.m_AIConfig[b].nType != 0)
 							{
 								// AIR control with the PTC enabled does not follow the monitor value
 								if( ( m_JalreRo.GetAICtrlType((byte)(b-12)) != JalreRo.CTRLTYPE.AIR ) || ( !m_JalreRo.m_RTParams.ptcEnabled) )
