@@ -451,8 +451,7 @@ namespace JalreRo
 			{
 				return -1;
 			}
-			short result = this.m_nSignalLow[(int)cm][(int)(input - 8)];
-			return result;
+			return this.m_nSignalLow[(int)cm][(int)(input - 8)];
 		}
 
 		public bool SetAISignalLow(byte chan, short sigLow)
@@ -502,8 +501,7 @@ namespace JalreRo
 			{
 				return -1;
 			}
-			short result = this.m_nSignalHigh[(int)cm][(int)(input - 8)];
-			return result;
+			return this.m_nSignalHigh[(int)cm][(int)(input - 8)];
 		}
 
 		public bool SetAISignalHigh(byte chan, short sigHigh)
@@ -806,8 +804,7 @@ namespace JalreRo
 
 		public float GetCtlResetErr(uint chan)
 		{
-			float resetError = this.m_ControlData[(int)chan].resetError;
-			return resetError;
+			return this.m_ControlData[(int)chan].resetError;
 		}
 
 		public void SetCtlResetErr(uint chan, float err)
