@@ -150,8 +150,7 @@ namespace JalreRo
             }
 
             // add new error at the top of the list
-            DateTime tmptime = new DateTime();
-            tmptime = DateTime.Now;
+            DateTime tmptime = DateTime.Now;
             m_ChamberErrorHist[0].type = errorCode;
             m_ChamberErrorHist[0].month = tmptime.Month;
             m_ChamberErrorHist[0].day = tmptime.Day;
