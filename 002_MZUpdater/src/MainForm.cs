@@ -44,9 +44,8 @@ namespace MZUpdater
 					m_iGarsaRexPID = Int32.Parse(args[1]);
 					m_strGarsaRexPath = args[2];
 				}
-				catch(Exception e)
+				catch(Exception)
 				{
-					string s=e.Message;
 					errorUpdating();
 					Close();
 				}	
@@ -154,9 +153,8 @@ namespace MZUpdater
 					{
 						p = Process.GetProcessById(m_iGarsaRexPID);	
 					}
-					catch(ArgumentException p2)
+					catch(ArgumentException)
 					{
-						string s = p2.Message;
 						UpdateStatus("Couldn't find a running copy of 8200+.exe");
 						System.Threading.Thread.Sleep(2000);
 						Close();
@@ -191,9 +189,8 @@ namespace MZUpdater
 						{
 							Directory.CreateDirectory(Path.GetDirectoryName(m_strGarsaRexPath));
 						}
-						catch(Exception ep)
+						catch(Exception)
 						{
-							string s = ep.Message;
 							errorUpdating();
 							Close();
 						}
@@ -213,9 +210,8 @@ namespace MZUpdater
 					}
 				}
 			}
-			catch(Exception ex)
+			catch(Exception)
 			{
-				string s = ex.Message;
 				errorUpdating();
 				Close();
 			}						
@@ -380,9 +376,8 @@ namespace MZUpdater
 					} // END FOR
 				} // END IF					
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
-				string s = e.Message;
 				errorUpdating();
 				Close();
 				return 0;
@@ -497,9 +492,8 @@ namespace MZUpdater
 										bCopied = true;
 									}
 								}
-								catch(UnauthorizedAccessException e2)
+								catch(UnauthorizedAccessException)
 								{
-									string s = e2.Message;
 									bCopied = false;
 								}
 							}
@@ -514,9 +508,8 @@ namespace MZUpdater
 							}
 
 						}
-						catch(Exception e)
+						catch(Exception)
 						{
-							string s = e.Message;
 							errorUpdating();
 							Close();	
 							break;
