@@ -921,9 +921,8 @@ namespace GarsaRex
 					GlobalMethods.FlushRegistry();
 				}
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				string msg = e.Message;
 			}
 		}
 
