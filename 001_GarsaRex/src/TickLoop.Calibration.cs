@@ -210,7 +210,7 @@ public partial class TickLoop
             m_iCalAOIdx = (short)JalreRo.AO_CAL_INDEX.INVALID;
         }
         m_iCalAOIdx++;
-        m_JalreRo.m_CalData.success = (iNumErrors == 0) ? true : false;
+        m_JalreRo.m_CalData.success = (iNumErrors == 0);
         m_TBus.m_bSendAOCalData = false;
         SendAOCalDataEvent.Set();
         return true;

@@ -108,7 +108,7 @@ using System;
 						}
 
 					OverRide((byte)0, (byte)17, @override);
-					m_JalreRo.m_bHSCpsrOn[0] = (@override!=0) ? true : false;
+					m_JalreRo.m_bHSCpsrOn[0] = (@override!=0);
 					m_JalreRo.SetHSCpsrStat((byte)0, @override==0 ? JalreRo.CPSRSTAT.OFF : 
 							(m_JalreRo.RFG_PUMPDN(0) ? JalreRo.CPSRSTAT.PUMPDN : JalreRo.CPSRSTAT.ON));
 
@@ -217,7 +217,7 @@ using System;
 						@override=0;
 					}
 					OverRide((byte)0, (byte)20, @override);
-					m_JalreRo.m_bLSCpsrOn[0] = (@override!=0) ? true : false;
+					m_JalreRo.m_bLSCpsrOn[0] = (@override!=0);
 					m_JalreRo.SetLSCpsrStat((byte)0, (JalreRo.CPSRSTAT)@override);
 					OverRide((byte)0, (byte)19, (byte)((m_JalreRo.m_MachTimeOut==0 && !m_JalreRo.m_RSAFlag)? 0 : 1));
 				}
@@ -428,10 +428,10 @@ using System;
 						}
 
 						// High Stage Cpsr Enable Line
-						m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.MACHOUT, @override!=0 ? true : false);
+						m_JalreRo.SetSysEnabled(JalreRo.SYSENABLE.MACHOUT, @override!=0);
 						OverRide(i, m_JalreRo.m_RFConfig.hscpsr[i], @override);
 
-						m_JalreRo.m_bHSCpsrOn[i] = (@override!=0) ? true : false;
+						m_JalreRo.m_bHSCpsrOn[i] = (@override!=0);
 						
 						// Thermotrimmer overrides
 						if(m_JalreRo.IsRunning() && 
@@ -460,7 +460,7 @@ using System;
 							m_JalreRo.m_hsMonFdbk[i]= (@override==0xff ? 
 								(m_JalreRo.m_ControlData[0].throttle < m_JalreRo.m_RFConfig.onpoint[i] ? (byte)1 : (byte)0)
 								: (byte)@override);
-							m_JalreRo.m_hsCpsrDemand[i]= m_JalreRo.m_hsMonFdbk[i]==0 ? false : true;
+							m_JalreRo.m_hsCpsrDemand[i]= !(m_JalreRo.m_hsMonFdbk[i]==0);
 						}
 					
 						if (m_JalreRo.m_RFConfig.lscpsr[i] != 0)
@@ -520,7 +520,7 @@ using System;
 							}
 
 							OverRide(i, m_JalreRo.m_RFConfig.lscpsr[i], @override);
-							m_JalreRo.m_bLSCpsrOn[i] = (@override!=0) ? true : false;
+							m_JalreRo.m_bLSCpsrOn[i] = (@override!=0);
 							// Record the status
 							m_JalreRo.SetLSCpsrStat(i, (@override!=0) ? (m_JalreRo.m_CpsrFeedback[i][(int)JalreRo.CPSR.LS]==true ? JalreRo.CPSRSTAT.ON : JalreRo.CPSRSTAT.OFF) : JalreRo.CPSRSTAT.OFF);
 
@@ -539,7 +539,7 @@ using System;
 								m_JalreRo.m_lsMonFdbk[i]= (@override==0xff ? 
 									(m_JalreRo.m_ControlData[0].throttle < m_JalreRo.m_RFConfig.onpoint[i] ? (byte)1 : (byte)0)
 									: (byte)@override);
-								m_JalreRo.m_lsCpsrDemand[i]= m_JalreRo.m_lsMonFdbk[i]==0 ? false : true;
+								m_JalreRo.m_lsCpsrDemand[i]= !(m_JalreRo.m_lsMonFdbk[i]==0);
 							}
 						}
 						else

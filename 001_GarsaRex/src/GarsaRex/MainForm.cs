@@ -1758,13 +1758,13 @@ namespace GarsaRex
 							if( limit == 1 )
 							{
 								proceed = MsgBox.Show( Lang.GetString("IDS_PROG_EXCEEDS_PROCALARM"), Lang.GetString("IDS_ALARM_WARNING"),MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == 
-									DialogResult.Yes ? true : false;
+									DialogResult.Yes;
 
 							}
 							else if( limit == 2 )
 							{
 								proceed = MsgBox.Show( Lang.GetString("IDS_PROG_EXCEEDS_THERMALARM"), Lang.GetString("IDS_ALARM_WARNING"),MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == 
-									DialogResult.Yes ? true : false;
+									DialogResult.Yes;
 							}
 
 							if( proceed == true )
@@ -1792,7 +1792,7 @@ namespace GarsaRex
 									message += "\n" + Lang.GetString("IDS_PROG_USES_INVALID_OPTIONS2");
 
 									proceed = MsgBox.Show( message, Lang.GetString("IDS_ATTENTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == 
-										DialogResult.Yes ? true : false;
+										DialogResult.Yes;
 								}
 							}
 

@@ -43,17 +43,17 @@ namespace GarsaRex.ComputerIO
 			{
 				for(int i=  0; i < 8; i++)
 				{
-					m_IOProgram.CurrentInterval.m_bAux[i] = ((aux1 & (1 << i)) != 0) ? true : false;
-					m_IOProgram.CurrentInterval.m_bAux[i+8] = ((aux2 & (1 << i)) != 0) ? true : false;
+					m_IOProgram.CurrentInterval.m_bAux[i] = ((aux1 & (1 << i)) != 0);
+					m_IOProgram.CurrentInterval.m_bAux[i+8] = ((aux2 & (1 << i)) != 0);
 				}
 			}
 			else
 			{
 				for(int i = 0; i < 4; i++)
 				{
-					m_IOProgram.CurrentInterval.m_bAux[i] = ((aux1 & (1 << i)) != 0) ? true : false;
-					m_IOProgram.CurrentInterval.m_bAux[i+4] = ((aux2 & (1 << i)) != 0) ? true : false;
-					m_IOProgram.CurrentInterval.m_bAux[i+8] = ((aux3 & (1 << i)) != 0) ? true : false;		
+					m_IOProgram.CurrentInterval.m_bAux[i] = ((aux1 & (1 << i)) != 0);
+					m_IOProgram.CurrentInterval.m_bAux[i+4] = ((aux2 & (1 << i)) != 0);
+					m_IOProgram.CurrentInterval.m_bAux[i+8] = ((aux3 & (1 << i)) != 0);		
 					m_IOProgram.CurrentInterval.m_bAux[i+12] = false;		
 				}
 			}
@@ -174,8 +174,8 @@ namespace GarsaRex.ComputerIO
 				m_IOProgram.CurrentInterval.m_fInitVal[3] = 0;
 					
 				m_IOProgram.m_bChActive[0] = true;
-				m_IOProgram.m_bChActive[1] = ((opt_byte & 1) == 0) ? false : true;
-				m_IOProgram.m_bChActive[2] = ((opt_byte & 1) == 0) ? false : true;
+				m_IOProgram.m_bChActive[1] = !((opt_byte & 1) == 0);
+				m_IOProgram.m_bChActive[2] = !((opt_byte & 1) == 0);
 				m_IOProgram.m_bChActive[3] = false;
 			}
 			else
@@ -250,8 +250,8 @@ namespace GarsaRex.ComputerIO
 
 				for(int i=  0; i < 8; i++)
 				{
-					m_IOProgram.CurrentInterval.m_bAux[i] = ((aux1 & (1 << i)) != 0) ? true : false;
-					m_IOProgram.CurrentInterval.m_bAux[i+8] = ((aux2 & (1 << i)) != 0) ? true : false;
+					m_IOProgram.CurrentInterval.m_bAux[i] = ((aux1 & (1 << i)) != 0);
+					m_IOProgram.CurrentInterval.m_bAux[i+8] = ((aux2 & (1 << i)) != 0);
 				}
 			}
 			else
@@ -311,9 +311,9 @@ namespace GarsaRex.ComputerIO
 				
 				for(int i = 0; i < 4; i++)
 				{
-					m_IOProgram.CurrentInterval.m_bAux[i] = ((aux1 & (1 << i)) != 0) ? true : false;
-					m_IOProgram.CurrentInterval.m_bAux[i+4] = ((aux2 & (1 << i)) != 0) ? true : false;
-					m_IOProgram.CurrentInterval.m_bAux[i+8] = ((aux3 & (1 << i)) != 0) ? true : false;		
+					m_IOProgram.CurrentInterval.m_bAux[i] = ((aux1 & (1 << i)) != 0);
+					m_IOProgram.CurrentInterval.m_bAux[i+4] = ((aux2 & (1 << i)) != 0);
+					m_IOProgram.CurrentInterval.m_bAux[i+8] = ((aux3 & (1 << i)) != 0);		
 					m_IOProgram.CurrentInterval.m_bAux[i+12] = false;		
 				}
 			}

@@ -218,7 +218,7 @@ namespace GarsaRex.ComputerIO
                                                 
                 // G soak
                 int gsbit = m_Interface.CmdCompatibility == CIO_CMD_COMPAT.CMDS_7800 ? 0x00 : 0x08;
-                m_JalreRo.m_CurInterval.m_bGSoak = (data & gsbit) != 0 ? true : false;
+                m_JalreRo.m_CurInterval.m_bGSoak = (data & gsbit) != 0;
                 
                 m_MainForm.PostMessage(MAINFORM_MSG.UPDATE_STATUS, 1, 0);
             }
