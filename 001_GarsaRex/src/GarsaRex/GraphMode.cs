@@ -712,7 +712,7 @@ namespace GarsaRex
 
 		private void LocalizeText()
 		{
-			// update the text of an already internationalificationized tab
+			// update the text of an already localized tab
 			// used for reloading tabs with the appropriate language
 			if (m_PrevLanguage != (int)m_TickLoop.m_JalreRo.CurrentLanguage)
 			{
@@ -806,7 +806,7 @@ namespace GarsaRex
                         LoadGraphOptions(m_TickLoop.m_JalreRo.DataPath + m_strGraphConfig);
                     }
 
-                    //internationalification
+                    //localization
                     LocalizeText();
 
                     // Sets the update interval based on the current visibility
