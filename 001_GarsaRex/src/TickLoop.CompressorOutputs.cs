@@ -460,7 +460,7 @@ using System;
 							m_JalreRo.m_hsMonFdbk[i]= (@override==0xff ? 
 								(m_JalreRo.m_ControlData[0].throttle < m_JalreRo.m_RFConfig.onpoint[i] ? (byte)1 : (byte)0)
 								: (byte)@override);
-							m_JalreRo.m_hsCpsrDemand[i]= !(m_JalreRo.m_hsMonFdbk[i]==0);
+							m_JalreRo.m_hsCpsrDemand[i]= (m_JalreRo.m_hsMonFdbk[i]!=0);
 						}
 					
 						if (m_JalreRo.m_RFConfig.lscpsr[i] != 0)
@@ -539,7 +539,7 @@ using System;
 								m_JalreRo.m_lsMonFdbk[i]= (@override==0xff ? 
 									(m_JalreRo.m_ControlData[0].throttle < m_JalreRo.m_RFConfig.onpoint[i] ? (byte)1 : (byte)0)
 									: (byte)@override);
-								m_JalreRo.m_lsCpsrDemand[i]= !(m_JalreRo.m_lsMonFdbk[i]==0);
+								m_JalreRo.m_lsCpsrDemand[i]= (m_JalreRo.m_lsMonFdbk[i]!=0);
 							}
 						}
 						else

@@ -563,7 +563,7 @@ public partial class TickLoop
             else
             {
                 if (m_TBus.m_bCM[cm])
-                    m_TBus.OverrideOutput(cm, outn, !(onOff == 0));
+                    m_TBus.OverrideOutput(cm, outn, onOff != 0);
             }
 
         }

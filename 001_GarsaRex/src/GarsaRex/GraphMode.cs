@@ -1438,7 +1438,7 @@ namespace GarsaRex
 					int bRunModeOld = Graph.ViewRunMode ? 1 : 0;
 					if(bRunModeOld != m_SetupDlg.listRunMode.SelectedIndex)
 					{
-						Graph.ViewRunMode = !(m_SetupDlg.listRunMode.SelectedIndex == 0);
+						Graph.ViewRunMode = m_SetupDlg.listRunMode.SelectedIndex != 0;
 					}
 
 					if(Graph.ColorScheme != m_SetupDlg.listColorScheme.SelectedIndex)

@@ -174,8 +174,8 @@ namespace GarsaRex.ComputerIO
 				m_IOProgram.CurrentInterval.m_fInitVal[3] = 0;
 					
 				m_IOProgram.m_bChActive[0] = true;
-				m_IOProgram.m_bChActive[1] = !((opt_byte & 1) == 0);
-				m_IOProgram.m_bChActive[2] = !((opt_byte & 1) == 0);
+				m_IOProgram.m_bChActive[1] = ((opt_byte & 1) != 0);
+				m_IOProgram.m_bChActive[2] = ((opt_byte & 1) != 0);
 				m_IOProgram.m_bChActive[3] = false;
 			}
 			else

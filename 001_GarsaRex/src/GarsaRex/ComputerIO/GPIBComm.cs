@@ -161,7 +161,7 @@ namespace GarsaRex.ComputerIO
 				ConverterSendRecv(send, out recv);
 
 				m_iAddress = recv[3];
-				m_bSendEOI = !( (recv[2] & 0x01) == 0 );
+				m_bSendEOI = ( (recv[2] & 0x01) != 0 );
 				m_Terminator = (TERMINATOR)((((recv[2] & 0x06) >> 1) - 1) & 0x03);
 			}
 			catch ( Exception e )

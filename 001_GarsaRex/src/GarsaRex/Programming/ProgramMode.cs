@@ -1365,10 +1365,10 @@ namespace GarsaRex.Programming
 
         private void UpdateNavButtons()
         {
-            this.btnFirstInterval.Enabled = !(this.m_Profile.CurrentInterval.m_nIndex == 1);
-            this.btnPreviousInterval.Enabled = !(this.m_Profile.CurrentInterval.m_nIndex == 1);
-            this.btnLastInterval.Enabled = !(this.m_Profile.CurrentInterval.m_nIndex == this.m_Profile.NumIntervals);
-            this.btnNextInterval.Enabled = !(this.m_Profile.CurrentInterval.m_nIndex == this.m_Profile.NumIntervals);
+            this.btnFirstInterval.Enabled = (this.m_Profile.CurrentInterval.m_nIndex != 1);
+            this.btnPreviousInterval.Enabled = (this.m_Profile.CurrentInterval.m_nIndex != 1);
+            this.btnLastInterval.Enabled = (this.m_Profile.CurrentInterval.m_nIndex != this.m_Profile.NumIntervals);
+            this.btnNextInterval.Enabled = (this.m_Profile.CurrentInterval.m_nIndex != this.m_Profile.NumIntervals);
 
             this.btnFirstInterval.Invalidate();
             this.btnPreviousInterval.Invalidate();
