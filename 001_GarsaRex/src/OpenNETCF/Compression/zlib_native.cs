@@ -231,14 +231,14 @@ namespace OpenNETCF.Compression
             // initialize stream
             GCHandle window;
             ErrorCode err = inflateBackInit(ref strm, out window);
-            if (err != (ErrorCode)0) // Z_OK
+            if (err != ErrorCode.OK)
             {
                 window.Free();
                 return err;
             }
 
             err = inflateBack(ref strm, reader, IntPtr.Zero, writer, IntPtr.Zero);
-            if (err != (ErrorCode)1) // Z_STREAM_END
+            if (err != ErrorCode.StreamEnd)
             {
                 inflateBackEnd(ref strm);
                 window.Free();
