@@ -191,6 +191,24 @@ namespace GarsaRex.Tests
         }
 
         [Fact]
+        public void AClientStoppedInTheMiddleOfALineHoldsUpNoOtherAndKeepsWhatItSent()
+        {
+            ConnectTcp(CIO_CMD_COMPAT.CMDS_8800);
+            using (TcpClient other = new TcpClient("127.0.0.1", m_F.Cfg.m_CompIO.ipPort))
+            {
+                other.Client.Send(Encoding.ASCII.GetBytes("IDE"));
+                Thread.Sleep(500);
+                Assert.Equal("8200+ Chamber Controller", Ask("IDEN?"));
+
+                other.Client.Send(Encoding.ASCII.GetBytes("N?\r\n"));
+                Assert.True(other.Client.Poll(3000000, SelectMode.SelectRead));
+                Thread.Sleep(100);
+                byte[] b = new byte[100];
+                Assert.Equal("8200+ Chamber Controller\r\n", Encoding.ASCII.GetString(b, 0, other.Client.Receive(b)));
+            }
+        }
+
+        [Fact]
         public void AnErrorInsideALineIsNotAcknowledgedButQueuedForIERR()
         {
             ConnectTcp(CIO_CMD_COMPAT.CMDS_8800);
@@ -292,20 +310,20 @@ namespace GarsaRex.Tests
             }
         }
 
-        // the server closes a connection it accepts before the request has arrived (empty answer or reset); a browser asks again
-        private static string Http(string request)
+        // the request is sent the given time after the connection is made
+        private static string Http(string request, int delay = 0)
         {
             string answer = "";
-            for (int i = 0; i < 5 && answer.Length == 0; i++)
-                using (TcpClient c = new TcpClient("127.0.0.1", 80))
-                {
-                    c.ReceiveTimeout = 3000;
-                    NetworkStream s = c.GetStream();
-                    byte[] b = Encoding.ASCII.GetBytes(request);
-                    s.Write(b, 0, b.Length);
-                    try { answer = new StreamReader(s, Encoding.ASCII).ReadToEnd(); }
-                    catch (IOException) { }
-                }
+            using (TcpClient c = new TcpClient("127.0.0.1", 80))
+            {
+                c.ReceiveTimeout = 3000;
+                NetworkStream s = c.GetStream();
+                byte[] b = Encoding.ASCII.GetBytes(request);
+                Thread.Sleep(delay);
+                s.Write(b, 0, b.Length);
+                try { answer = new StreamReader(s, Encoding.ASCII).ReadToEnd(); }
+                catch (IOException) { }
+            }
             return answer;
         }
 
@@ -328,6 +346,9 @@ namespace GarsaRex.Tests
             string reply = Http("POST /IDEN%3F HTTP/1.0\r\n\r\n");
             Assert.StartsWith("HTTP/1.0 200 OK\r\n", reply);
             Assert.EndsWith("\r\n\r\n8200+ Chamber Controller", reply);
+
+            // a request that comes in a moment after the connection
+            Assert.StartsWith("HTTP/1.0 200 OK\r\n", Http("GET / HTTP/1.0\r\n\r\n", 300));
         }
 
         [Fact]
@@ -394,17 +415,25 @@ namespace GarsaRex.Tests
             {
                 byte[] query = Encoding.ASCII.GetBytes("iden?\r\n");
                 IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
-                // the responder waits up to 10 s before each receive
-                Stopwatch sw = Stopwatch.StartNew();
-                while (udp.Available == 0 && sw.ElapsedMilliseconds < 15000)
+                string expected = "WELTERIX,8200+,Demo " + Globalization.Lang.GetString("VERSION") + "," + m_F.Cfg.m_nSerialNum + ","
+                    + m_F.Cfg.m_CompIO.ipPort + ",8200+ Chamber Controller,0," + m_F.Cfg.m_PDAAlarmBits;
+                // the query is sent again until the responder, which may still be starting, answers
+                string answer = null;
+                for (int i = 0; i < 5 && answer == null; i++)
                 {
                     udp.Send(query, query.Length, "127.0.0.1", 7777);
-                    Thread.Sleep(1000);
+                    if (udp.Client.Poll(1000000, SelectMode.SelectRead))
+                        answer = Encoding.ASCII.GetString(udp.Receive(ref from));
                 }
-                string answer = Encoding.ASCII.GetString(udp.Receive(ref from));
                 Assert.Equal(7777, from.Port);
-                Assert.Equal("WELTERIX,8200+,Demo " + Globalization.Lang.GetString("VERSION") + "," + m_F.Cfg.m_nSerialNum + ","
-                    + m_F.Cfg.m_CompIO.ipPort + ",8200+ Chamber Controller,0," + m_F.Cfg.m_PDAAlarmBits, answer);
+                Assert.Equal(expected, answer);
+
+                // the next query is answered at once
+                while (udp.Available > 0)
+                    udp.Receive(ref from);
+                udp.Send(query, query.Length, "127.0.0.1", 7777);
+                Assert.True(udp.Client.Poll(2000000, SelectMode.SelectRead), "the next query was not answered at once");
+                Assert.Equal(expected, Encoding.ASCII.GetString(udp.Receive(ref from)));
             }
         }
     }

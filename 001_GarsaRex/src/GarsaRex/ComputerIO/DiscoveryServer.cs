@@ -71,9 +71,9 @@ namespace GarsaRex.ComputerIO
 
 				byte[] data = new byte[1024];
 
-				// Each pass waits up to ten seconds on the stop event before it receives, and a
-				// set event ends the loop.
-				while(false == m_StopServerEvent.WaitOne(10000,false))
+				// Each pass checks the stop event without waiting before it receives, and a set
+				// event ends the loop.
+				while(false == m_StopServerEvent.WaitOne(0,false))
 				{
 					IPEndPoint sender = new IPEndPoint(IPAddress.Any,0);
 					EndPoint Remote = (EndPoint)(sender);

@@ -64,6 +64,9 @@ namespace GarsaRex.ComputerIO
                         return -1;
                     }
                     m_Socket[0] = m_Listener.AcceptSocket();
+                    // the request may come in just after the connection: wait for it before the
+                    // check below, which closes a connection with nothing to read (one already answered)
+                    m_Socket[0].Poll(1000000, SelectMode.SelectRead);
                 }
 
                 int received = 0;

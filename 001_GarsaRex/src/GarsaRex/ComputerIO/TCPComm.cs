@@ -137,7 +137,7 @@ namespace GarsaRex.ComputerIO
             {
                 try
                 {
-                    if ((socket.Available > 0) || ((m_iCurr < NextIn.Count) && (NextIn[m_iCurr] != 0)))
+                    if (((socket.Available > 0) || ((m_iCurr < NextIn.Count) && (NextIn[m_iCurr] != 0))) && LineWaiting(socket))
                     {
                         int i = 0;
                         while ((i < 4) && (!bComplete) && (index < 1022)) // take only the next x set of characters
@@ -294,6 +294,25 @@ namespace GarsaRex.ComputerIO
                 m_iCurr = 0;
             }
             return retVal;
+        }
+
+        /// <summary>
+        /// True when a whole line (text, then a CR or LF) has come in, so that reading it cannot block
+        /// on a client that stopped in the middle of a line while the other clients wait.
+        /// </summary>
+        private bool LineWaiting(Socket socket)
+        {
+            byte[] waiting = new byte[socket.Available];
+            int count = (waiting.Length > 0) ? socket.Receive(waiting, SocketFlags.Peek) : 0;
+            bool text = (m_iCurr < NextIn.Count) && (NextIn[m_iCurr] != 0);
+            for (int i = 0; i < count; i++)
+            {
+                if ((waiting[i] != (byte)'\r') && (waiting[i] != (byte)'\n'))
+                    text = true;
+                else if (text)
+                    return true;
+            }
+            return count >= 1022;
         }
 
         private bool IsTerminator(Socket socket, byte cur)
