@@ -3268,8 +3268,7 @@ public class CMInterface
 #region 3200
 	public bool CM2_3200toBootloader()
 	{
-		Reset3200toUpdate();
-		return true;
+		return Reset3200toUpdate();
 		
 	}
 #endregion 3200
@@ -3314,6 +3313,9 @@ public class CMInterface
 					while((line = sr.ReadLine()) != null && !abort)
 					{
 						line = line.ToUpper();
+						// a blank line or a record the modules take none of (S1, S2, S5, S9) is not sent
+						if(PrepareSRecord(Encoding.UTF8.GetBytes(line)) == null)
+							continue;
 						if(CM3200 == false)
 						{
 							for(byte i = 0; i < 4; i++)

@@ -51,7 +51,7 @@ public class TBusCom : SerialPort
             if(num<10)
                 bResult = true;
         }
-        return (true);
+        return bResult;
     }
 
     public int Get3200ProcessorType()

@@ -148,6 +148,22 @@ namespace GarsaRex.Tests
             Assert.Equal(52u, failed.command);
         }
 
+        // A module update file (S-records) with a blank line and a count record (S5), which are not sent; and the
+        // 3200's reset for update, which the stand-in never answers
+        [Fact]
+        public void AnUpdateSkipsWhatTheModulesTakeNoneOfAndAResetNoOneAnswersFails()
+        {
+            Start();
+            string file = Path.Combine(m_Dir, "cm.s19");
+            File.WriteAllLines(file, new[] { "S00600004844521B", "", "S3090000000001020304EC", "S5030001FB", "S70500000000FA" });
+            m_TBus.m_UpdateProgress = new GarsaRex.Progress.ProgressWindow();
+            int lines;
+            Assert.True(m_TBus.UpdateDevice(file, false, false, out lines));
+            Assert.Equal(3, lines);
+
+            Assert.False(m_TBus.Reset3200toUpdate());
+        }
+
         // The heads-up display stand-in on "COM4" (a link in the working directory), with the computer-I/O serial
         // server, which uses COM4 too, turned off: the tick loop finds the display and shows a channel's value on it.
         [Fact]
