@@ -461,6 +461,7 @@ public partial class	TickLoop
 
     public void HumMachCtrl()
     {
+        this.pumpover = false;
         if ((0.93f - (m_JalreRo.GetSP(1) / (141.786f - m_JalreRo.GetSP(0)))) > 0.0f)
         {
             MachOn(2);
@@ -490,7 +491,6 @@ public partial class	TickLoop
         {
             MachOn(2);
         }
-        this.pumpover = false;
     }
 
     private void pumpDownCheck()

@@ -330,6 +330,22 @@ namespace GarsaRex.Tests
             Assert.Equal(JalreRo.SYSTEM_ERRORS.ERR_NONE, error);
         }
 
+        // SM1 humidity: a set point pair that runs the refrigeration machine for the humidity keeps the pump-down
+        // check (pumpover) off; with the machine on and a pair that doesn't need it, the check is on again
+        [Fact]
+        public void TheHumidityMachineControlKeepsThePumpDownCheckOffWhileItRunsTheMachine()
+        {
+            TickLoop tick = new TickLoop();
+            tick.m_JalreRo.SetSP(0, 20f);
+            tick.m_JalreRo.SetSP(1, 50f);
+            tick.HumMachCtrl();
+            Assert.True(tick.pumpover);
+            tick.m_JalreRo.SetSP(0, 50f);
+            tick.m_JalreRo.SetSP(1, 90f);
+            tick.HumMachCtrl();
+            Assert.False(tick.pumpover);
+        }
+
         [Fact]
         public void AProgramLoadedAfterALoopingOneHasOnlyItsOwnLoopMarks()
         {
