@@ -421,5 +421,37 @@ namespace GarsaRex.Tests
                 Stop(mf);
             }
         }
+
+        [Fact]
+        public void APowerFailMaxOffTimeOfTenHoursIsKept()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            try
+            {
+                cfg.m_AccessLevel = JalreRo.ACCESSLEVEL.FACTORY;
+                cfg.m_PwrFail.pfr_enabled = 1;
+                Call(mf, "ChangeMode", MainForm.ViewMode.SetupMode);
+                Control page = Find(mf, "SystemSetupPage");
+                Control hours = Find(page, "textPFRHours");
+                Call(page, "LoadData");
+                Answer<UserInput.NumericPanel>(pad =>
+                {
+                    ((Label)Get(pad, "textInput")).Text = "10";
+                    Call(pad, "buEnter_Click", null, EventArgs.Empty);
+                });
+                Call(page, "GotFocus_Text", hours, EventArgs.Empty);
+                Call(page, "SaveData");
+                Assert.Equal(36000, (int)cfg.m_PwrFail.recoveryTime);
+                Call(page, "LoadData");
+                Assert.Equal("10", hours.Text);
+            }
+            finally
+            {
+                cfg.m_PwrFail.recoveryTime = 0;
+                cfg.m_PwrFail.pfr_enabled = 0;
+                Stop(mf);
+            }
+        }
     }
 }

@@ -85,12 +85,12 @@ namespace JalreRo
 	// Power failure recovery settings (recoveryTime in seconds)
 	public struct PwrFailCfg
 	{
-		public short recoveryTime;
+		public ushort recoveryTime;
 		public int recoveryMode;
 		public byte pfr_enabled;
 
 		public void Write(BinaryWriter w) { w.Write(recoveryTime); w.Write(recoveryMode); w.Write(pfr_enabled); }
-		public void Read(BinaryReader r) { recoveryTime = r.ReadInt16(); recoveryMode = r.ReadInt32(); pfr_enabled = r.ReadByte(); }
+		public void Read(BinaryReader r) { recoveryTime = r.ReadUInt16(); recoveryMode = r.ReadInt32(); pfr_enabled = r.ReadByte(); }
 	}
 
 	// Stability chamber parameters

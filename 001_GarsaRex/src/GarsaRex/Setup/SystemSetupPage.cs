@@ -1015,7 +1015,7 @@ namespace GarsaRex.Setup
 
 			// Pwr Fail Recovery
 			chkPowerFailRecovery.Checked = m_JalreRo.m_PwrFail.pfr_enabled != 0;
-			Int16 iRecoveryTime = m_JalreRo.m_PwrFail.recoveryTime;
+			int iRecoveryTime = m_JalreRo.m_PwrFail.recoveryTime;
 			Int16 iHoursOff = (Int16)(iRecoveryTime/3600);
 			Int16 iMinutesOff = (Int16)((iRecoveryTime%3600)/60);
 			textPFRHours.Text = iHoursOff.ToString();
@@ -1091,7 +1091,7 @@ namespace GarsaRex.Setup
 				m_JalreRo.m_PwrFail.pfr_enabled = chkPowerFailRecovery.Checked ? (byte)0x01:(byte)0x00;
 				Int16 hours = Int16.Parse(textPFRHours.Text);
 				Int16 minutes = Int16.Parse(textPFRMinutes.Text);
-				m_JalreRo.m_PwrFail.recoveryTime = (Int16)(hours*3600+minutes*60);
+				m_JalreRo.m_PwrFail.recoveryTime = (UInt16)Math.Min(hours*3600+minutes*60, UInt16.MaxValue);
 				m_JalreRo.m_PwrFail.recoveryMode = tempPFRModeIndex;
 
 				// Refrigeration Options
