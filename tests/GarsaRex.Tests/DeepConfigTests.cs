@@ -104,6 +104,29 @@ namespace GarsaRex.Tests
             }
         }
 
+        // a PLC-event output (extended type, PLC bit 17) that follows digital input 12, bit 3 of the fourth byte
+        [Fact]
+        public void APlcEventOutputOnAnInputAbove8KeepsItsInputWhenSaved()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            uint old = cfg.m_nDigOutConfig[0][0];
+            try
+            {
+                cfg.m_nDigOutConfig[0][0] = 0x01020008;
+                DeepConfig dc = Open(mf, JalreRo.ACCESSLEVEL.NINE);
+                Assert.Equal("12", ((TextBox)Get(dc, "do_textNum1")).Text);
+                Call(mf, "buSave_Click", null, EventArgs.Empty);
+                Assert.Equal(0x01020008u, cfg.m_nDigOutConfig[0][0]);
+            }
+            finally
+            {
+                cfg.m_nDigOutConfig[0][0] = old;
+                cfg.SaveConfig();
+                Stop(mf);
+            }
+        }
+
         [Fact]
         public void BelowTheServiceLevelTheSettingsAreShownButCannotBeEdited()
         {

@@ -775,8 +775,8 @@ namespace GarsaRex
                 {
                     dioChanNum = 0;
                 }
-                if (dioChanNum > 8)
-                    dioChanNum = 8;
+                if (dioChanNum > 24)
+                    dioChanNum = 24;
 
                 if (dioChanNum == 0)
                 {
@@ -789,6 +789,13 @@ namespace GarsaRex
                     int channNum = dioChanNum - 1;
                     thirdByte = Convert.ToByte(1 << channNum);
                     fourthByte = 0;
+                    fourthByte_ex = 0;
+                }
+                else if (dioChanNum < 17)
+                {
+                    int channNum = dioChanNum - 9;
+                    thirdByte = 0;
+                    fourthByte = Convert.ToByte(1 << channNum);
                     fourthByte_ex = 0;
                 }
                 else
