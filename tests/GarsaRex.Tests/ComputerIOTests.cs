@@ -310,6 +310,61 @@ namespace GarsaRex.Tests
             }
         }
 
+        // CM_IO over RS485 at address 200 with the prefix protocol: the reply starts 0xFF, '#', 200. Then the
+        // serial server that can't open its port, and a selection whose hardware this unit lacks: no server
+        [Fact]
+        public void RS485RepliesCarryThePrefixAndAddressAndAMissingBoardStartsNoServer()
+        {
+            JalreRo.Config cfg = m_F.Cfg;
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string com4 = Path.GetFullPath("COM4");
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + com4 + " tcp:127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port) { UseShellExecute = false });
+            bool rs485 = cfg.m_bRS485, gpib = cfg.m_bGPIB;
+            try
+            {
+                m_Link = listener.AcceptSocket();
+                WaitFor(() => File.Exists(com4), 3000);
+                cfg.m_bRS485 = true;
+                cfg.m_CompIO.nCMInterface = 2;
+                cfg.m_CompIO.nAddress = 200;
+                cfg.m_CompIO.bPrefix = true;
+                m_F.Restart(COMM_INTERFACE.CM_IO);
+                m_Link.Send(Encoding.GetEncoding(28591).GetBytes("#\u00C8IDEN?\r\n"));
+                Assert.True(m_Link.Poll(3000000, SelectMode.SelectRead));
+                Thread.Sleep(200);
+                byte[] b = new byte[100];
+                int n = m_Link.Receive(b);
+                Assert.Equal(new byte[] { 0xFF, (byte)'#', 200 }, new[] { b[0], b[1], b[2] });
+                Assert.Equal("8200+ Chamber Controller", Encoding.ASCII.GetString(b, 3, n - 3).TrimEnd('\r', '\n'));
+            }
+            finally
+            {
+                m_F.Main.m_CIOManager.KillServer(COMM_INTERFACE.CM_IO);
+                listener.Stop();
+                socat.Kill();
+                socat.WaitForExit();
+                File.Delete(com4);
+            }
+            try
+            {
+                cfg.m_CompIO.nCMInterface = 0;
+                Assert.False(m_F.Main.m_CIOManager.StartServer(COMM_INTERFACE.CM_IO));
+                cfg.m_CompIO.nCMInterface = 1;
+                cfg.m_bGPIB = false;
+                Assert.False(m_F.Main.m_CIOManager.StartServer(COMM_INTERFACE.CM_IO));
+            }
+            finally
+            {
+                cfg.m_bRS485 = rs485;
+                cfg.m_bGPIB = gpib;
+                cfg.m_CompIO.nCMInterface = 0;
+                cfg.m_CompIO.nAddress = 0;
+                cfg.m_CompIO.bPrefix = false;
+                m_F.Main.m_CIOManager.KillServer(COMM_INTERFACE.CM_IO);
+            }
+        }
+
         // the request is sent the given time after the connection is made
         private static string Http(string request, int delay = 0)
         {

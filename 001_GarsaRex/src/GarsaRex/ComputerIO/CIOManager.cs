@@ -85,10 +85,11 @@ namespace GarsaRex.ComputerIO
 			{
 				// A new CM_IO server is built the first time, or when the selected hardware
 				// differs from the one recorded last time. If the matching hardware flag is false,
-				// no server is built and the slot is left as it was.
+				// no server is built and the slot is left empty.
 				if (m_Servers[(int)COMM_INTERFACE.CM_IO] == null ||
 					m_LastCMInterface != m_JalreRo.m_CompIO.nCMInterface)
 				{
+					m_Servers[(int)COMM_INTERFACE.CM_IO] = null;
 					switch (m_JalreRo.m_CompIO.nCMInterface)
 					{
 						case 0: // RS232

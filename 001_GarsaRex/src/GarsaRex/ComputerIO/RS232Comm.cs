@@ -108,7 +108,8 @@ namespace GarsaRex.ComputerIO
             {
                 AddTerminator(ref strBuf);
 
-                System.Text.Encoding.ASCII.GetBytes(strBuf, 0, strBuf.Length, m_chSendBuff, 0);
+                // Latin-1: characters 0-255 go out as those bytes (the RS485 prefix 0xFF, addresses above 127)
+                System.Text.Encoding.GetEncoding(28591).GetBytes(strBuf, 0, strBuf.Length, m_chSendBuff, 0);
 
                 res = strBuf.Length;
 
