@@ -453,5 +453,37 @@ namespace GarsaRex.Tests
                 Stop(mf);
             }
         }
+
+        // a timed VNC session that expired while the controller was off, whose server is gone: the warning shown at
+        // start turns VNC off, hides its button and logs the expiry
+        [Fact]
+        public void AnExpiredVNCSessionWhoseServerIsGoneIsEndedAndLogged()
+        {
+            MainForm mf = Start();
+            JalreRo.Config cfg = mf.m_TickLoop.m_JalreRo;
+            System.Diagnostics.Process gone = System.Diagnostics.Process.Start("true");
+            gone.WaitForExit();
+            try
+            {
+                cfg.m_bVNC_ON = cfg.m_bVNCRunningOnTimer = true;
+                cfg.m_VNCTimeout = DateTime.Now.AddHours(-1);
+                cfg.m_nVNCProcessId = gone.Id;
+                mf.EnableVNCButton(true);
+                new VNCWarningDialog(mf).Dispose();
+                Assert.False(cfg.m_bVNC_ON || cfg.m_bVNCRunningOnTimer);
+                Assert.False(Find(mf, "buVNC").Visible);
+
+                System.Collections.Generic.LinkedList<ActLogData> log = new System.Collections.Generic.LinkedList<ActLogData>();
+                ActFilter filter = new ActFilter { sortBy = 1 };
+                ActivityLog.GetActivity(ref log, ref filter);
+                Assert.Contains(log, d => d.msg.StartsWith(Globalization.Lang.GetString("VNC_TIMEOUT")) && d.msg.EndsWith(cfg.m_VNCTimeout.ToString(" HH:mm:ss")));
+            }
+            finally
+            {
+                cfg.m_bVNC_ON = cfg.m_bVNCRunningOnTimer = false;
+                cfg.m_nVNCProcessId = -1;
+                Stop(mf);
+            }
+        }
     }
 }

@@ -157,17 +157,16 @@ namespace GarsaRex
 				m_JalreRo.m_bVNCRunningOnTimer = false;
 				try
 				{
-					// GetProcessById throws if no process has that id. The empty catch then also
-					// skips disabling the button and writing the log entry, because those lines
-					// come after the kill.
+					// GetProcessById throws if no process has that id (the server is gone already);
+					// the button is disabled and the log entry written either way.
 					System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(m_JalreRo.m_nVNCProcessId);
 					p.Kill();
-					m_MainForm.EnableVNCButton(false);
-					ActivityLog.Add(msg, ACT_CATEGORY.NOTIFY, m_JalreRo);
 				}
 				catch (System.Exception)
 				{
 				}
+				m_MainForm.EnableVNCButton(false);
+				ActivityLog.Add(msg, ACT_CATEGORY.NOTIFY, m_JalreRo);
 			}
 			else if (m_JalreRo.m_bVNC_ON)
 			{
