@@ -302,13 +302,13 @@ namespace OpenNETCF.Compression
                             s.crc = zlib_native.crc32(s.crc, (IntPtr)start, (int)(s.stream.next_out - start));
                             start = s.stream.next_out;
 
-                            if (getLong(s) != s.crc)
+                            if (getLong(ref s) != s.crc)
                             {
                                 s.z_err = ErrorCode.DataError;
                             }
                             else
                             {
-                                getLong(s);
+                                getLong(ref s);
                                 // Any following gzip member is parsed, and inflate restarts with a
                                 // fresh CRC, so concatenated gzip data reads as one stream.
                                 check_header(ref s);
@@ -404,7 +404,7 @@ namespace OpenNETCF.Compression
         /// </summary>
         /// <param name="s"></param>
         /// <returns></returns>
-        unsafe private int getLong(gz_stream s)
+        unsafe private int getLong(ref gz_stream s)
         {
             // Assembles four bytes little-endian: the bytes 78 56 34 12 (hex) give 0x12345678.
             int x = (int)get_byte(ref s);

@@ -7,18 +7,20 @@ namespace OpenNETCF.Compression
 	{
 		internal const int CHUNK = 16384;
 
-		public static ErrorCode Compress(byte[] destination, byte[] source)
+		/// <param name="dlen">the number of bytes written to destination</param>
+		public static ErrorCode Compress(byte[] destination, byte[] source, out int dlen)
 		{
-			int dlen = destination.Length;
+			dlen = destination.Length;
 			int slen = source.Length;
 			ErrorCode ret = zlib_native.compress(destination, ref dlen, source, slen);
 
 			return ret;
 		}
 
-		public static ErrorCode Uncompress(byte[] destination, byte[] source)
+		/// <param name="dlen">the number of bytes written to destination</param>
+		public static ErrorCode Uncompress(byte[] destination, byte[] source, out int dlen)
 		{
-			int dlen = destination.Length;
+			dlen = destination.Length;
 			int slen = source.Length;
 			ErrorCode ret = zlib_native.uncompress(destination, ref dlen, source, slen);
 
