@@ -65,7 +65,8 @@ namespace GarsaRex.Controls
 
         public decimal DecimalValue
         {
-            get { return decimal.Parse(this.Text); }
+            // an empty box is 0; group separators and leading or trailing spaces are allowed
+            get { return (this.Text.Trim().Length == 0) ? 0 : decimal.Parse(this.Text, NumberStyles.Number); }
         }
 
 
@@ -77,7 +78,7 @@ namespace GarsaRex.Controls
 
         public int IntValue
         {
-            get { return int.Parse(this.Text); }
+            get { return (this.Text.Trim().Length == 0) ? 0 : int.Parse(this.Text, NumberStyles.Integer | NumberStyles.AllowThousands); }
         }
         #endregion 
     }
