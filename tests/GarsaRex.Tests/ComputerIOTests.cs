@@ -275,18 +275,32 @@ namespace GarsaRex.Tests
             }
         }
 
-        [Fact]
-        public void SerialAnswersA4800CommandSetThroughAPseudoTerminal()
+        // socat gives the controller a pseudo-terminal named COM4 and joins the other end to m_Link
+        private Process LinkCom4()
         {
-            // socat gives the controller a pseudo-terminal named COM4 and joins the other end to a local socket
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             string com4 = Path.GetFullPath("COM4");
             Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + com4 + " tcp:127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port) { UseShellExecute = false });
+            m_Link = listener.AcceptSocket();
+            listener.Stop();
+            WaitFor(() => File.Exists(com4), 3000);
+            return socat;
+        }
+
+        private static void UnlinkCom4(Process socat)
+        {
+            socat.Kill();
+            socat.WaitForExit();
+            File.Delete(Path.GetFullPath("COM4"));
+        }
+
+        [Fact]
+        public void SerialAnswersA4800CommandSetThroughAPseudoTerminal()
+        {
+            Process socat = LinkCom4();
             try
             {
-                m_Link = listener.AcceptSocket();
-                WaitFor(() => File.Exists(com4), 3000);
                 m_F.Cfg.m_nCmdCompat[(int)CmdCompat.CM_IO] = CIO_CMD_COMPAT.CMDS_4800;
                 m_F.Restart(COMM_INTERFACE.CM_IO);
 
@@ -303,10 +317,7 @@ namespace GarsaRex.Tests
             {
                 m_F.Cfg.m_nCmdCompat[(int)CmdCompat.CM_IO] = CIO_CMD_COMPAT.CMDS_8800;
                 m_F.Main.m_CIOManager.KillServer(COMM_INTERFACE.CM_IO);
-                listener.Stop();
-                socat.Kill();
-                socat.WaitForExit();
-                File.Delete(com4);
+                UnlinkCom4(socat);
             }
         }
 
@@ -316,15 +327,10 @@ namespace GarsaRex.Tests
         public void RS485RepliesCarryThePrefixAndAddressAndAMissingBoardStartsNoServer()
         {
             JalreRo.Config cfg = m_F.Cfg;
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            string com4 = Path.GetFullPath("COM4");
-            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + com4 + " tcp:127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port) { UseShellExecute = false });
+            Process socat = LinkCom4();
             bool rs485 = cfg.m_bRS485, gpib = cfg.m_bGPIB;
             try
             {
-                m_Link = listener.AcceptSocket();
-                WaitFor(() => File.Exists(com4), 3000);
                 cfg.m_bRS485 = true;
                 cfg.m_CompIO.nCMInterface = 2;
                 cfg.m_CompIO.nAddress = 200;
@@ -341,10 +347,7 @@ namespace GarsaRex.Tests
             finally
             {
                 m_F.Main.m_CIOManager.KillServer(COMM_INTERFACE.CM_IO);
-                listener.Stop();
-                socat.Kill();
-                socat.WaitForExit();
-                File.Delete(com4);
+                UnlinkCom4(socat);
             }
             try
             {
